@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
-using Valrovio.Framework.Delegates;
+using System;
 
 namespace Valrovio.Framework.Database
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Xml;
-using Valrovio.Framework.Exceptions;
 using System.Net;
 using System.IO;
 using System.Diagnostics;

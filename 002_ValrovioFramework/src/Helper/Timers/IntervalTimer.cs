@@ -1,4 +1,5 @@
 using Valrovio.Framework.Diagnostics;
+using ObservableLogger = Valrovio.Framework.Diagnostics.ObservableLogger;
 using System;
 using System.Threading;
 

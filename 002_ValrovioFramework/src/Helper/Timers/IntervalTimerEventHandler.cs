@@ -1,0 +1,4 @@
+namespace Valrovio.Framework.Helper.Timers
+{
+    public delegate void IntervalTimerEventHandler(object sender, IntervalTimerEventArgs e);
+}

@@ -1,0 +1,8 @@
+namespace Valrovio.Framework.Installation
+{
+    public enum UpdateAction
+    {
+        DownloadAndInstallUpdate,
+        DownloadUpdate
+    }
+}
