@@ -183,8 +183,7 @@ namespace Valrovio.Framework.Diagnostics
         {
             get
             {
-                // Running means a start time with no end time; after EndProcessing the end time
-                // stays set, so a later StartProcessing on the same results reports not running.
+                // Running means a start time with no end time; StartProcessing clears the end time.
                 if (_processingresults.SummaryInformation.ProcessingStarted != null &&
                     _processingresults.SummaryInformation.ProcessingEnded == null)
                     return true;
@@ -211,6 +210,7 @@ namespace Valrovio.Framework.Diagnostics
             // Overwrites the start time on the same SummaryInformation, so a restarted session
             // shares the object already stored in the history unless ClearResults ran in between.
             _processingresults.SummaryInformation.ProcessingStarted = DateTime.UtcNow;
+            _processingresults.SummaryInformation.ProcessingEnded = null;
         }
         /// <summary>
         /// Ends the Processing Session

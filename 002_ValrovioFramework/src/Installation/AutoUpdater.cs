@@ -258,9 +258,9 @@ namespace Valrovio.Framework.Installation
                     FireUpdateProgress(UpdateProgress.FailedStartingInstaller, "Failed To Start Installer");
                     return;
                 }
-            }
 
-            FireUpdateProgress(UpdateProgress.StartedInstaller, "Installer Started...");
+                FireUpdateProgress(UpdateProgress.StartedInstaller, "Installer Started...");
+            }
         }
 
         /// <summary>
