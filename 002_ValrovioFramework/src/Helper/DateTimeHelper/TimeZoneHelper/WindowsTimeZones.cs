@@ -30,7 +30,8 @@ namespace Valrovio.Framework.Helper.DateTimeHelper.TimeZoneHelper
     {
         public WindowsTimeZone(TimeZoneInfo Zone)
         {
-            // Windows ids read as names ("Eastern Standard Time"); elsewhere they are tz ids.
+            // The id names the zone everywhere ("Eastern Standard Time" on Windows, "America/New_York"
+            // elsewhere), while Mono's DisplayName is only an abbreviation such as "EST".
             DisplayName = string.Format("(UTC{0}{1:hh\\:mm}) {2}", Zone.BaseUtcOffset < TimeSpan.Zero ? "-" : "+", Zone.BaseUtcOffset, Zone.Id);
             StandardName = Zone.StandardName;
         }
