@@ -13,13 +13,15 @@ namespace Valrovio.Framework.Helper.DateTimeHelper.TimeZoneHelper
         public static List<WindowsTimeZone> TimeZones { get; private set; }
 
         /// <summary>
-        /// Builds the list from TimeZoneInfo on the first call; later calls keep it.
+        /// Builds the list from TimeZoneInfo on the first call; later calls keep it. The local zone
+        /// is added when the system list lacks it (Mono leaves out Etc/UTC), as it is the default.
         /// </summary>
         public static void InitializeHardCodedListCached()
         {
             if (TimeZones == null)
             {
-                TimeZones = TimeZoneInfo.GetSystemTimeZones()
+                TimeZones = TimeZoneInfo.GetSystemTimeZones().Concat(new[] { TimeZoneInfo.Local })
+                    .GroupBy(zone => zone.Id).Select(group => group.First())
                     .OrderBy(zone => zone.BaseUtcOffset).ThenBy(zone => zone.Id)
                     .Select(zone => new WindowsTimeZone(zone)).ToList();
             }
