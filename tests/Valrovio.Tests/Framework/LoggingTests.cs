@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Valrovio.Framework.Diagnostics;
-using Valrovio.Framework.Diagnostics.ObservableLogger;
+using Logger = Valrovio.Framework.Diagnostics.ObservableLogger.Logger;
 using Valrovio.Framework.Helper.Timers;
 using Xunit;
 
