@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraScheduler;
 using Valrovio.Framework.Diagnostics;
-using Valrovio.Framework.GlobalConfiguration;
+using Valrovio.Framework.Configuration;
 using DevExpress.XtraScheduler.Exchange;
 
 namespace Valrovio.VisualFramework

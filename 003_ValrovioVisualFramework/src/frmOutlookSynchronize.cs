@@ -12,7 +12,7 @@ namespace Valrovio.VisualFramework
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
     using Valrovio.Framework.Diagnostics;
-    using Valrovio.Framework.GlobalConfiguration;
+    using Valrovio.Framework.Configuration;
     using Valrovio.VisualFramework.Controls;
 
     public class frmOutlookSynchronize : XtraForm

@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data;
-using Valrovio.Framework.GlobalConfiguration;
+using Valrovio.Framework.Configuration;
 using DevExpress.XtraEditors;
 
 namespace Valrovio.VisualFramework.Components

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Valrovio.Framework;
 using Valrovio.Framework.Licensing;
-using Valrovio.Framework.GlobalConfiguration;
+using Valrovio.Framework.Configuration;
 
 namespace Valrovio.VisualFramework.Components
 {

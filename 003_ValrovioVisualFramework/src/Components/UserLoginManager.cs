@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using Valrovio.Framework.Database.Helper;
+using Valrovio.Framework.Database;
 using Valrovio.VisualFramework.Forms;
 
 namespace Valrovio.VisualFramework.Components
@@ -27,7 +27,7 @@ namespace Valrovio.VisualFramework.Components
 	/// </summary>
 	public class UserLoginManager : System.ComponentModel.Component
 	{
-		private Valrovio.Framework.GlobalConfiguration.IGlobalConfiguration gl;
+		private Valrovio.Framework.Configuration.IGlobalConfiguration gl;
 		/// <summary>
 		/// Defaults to three attempts. With zero or a negative value the attempt loop never runs,
 		/// so no dialog is shown and only LoginFinished is raised.
@@ -305,7 +305,7 @@ namespace Valrovio.VisualFramework.Components
 		/// process.
 		/// </summary>
 		/// <param name="globalconfiguration">a Valrovio.Framework Global Configuration Object</param>
-		public void Login(Valrovio.Framework.GlobalConfiguration.IGlobalConfiguration globalconfiguration)
+		public void Login(Valrovio.Framework.Configuration.IGlobalConfiguration globalconfiguration)
 		{
 			// A cancelled start returns before gl is stored and before LoginFinished is raised.
 			if(FireLoginBeforeInitiateEvent())
@@ -396,7 +396,7 @@ namespace Valrovio.VisualFramework.Components
 		{
 			// The filter compares against the text 'NULL'. Rows holding that text are not counted,
 			// and rows whose username is SQL NULL also fail the comparison.
-			int i = Lookup.DCount("users"," user_username <> 'NULL'",gl.ConnectionStringValue);	
+			int i = DatabaseLookup.DCount("users"," user_username <> 'NULL'",gl.ConnectionStringValue);	
 			// Any count of zero or less is treated as an empty table.
 			if (i>0)
 			{

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using DevExpress.XtraEditors;
 using Valrovio.Framework.Diagnostics;
 using Valrovio.Framework.Configuration;
-using Valrovio.Framework.GlobalConfiguration;
 
 namespace Valrovio.VisualFramework.Controls
 {

@@ -10,8 +10,9 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraVerticalGrid.Rows;
-using Valrovio.Framework.GlobalConfiguration;
+using Valrovio.Framework.Configuration;
 using Valrovio.VisualFramework.Controls;
+using Valrovio.Domain.Collections;
 using Valrovio.VisualFramework.Components;
 
 namespace Valrovio.VisualFramework.Forms {
@@ -20,7 +21,7 @@ namespace Valrovio.VisualFramework.Forms {
     /// it may be possible to use this for other purposes.
     /// </summary>
     public class frmData : DevExpress.XtraEditors.XtraForm {
-        Valrovio.Framework.GlobalConfiguration.IGlobalConfiguration gl;
+        Valrovio.Framework.Configuration.IGlobalConfiguration gl;
 
         bool m_bAddRecord;
 
@@ -624,7 +625,7 @@ namespace Valrovio.VisualFramework.Forms {
             InitializeComponent();
         }
 
-        public frmData(Valrovio.Framework.GlobalConfiguration.IGlobalConfiguration globalconfiguration, object FindValue) {
+        public frmData(Valrovio.Framework.Configuration.IGlobalConfiguration globalconfiguration, object FindValue) {
             this.FindValue = FindValue;
             this.gl = globalconfiguration;
             InitializeComponent();
@@ -632,7 +633,7 @@ namespace Valrovio.VisualFramework.Forms {
             this.Icon = (System.Drawing.Icon)gl.Value["GUI.FORMICON"];
         }
 
-        public frmData(Valrovio.Framework.GlobalConfiguration.IGlobalConfiguration globalconfiguration, bool AddRecord) {
+        public frmData(Valrovio.Framework.Configuration.IGlobalConfiguration globalconfiguration, bool AddRecord) {
             gl = globalconfiguration;
             m_bAddRecord = AddRecord;
             InitializeComponent();

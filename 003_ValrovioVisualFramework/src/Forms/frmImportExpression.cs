@@ -7,7 +7,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Docking;
 
-using Valrovio.Framework.GlobalConfiguration;
+using Valrovio.Framework.Configuration;
 using Valrovio.RuntimeCompilation;
 using Valrovio.VisualFramework.Properties;
 

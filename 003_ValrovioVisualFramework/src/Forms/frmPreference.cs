@@ -10,6 +10,7 @@ using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraVerticalGrid.Events;
 using Valrovio.Framework.Configuration;
 using Valrovio.VisualFramework.Controls;
+using Valrovio.Domain.Collections;
 using System.Diagnostics;
 namespace Valrovio.VisualFramework.Forms
 {
@@ -26,7 +27,7 @@ namespace Valrovio.VisualFramework.Forms
 		private DevExpress.XtraBars.BarButtonItem barSave;
 		protected DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
 		private DevExpress.XtraBars.BarStaticItem barStatus;
-		private Valrovio.Framework.GlobalConfiguration.IGlobalConfiguration gl;
+		private Valrovio.Framework.Configuration.IGlobalConfiguration gl;
 		private XMLAppSettings xml;
 		private DBAppSettings db;
 		private VGridControlValidated n;
@@ -78,7 +79,7 @@ namespace Valrovio.VisualFramework.Forms
 		/// Constructor of the Preference Class.
 		/// </summary>
 		/// <param name="globalconfiguration">the Global Configuration Component</param>
-		public frmPreference(Valrovio.Framework.GlobalConfiguration.IGlobalConfiguration globalconfiguration)
+		public frmPreference(Valrovio.Framework.Configuration.IGlobalConfiguration globalconfiguration)
 		{
 			//
 			// Required for Windows Form Designer support

@@ -22,13 +22,11 @@ using DevExpress.XtraScheduler.UI;
 using DevExpress.XtraScheduler.Services;
 using DevExpress.Utils;
 
-using Valrovio.Framework.Routing;
 using Valrovio.Framework;
-using Valrovio.Framework.Services;
-using Valrovio.Framework.ServiceModel;
 using Valrovio.Framework.Configuration;
 
 using Valrovio.VisualFramework.AccountsWebService;
+using Valrovio.VisualFramework.Forms.TimeFlow;
 using Valrovio.Domain;
 
 #endregion

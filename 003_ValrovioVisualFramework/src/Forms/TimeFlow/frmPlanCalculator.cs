@@ -22,6 +22,7 @@ namespace Valrovio.VisualFramework.Forms.TimeFlow
 		private int totalEmployees;
 		private int totalComputersLicensePlanSelectedIndex;
 		private int totalComputers;
+		private int totalCalendars = 1;
 		/// <summary>
 		/// This stays 0 until the user picks a payment option, so earlier refreshes send a period
 		/// of 0.
@@ -64,6 +65,19 @@ namespace Valrovio.VisualFramework.Forms.TimeFlow
 			// RefreshPlan.
 			this.spinEditEmployees.Value = totalEmployees;
 			this.comboBoxComputerLicensePlan.SelectedIndex = totalComputersLicensePlan;
+		}
+
+        /// <summary>
+        /// Opened from the ScheduFlow upgrade form with its counts: mobile devices go into the
+        /// devices spin and the computer count is picked in the list when it is offered there.
+        /// </summary>
+        public frmPlanCalculator(IGlobalConfiguration globalconfiguration, int totalMobileDevices, int totalComputers, int totalCalendars)
+			: this(globalconfiguration)
+		{
+			this.totalCalendars = totalCalendars;
+			this.totalComputers = totalComputers;
+			this.spinEditEmployees.Value = totalMobileDevices;
+			this.comboBoxComputerLicensePlan.SelectedIndex = this.comboBoxComputerLicensePlan.Properties.Items.IndexOf(totalComputers.ToString());
 		}
 
         public frmPlanCalculator(IGlobalConfiguration globalconfiguration)
@@ -448,7 +462,7 @@ namespace Valrovio.VisualFramework.Forms.TimeFlow
           // The same product id is sent on every refresh, whatever the selections are.
           string productId = "{D059BB51-CF25-477B-A18A-E0FC94A18483}";
               AccountsWebService.CalculateProductPrices pricingresults = null;
-            pricingresults = accountwebservice.GetCalculateProductPrices(productId, totalComputers, totalEmployees, 1, paymentPeriod);
+            pricingresults = accountwebservice.GetCalculateProductPrices(productId, totalComputers, totalEmployees, totalCalendars, paymentPeriod);
             // The labels change only when a total comes back. Otherwise they keep the previous
             // result.
             if (pricingresults.lblTotalAmount != null)
