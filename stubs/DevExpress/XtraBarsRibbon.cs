@@ -1,0 +1,159 @@
+// Stand-in for DevExpress (DevExpress.XtraBars.Ribbon): the ribbon is a tab strip of pages whose groups
+// show their item links as buttons, labels and combo boxes; the status bar shows its links in a row.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
+    public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
+
+    public class RibbonForm : XtraForm
+    {
+        public RibbonControl Ribbon { get; set; }
+        public RibbonStatusBar StatusBar { get; set; }
+    }
+
+    public class RibbonPageGroup : Component
+    {
+        internal RibbonPage Page;
+        public RibbonPageGroup() { ItemLinks = new BarItemLinkCollection(() => Page?.Ribbon?.Relayout()); }
+        public RibbonPageGroup(string text) : this() { Text = text; }
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public string KeyTip { get; set; }
+        public bool AllowTextClipping { get; set; }
+        public bool ShowCaptionButton { get; set; }
+        public bool Visible { get; set; } = true;
+        public BarItemLinkCollection ItemLinks { get; }
+    }
+
+    public class RibbonPageGroupCollection : List<RibbonPageGroup>
+    {
+        readonly RibbonPage page;
+        internal RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
+        public new void Add(RibbonPageGroup group) { group.Page = page; base.Add(group); page.Ribbon?.Relayout(); }
+        public void AddRange(RibbonPageGroup[] groups) { foreach (var g in groups) { g.Page = page; base.Add(g); } page.Ribbon?.Relayout(); }
+    }
+
+    public class RibbonPage : Component
+    {
+        internal RibbonControl Ribbon;
+        public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
+        public RibbonPage(string text) : this() { Text = text; }
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public string KeyTip { get; set; }
+        public bool Visible { get; set; } = true;
+        public RibbonPageGroupCollection Groups { get; }
+    }
+
+    public class RibbonPageCollection : List<RibbonPage>
+    {
+        readonly RibbonControl ribbon;
+        internal RibbonPageCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
+        public new void Add(RibbonPage page) { page.Ribbon = ribbon; base.Add(page); ribbon.Relayout(); }
+        public void AddRange(RibbonPage[] pages) { foreach (var p in pages) { p.Ribbon = ribbon; base.Add(p); } ribbon.Relayout(); }
+    }
+
+    public class RibbonQuickAccessToolbar
+    {
+        internal RibbonQuickAccessToolbar(Action changed) { ItemLinks = new BarItemLinkCollection(changed); }
+        public BarItemLinkCollection ItemLinks { get; }
+    }
+
+    public class RibbonControl : Control, ISupportInitialize
+    {
+        readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+        RibbonPage selectedPage;
+
+        public RibbonControl()
+        {
+            Dock = DockStyle.Top;
+            Height = 118;
+            Pages = new RibbonPageCollection(this);
+            Toolbar = new RibbonQuickAccessToolbar(Relayout);
+            Controls.Add(tabs);
+            tabs.SelectedIndexChanged += (s, e) => { if (tabs.SelectedTab != null) selectedPage = (RibbonPage)tabs.SelectedTab.Tag; };
+        }
+
+        public BarItems Items { get; } = new BarItems();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public RibbonPageCollection Pages { get; }
+        public RibbonQuickAccessToolbar Toolbar { get; }
+        public RibbonStatusBar StatusBar { get; set; }
+        public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
+        public Image ApplicationIcon { get; set; }
+        public string ApplicationButtonKeyTip { get; set; }
+        public string ApplicationCaption { get; set; }
+        public string ApplicationDocumentCaption { get; set; }
+        public int MaxItemId { get; set; }
+        public RibbonPage SelectedPage
+        {
+            get { return selectedPage; }
+            set { selectedPage = value; foreach (TabPage t in tabs.TabPages) if (t.Tag == value) tabs.SelectedTab = t; }
+        }
+
+        internal void Relayout() { if (IsHandleCreated) Build(); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Build(); }
+
+        void Build()
+        {
+            var selected = selectedPage;
+            tabs.SuspendLayout();
+            var old = new TabPage[tabs.TabPages.Count];
+            ((System.Collections.ICollection)tabs.TabPages).CopyTo(old, 0);
+            tabs.TabPages.Clear();
+            foreach (var t in old) t.Dispose();
+            foreach (var page in Pages)
+            {
+                if (!page.Visible) continue;
+                var tab = new TabPage(page.Text) { Tag = page };
+                var row = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
+                foreach (var group in page.Groups)
+                {
+                    if (!group.Visible) continue;
+                    var box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Margin = new Padding(2, 0, 2, 0) };
+                    var items = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Dock = DockStyle.Fill };
+                    foreach (var link in group.ItemLinks) items.Controls.Add(link.Item.CreateControl());
+                    box.Controls.Add(items);
+                    row.Controls.Add(box);
+                }
+                tab.Controls.Add(row);
+                tabs.TabPages.Add(tab);
+            }
+            tabs.ResumeLayout();
+            if (selected != null) SelectedPage = selected;
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class RibbonStatusBar : FlowLayoutPanel
+    {
+        public RibbonStatusBar()
+        {
+            Dock = DockStyle.Bottom;
+            Height = 24;
+            WrapContents = false;
+            ItemLinks = new BarItemLinkCollection(() => { if (IsHandleCreated) Build(); });
+        }
+        public BarItemLinkCollection ItemLinks { get; }
+        public RibbonControl Ribbon { get; set; }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Build(); }
+        void Build()
+        {
+            var old = new Control[Controls.Count];
+            Controls.CopyTo(old, 0);
+            Controls.Clear();
+            foreach (var c in old) c.Dispose();
+            foreach (var link in ItemLinks) Controls.Add(link.Item.CreateControl());
+        }
+    }
+}

@@ -1,0 +1,471 @@
+// Stand-in for DevExpress (DevExpress.XtraVerticalGrid): a vertical property grid showing the focused record
+// of its DataSource (or its own unbound values) as one caption and one editor per row.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraVerticalGrid.Events;
+using DevExpress.XtraVerticalGrid.Rows;
+
+namespace DevExpress.XtraVerticalGrid
+{
+    public enum TreeButtonStyle { Default, TreeView, ExplorerBar, ExpandTree }
+
+    public class VGridOptionsBehavior
+    {
+        public bool AutoFocusNewRecord { get; set; }
+        public bool Editable { get; set; } = true;
+    }
+
+    public class VGridAppearanceCollection
+    {
+        public AppearanceObject FocusedRecord { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+    }
+
+    public class VGridControl : UserControl, ISupportInitialize
+    {
+        object dataSource;
+        CurrencyManager manager;
+        int unboundRecord;
+        BaseRow focusedRow;
+        bool loading, recordModified;
+        readonly Dictionary<BaseRow, Control> editors = new Dictionary<BaseRow, Control>();
+        readonly Dictionary<BaseRow, Label> captions = new Dictionary<BaseRow, Label>();
+        readonly ErrorProvider errors = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
+
+        public VGridControl()
+        {
+            AutoScroll = true;
+            BackColor = SystemColors.Window;
+            Rows = new VGridRows(() => { if (IsHandleCreated) Rebuild(); });
+        }
+
+        public VGridRows Rows { get; }
+        public TreeButtonStyle TreeButtonStyle { get; set; }
+        public VGridOptionsBehavior OptionsBehavior { get; } = new VGridOptionsBehavior();
+        public VGridAppearanceCollection Appearance { get; } = new VGridAppearanceCollection();
+        public int RowHeaderWidth { get; set; } = 100;
+        public int RecordWidth { get; set; } = 100;
+
+        public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event ValidateRecordEventHandler ValidateRecord;
+        public event InvalidRecordExceptionEventHandler InvalidRecordException;
+        public event RecordIndexEventHandler InitNewRecord;
+        public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event IndexChangedEventHandler FocusedRecordChanged;
+        public event CellValueChangedEventHandler CellValueChanging;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event RecordObjectEventHandler RecordUpdated;
+
+        #region data
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; Attach(); }
+        }
+        public string DataMember { get; set; }
+
+        void Attach()
+        {
+            if (manager != null) { manager.PositionChanged -= OnPositionChanged; manager.ListChanged -= OnListChanged; }
+            manager = null;
+            if (dataSource is BindingSource bs) manager = bs.CurrencyManager;
+            else if (dataSource != null)
+            {
+                if (BindingContext == null) BindingContext = new BindingContext();
+                manager = (CurrencyManager)BindingContext[dataSource, DataMember ?? ""];
+            }
+            if (manager != null) { manager.PositionChanged += OnPositionChanged; manager.ListChanged += OnListChanged; }
+            LoadValues();
+        }
+        protected override void OnParentBindingContextChanged(EventArgs e) { base.OnParentBindingContextChanged(e); if (dataSource != null && !(dataSource is BindingSource)) Attach(); }
+
+        int lastRecord;
+        void OnPositionChanged(object sender, EventArgs e)
+        {
+            recordModified = false;
+            LoadValues();
+            int now = FocusedRecord;
+            if (now != lastRecord) { int old = lastRecord; lastRecord = now; FocusedRecordChanged?.Invoke(this, new IndexChangedEventArgs(now, old)); }
+        }
+        void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemAdded && !loading)
+            {
+                InitNewRecord?.Invoke(this, new RecordIndexEventArgs(e.NewIndex));
+                recordModified = true;
+            }
+            if (!loading) LoadValues();
+        }
+
+        public int RecordCount => manager?.Count ?? 1;
+        public int FocusedRecord
+        {
+            get { return manager?.Position ?? unboundRecord; }
+            set
+            {
+                if (value == FocusedRecord || !CloseRecord()) return;
+                if (manager != null) manager.Position = value;
+                else { int old = unboundRecord; unboundRecord = value; LoadValues(); FocusedRecordChanged?.Invoke(this, new IndexChangedEventArgs(value, old)); }
+            }
+        }
+        public object GetRecordObject(int recordIndex)
+        {
+            return manager != null && recordIndex >= 0 && recordIndex < manager.Count ? manager.List[recordIndex] : null;
+        }
+
+        PropertyDescriptor Property(BaseRow row)
+        {
+            string f = row?.Properties.FieldName;
+            return manager == null || string.IsNullOrEmpty(f) ? null : manager.GetItemProperties().Find(f, true);
+        }
+        Type ValueType(BaseRow row)
+        {
+            var p = Property(row);
+            if (p != null) return Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+            switch (row.Properties.UnboundType)
+            {
+                case UnboundColumnType.Boolean: return typeof(bool);
+                case UnboundColumnType.Integer: return typeof(int);
+                case UnboundColumnType.Decimal: return typeof(decimal);
+                case UnboundColumnType.DateTime: return typeof(DateTime);
+                case UnboundColumnType.String: return typeof(string);
+                default: return typeof(object);
+            }
+        }
+
+        public object GetCellValue(BaseRow row, int recordIndex)
+        {
+            if (row == null) return null;
+            var p = Property(row);
+            if (p != null) { var rec = GetRecordObject(recordIndex); return rec == null ? null : p.GetValue(rec); }
+            row.Properties.values.TryGetValue(recordIndex, out var v);
+            return v;
+        }
+        public void SetCellValue(BaseRow row, int recordIndex, object value)
+        {
+            if (row == null) return;
+            var p = Property(row);
+            if (p != null)
+            {
+                var rec = GetRecordObject(recordIndex);
+                if (rec == null) return;
+                if (rec is IEditableObject ed) ed.BeginEdit();
+                p.SetValue(rec, value ?? (p.PropertyType.IsValueType && Nullable.GetUnderlyingType(p.PropertyType) == null ? (object)DBNull.Value : null));
+            }
+            else row.Properties.values[recordIndex] = value;
+            if (recordIndex == FocusedRecord) { recordModified = true; LoadValue(row); }
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(row, recordIndex, value));
+        }
+
+        public void RefreshDataSource() { manager?.Refresh(); LoadValues(); }
+
+        public void AddNewRecord()
+        {
+            if (!CloseRecord()) return;
+            if (manager != null) manager.AddNew();
+            else { unboundRecord++; InitNewRecord?.Invoke(this, new RecordIndexEventArgs(unboundRecord)); LoadValues(); }
+        }
+        public void DeleteRecord(int recordIndex)
+        {
+            if (manager != null && recordIndex >= 0 && recordIndex < manager.Count) { recordModified = false; manager.RemoveAt(recordIndex); }
+        }
+        #endregion
+
+        #region rows
+        IEnumerable<BaseRow> AllRows()
+        {
+            var stack = new Stack<IEnumerator<BaseRow>>();
+            stack.Push(((IEnumerable<BaseRow>)Rows).GetEnumerator());
+            while (stack.Count > 0)
+            {
+                var en = stack.Peek();
+                if (!en.MoveNext()) { stack.Pop(); continue; }
+                yield return en.Current;
+                stack.Push(((IEnumerable<BaseRow>)en.Current.ChildRows).GetEnumerator());
+            }
+        }
+        public BaseRow GetFirst() { foreach (var r in AllRows()) return r; return null; }
+        public BaseRow GetNext(BaseRow row)
+        {
+            bool found = false;
+            foreach (var r in AllRows()) { if (found) return r; if (r == row) found = true; }
+            return null;
+        }
+        public BaseRow GetRowByFieldName(string fieldName) { return Rows.GetRowByFieldName(fieldName, true); }
+
+        public BaseRow FocusedRow
+        {
+            get { return focusedRow; }
+            set { if (value != null && editors.TryGetValue(value, out var ed)) ed.Focus(); else SetFocusedRow(value); }
+        }
+        void SetFocusedRow(BaseRow row)
+        {
+            if (row == focusedRow) return;
+            var old = focusedRow;
+            focusedRow = row;
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(row, old));
+        }
+
+        /// <summary>The text editor of the focused row while it has the focus.</summary>
+        public TextEdit ActiveEditor { get; private set; }
+        public void HideEditor() { if (focusedRow != null) LoadValue(focusedRow); }
+        public void CloseEditor() { if (ActiveEditor != null) Validate(); }
+
+        public void SetRowError(RowProperties properties, string errorText)
+        {
+            foreach (var r in AllRows())
+                if (r.Properties == properties && editors.TryGetValue(r, out var ed)) { errors.SetError(ed, errorText); r.Properties.error = errorText; }
+        }
+        public void ClearRowErrors()
+        {
+            foreach (var r in AllRows()) { r.Properties.error = null; if (editors.TryGetValue(r, out var ed)) errors.SetError(ed, ""); }
+        }
+        public bool HasRowErrors { get { foreach (var r in AllRows()) if (!string.IsNullOrEmpty(r.Properties.error)) return true; return false; } }
+        #endregion
+
+        #region validation
+        /// <summary>Raises ValidateRecord for a changed record; false keeps the user on it.</summary>
+        bool CloseRecord()
+        {
+            if (!recordModified) return true;
+            int record = FocusedRecord;
+            var args = new ValidateRecordEventArgs(record);
+            ValidateRecord?.Invoke(this, args);
+            if (!args.Valid)
+            {
+                var ex = new InvalidRecordExceptionEventArgs(args.ErrorText ?? "Invalid record", record);
+                InvalidRecordException?.Invoke(this, ex);
+                switch (ex.ExceptionMode)
+                {
+                    case ExceptionMode.Ignore: manager?.CancelCurrentEdit(); recordModified = false; LoadValues(); return true;
+                    case ExceptionMode.ThrowException: throw new Exception(ex.ErrorText);
+                    case ExceptionMode.DisplayError: MessageBox.Show(ex.ErrorText, ex.WindowCaption); return false;
+                    default: return false;
+                }
+            }
+            ClearRowErrors();
+            manager?.EndCurrentEdit();
+            recordModified = false;
+            RecordUpdated?.Invoke(this, new RecordObjectEventArgs(GetRecordObject(record), record));
+            return true;
+        }
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            if (!e.Cancel && !CloseRecord()) e.Cancel = true;
+        }
+        #endregion
+
+        #region editors
+        public void BeginInit() { }
+        public void EndInit() { if (IsHandleCreated) Rebuild(); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
+
+        void Rebuild()
+        {
+            SuspendLayout();
+            Controls.Clear();
+            editors.Clear();
+            captions.Clear();
+            int y = 0, h = 21;
+            foreach (var row in AllRows())
+            {
+                if (!row.Visible) continue;
+                var caption = new Label { Text = row.Properties.Caption, Location = new Point(0, y), Size = new Size(row is CategoryRow ? Width : RowHeaderWidth, h), TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.Control };
+                if (row is CategoryRow) caption.Font = new Font(Font, FontStyle.Bold);
+                captions[row] = caption;
+                Controls.Add(caption);
+                if (!(row is CategoryRow))
+                {
+                    var ed = CreateEditor(row);
+                    ed.Location = new Point(RowHeaderWidth + 1, y);
+                    ed.Width = Math.Max(40, ClientSize.Width - RowHeaderWidth - 20);
+                    ed.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
+                    editors[row] = ed;
+                    Controls.Add(ed);
+                }
+                y += h + 1;
+            }
+            ResumeLayout();
+            LoadValues();
+        }
+
+        Control CreateEditor(BaseRow row)
+        {
+            Control ed;
+            var edit = row.Properties.RowEdit;
+            if (edit is RepositoryItemCheckEdit || ValueType(row) == typeof(bool)) ed = new CheckEdit { Text = "" };
+            else if (edit is RepositoryItemComboBox combo)
+            {
+                var c = new ComboBoxEdit();
+                c.Properties.TextEditStyle = combo.TextEditStyle;
+                c.Properties.Items.AddRange(new List<object>(combo.Items));
+                ed = c;
+            }
+            else
+            {
+                var t = new TextEdit { BorderStyle = BorderStyle.FixedSingle };
+                if (edit is RepositoryItemTextEdit te) { t.Properties.PasswordChar = te.PasswordChar; t.Properties.MaxLength = te.MaxLength; }
+                ed = t;
+            }
+            bool readOnly = row.Properties.ReadOnly || (edit != null && edit.ReadOnly) || (Property(row)?.IsReadOnly ?? false) || !OptionsBehavior.Editable;
+            if (ed is TextEdit tx) tx.ReadOnly = readOnly; else ed.Enabled = !readOnly;
+            ed.Enter += (s, e) =>
+            {
+                SetFocusedRow(row);
+                if (!Appearance.FocusedRecord.BackColor.IsEmpty) ed.BackColor = Appearance.FocusedRecord.BackColor;
+                ActiveEditor = ed as TextEdit;
+                if (ActiveEditor != null) { ActiveEditor.IsModified = false; ShownEditor?.Invoke(this, EventArgs.Empty); }
+            };
+            ed.Leave += (s, e) =>
+            {
+                ed.BackColor = ed is TextEdit ? SystemColors.Window : BackColor;
+                if (ActiveEditor != null) { ActiveEditor = null; HiddenEditor?.Invoke(this, EventArgs.Empty); }
+            };
+            EventHandler changing = (s, e) =>
+            {
+                if (!loading) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(row, FocusedRecord, EditorValue(ed)));
+                if (!loading && ed is CheckEdit) Post(row, ed);
+            };
+            if (ed is TextEdit t2) t2.EditValueChanged += changing;
+            else if (ed is CheckEdit c2) c2.EditValueChanged += changing;
+            else if (ed is ComboBoxEdit c3) { c3.EditValueChanged += changing; c3.SelectedIndexChanged += (s, e) => { if (!loading) Post(row, ed); }; }
+            ed.Validating += (s, e) =>
+            {
+                if (loading || !IsChanged(row, ed)) return;
+                var args = new BaseContainerValidateEditorEventArgs(EditorValue(ed));
+                ValidatingEditor?.Invoke(this, args);
+                object converted = null;
+                if (args.Valid && !TryConvert(row, args.Value, out converted)) { args.Valid = false; args.ErrorText = "Invalid value"; }
+                errors.SetError(ed, args.Valid ? "" : (args.ErrorText ?? "Invalid value"));
+                if (!args.Valid) e.Cancel = true;
+            };
+            ed.Validated += (s, e) => Post(row, ed);
+            return ed;
+        }
+
+        static object EditorValue(Control ed)
+        {
+            if (ed is CheckEdit c) return c.Checked;
+            if (ed is ComboBoxEdit cb) return cb.EditValue;
+            return ((TextEdit)ed).EditValue;
+        }
+
+        bool IsChanged(BaseRow row, Control ed)
+        {
+            if (ed is TextEdit t && t.IsModified && ActiveEditor == t) return true;
+            return !Equals(Display(GetCellValue(row, FocusedRecord)), Display(EditorValue(ed)));
+        }
+        static string Display(object v) { return v == null || v == DBNull.Value ? "" : Convert.ToString(v); }
+
+        bool TryConvert(BaseRow row, object value, out object converted)
+        {
+            converted = value;
+            var type = ValueType(row);
+            if (value == null || (value is string s && s.Length == 0 && type != typeof(string))) { converted = null; return true; }
+            if (type == typeof(object) || type.IsInstanceOfType(value)) return true;
+            try { converted = TypeDescriptor.GetConverter(type).ConvertFrom(null, System.Globalization.CultureInfo.CurrentCulture, Convert.ToString(value)); return true; }
+            catch (Exception) { return false; }
+        }
+
+        void Post(BaseRow row, Control ed)
+        {
+            if (loading || GetRecordObject(FocusedRecord) == null && manager != null) return;
+            if (!IsChanged(row, ed) || !TryConvert(row, EditorValue(ed), out var v)) return;
+            SetCellValue(row, FocusedRecord, v);
+        }
+
+        void LoadValues() { foreach (var row in editors.Keys) LoadValue(row); }
+        void LoadValue(BaseRow row)
+        {
+            if (!editors.TryGetValue(row, out var ed)) return;
+            loading = true;
+            try
+            {
+                var v = GetCellValue(row, FocusedRecord);
+                if (ed is CheckEdit c) c.Checked = v is bool b && b;
+                else if (ed is ComboBoxEdit cb) cb.EditValue = v == DBNull.Value ? null : v;
+                else ((TextEdit)ed).Text = Display(v);
+                if (ed is TextEdit t) t.IsModified = false;
+            }
+            finally { loading = false; }
+        }
+        #endregion
+    }
+}
+
+namespace DevExpress.XtraVerticalGrid.Rows
+{
+    public class RowProperties
+    {
+        internal readonly Dictionary<int, object> values = new Dictionary<int, object>();
+        internal string error;
+        public string Caption { get; set; }
+        public string FieldName { get; set; }
+        public bool ReadOnly { get; set; }
+        public UnboundColumnType UnboundType { get; set; }
+        public FormatInfo Format { get; } = new FormatInfo();
+        public RepositoryItem RowEdit { get; set; }
+        public object Value { get { values.TryGetValue(0, out var v); return v; } set { values[0] = value; } }
+    }
+
+    public class BaseRow
+    {
+        public BaseRow() { ChildRows = new VGridRows(null); }
+        public string Name { get; set; }
+        public bool Visible { get; set; } = true;
+        public int Height { get; set; }
+        public bool Expanded { get; set; } = true;
+        public RowProperties Properties { get; } = new RowProperties();
+        public VGridRows ChildRows { get; }
+    }
+
+    public class EditorRow : BaseRow
+    {
+        public EditorRow() { }
+        public EditorRow(string fieldName) { Properties.FieldName = fieldName; }
+    }
+
+    public class CategoryRow : BaseRow
+    {
+        public CategoryRow() { }
+        public CategoryRow(string caption) { Properties.Caption = caption; }
+    }
+
+    public class VGridRows : IEnumerable<BaseRow>
+    {
+        readonly List<BaseRow> list = new List<BaseRow>();
+        readonly Action changed;
+        internal VGridRows(Action changed) { this.changed = changed; }
+        public int Count => list.Count;
+        public BaseRow this[int index] => list[index];
+        public BaseRow this[string name] => list.Find(r => r.Name == name);
+        public void Add(BaseRow row) { list.Add(row); changed?.Invoke(); }
+        public void AddRange(BaseRow[] rows) { list.AddRange(rows); changed?.Invoke(); }
+        public void Remove(BaseRow row) { list.Remove(row); changed?.Invoke(); }
+        public void Clear() { list.Clear(); changed?.Invoke(); }
+        public BaseRow GetRowByFieldName(string fieldName) { return GetRowByFieldName(fieldName, false); }
+        public BaseRow GetRowByFieldName(string fieldName, bool recursive)
+        {
+            foreach (var r in list)
+            {
+                if (r.Properties.FieldName == fieldName) return r;
+                if (recursive) { var c = r.ChildRows.GetRowByFieldName(fieldName, true); if (c != null) return c; }
+            }
+            return null;
+        }
+        public IEnumerator<BaseRow> GetEnumerator() { return list.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
+    }
+}
