@@ -67,8 +67,16 @@ namespace DevExpress.XtraGrid
                 var col = c.CreateGridColumn();
                 Grid.Columns.Add(col);
             }
+            Grid.AllowUserToAddRows = view.OptionsView.NewItemRowPosition != NewItemRowPosition.None;
             Grid.DataMember = DataMember ?? "";
             Grid.DataSource = dataSource;
+            view.Attach();
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            if (!e.Cancel && mainView is GridView v && !v.CloseFocusedRow()) e.Cancel = true;
         }
 
         public void BeginInit() { }

@@ -106,7 +106,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         GridControl grid;
         int focusedRow = GridControl.InvalidRowHandle;
         GridColumn focusedColumn;
-        bool rowDirty;
+        bool rowDirty, reverting;
 
         public GridView() { Columns = new GridColumnCollection(this); }
         public GridColumnCollection Columns { get; }
@@ -137,7 +137,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var g = Grid;
                 if (g == null) return;
                 g.CurrentCellChanged += OnCurrentCellChanged;
-                g.CellBeginEdit += (s, e) => { rowDirty = true; };
                 g.EditingControlShowing += (s, e) =>
                 {
                     e.Control.TextChanged -= OnEditorTextChanged;
@@ -147,12 +146,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g.CellEndEdit += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
                 g.CellValueChanged += (s, e) =>
                 {
-                    if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                    if (e.RowIndex < 0 || e.ColumnIndex < 0 || reverting) return;
                     rowDirty = true;
                     CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(HandleOf(e.RowIndex), ColumnOf(e.ColumnIndex), g[e.ColumnIndex, e.RowIndex].Value));
                 };
-                g.RowValidating += OnRowValidating;
-                g.UserAddedRow += (s, e) => { rowDirty = true; InitNewRow?.Invoke(this, new InitNewRowEventArgs(e.Row.Index - 1)); };
                 g.CellValidating += (s, e) =>
                 {
                     if (!g.IsCurrentCellInEditMode) return;
@@ -197,31 +194,59 @@ namespace DevExpress.XtraGrid.Views.Grid
             var c = Grid.CurrentCell;
             int handle = c == null ? GridControl.InvalidRowHandle : HandleOf(c.RowIndex);
             var column = c == null ? null : ColumnOf(c.ColumnIndex);
+            if (handle != focusedRow && !reverting && !CloseRow(focusedRow))
+            {
+                int back = IndexOf(focusedRow);
+                if (back >= 0 && c != null) { reverting = true; try { Grid.CurrentCell = Grid[c.ColumnIndex, back]; } finally { reverting = false; } return; }
+            }
+            if (reverting) return;
             if (handle != focusedRow) { int old = focusedRow; focusedRow = handle; FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(old, handle)); }
             if (column != focusedColumn) { var old = focusedColumn; focusedColumn = column; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(old, column)); }
         }
 
-        void OnRowValidating(object sender, DataGridViewCellCancelEventArgs e)
+        /// <summary>Raises ValidateRow for a changed row; false keeps the focus on it.</summary>
+        bool CloseRow(int handle)
         {
-            if (!rowDirty) return;
+            if (!rowDirty || handle == GridControl.InvalidRowHandle) return true;
             var g = Grid;
-            if (g.IsCurrentCellInEditMode) g.EndEdit();
-            int handle = HandleOf(e.RowIndex);
+            int index = IndexOf(handle);
             var args = new ValidateRowEventArgs(handle, GetRow(handle));
             ValidateRow?.Invoke(this, args);
-            if (args.Valid) { rowDirty = false; g.Rows[e.RowIndex].ErrorText = ""; return; }
+            if (args.Valid) { rowDirty = false; if (index >= 0) g.Rows[index].ErrorText = ""; return true; }
             var ex = new InvalidRowExceptionEventArgs(handle, args.Row, args.ErrorText ?? "Invalid row");
             InvalidRowException?.Invoke(this, ex);
             switch (ex.ExceptionMode)
             {
-                case ExceptionMode.Ignore: CancelUpdateCurrentRow(); rowDirty = false; break;
+                case ExceptionMode.Ignore: CancelUpdateCurrentRow(); return true;
                 case ExceptionMode.ThrowException: throw new Exception(ex.ErrorText);
                 case ExceptionMode.DisplayError:
-                    g.Rows[e.RowIndex].ErrorText = ex.ErrorText;
+                    if (index >= 0) g.Rows[index].ErrorText = ex.ErrorText;
                     MessageBox.Show(ex.ErrorText, ex.WindowCaption);
-                    e.Cancel = true; break;
-                default: g.Rows[e.RowIndex].ErrorText = ex.ErrorText; e.Cancel = true; break;
+                    return false;
+                default: if (index >= 0) g.Rows[index].ErrorText = ex.ErrorText; return false;
             }
+        }
+        internal bool CloseFocusedRow() { Grid?.EndEdit(); return CloseRow(focusedRow); }
+
+        CurrencyManager attached;
+        /// <summary>A row added to the bound list (by the grid or by the project) gets InitNewRow.</summary>
+        internal void Attach()
+        {
+            if (attached != null) attached.ListChanged -= OnListChanged;
+            attached = Manager;
+            if (attached != null) attached.ListChanged += OnListChanged;
+        }
+        void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemAdded || !IsNewItem(attached, e.NewIndex)) return;
+            rowDirty = true;
+            InitNewRow?.Invoke(this, new InitNewRowEventArgs(e.NewIndex));
+        }
+
+        /// <summary>A DataView also reports ItemAdded when a new row is committed; only a new one counts.</summary>
+        internal static bool IsNewItem(CurrencyManager m, int index)
+        {
+            return index < 0 || index >= m.Count || !(m.List[index] is DataRowView drv) || drv.IsNew;
         }
 
         internal void Refit()
@@ -232,7 +257,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void PopulateColumns(object dataSource, string dataMember)
         {
-            var props = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
+            var props = ((CurrencyManager)new BindingContext()[dataSource, dataMember ?? ""]).GetItemProperties();
             int i = 0;
             foreach (PropertyDescriptor p in props) Columns.Add(new GridColumn { FieldName = p.Name, VisibleIndex = i++ });
         }
@@ -309,7 +334,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (row == null || p == null) return;
             p.SetValue(row, value ?? DBNull.Value);
             rowDirty = true;
-            Grid.InvalidateRow(IndexOf(rowHandle));
+            int index = IndexOf(rowHandle);
+            if (index >= 0)
+                foreach (DataGridViewColumn c in Grid.Columns) // the grid's cell too, or it writes its old value back
+                    if (c.DataPropertyName == fieldName) { reverting = true; try { Grid[c.Index, index].Value = value; } finally { reverting = false; } }
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns.ColumnByFieldName(fieldName), value));
         }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
@@ -318,10 +346,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var m = Manager;
             if (m == null) return;
-            m.AddNew();
-            rowDirty = true;
-            InitNewRow?.Invoke(this, new InitNewRowEventArgs(m.Position));
-            FocusedRowHandle = m.Position;
+            if (m.List is IBindingList list) list.AddNew(); else m.AddNew();
+            if (Grid.Rows.Count < m.Count) m.Refresh(); // Mono's DataGridView misses rows added by AddNew
+            FocusedRowHandle = m.Count - 1;
         }
         public void DeleteRow(int rowHandle)
         {

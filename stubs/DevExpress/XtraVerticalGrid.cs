@@ -100,9 +100,10 @@ namespace DevExpress.XtraVerticalGrid
         }
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            if (e.ListChangedType == ListChangedType.ItemAdded && !loading)
+            if (e.ListChangedType == ListChangedType.ItemAdded && !loading && XtraGrid.Views.Grid.GridView.IsNewItem(manager, e.NewIndex))
             {
                 InitNewRecord?.Invoke(this, new RecordIndexEventArgs(e.NewIndex));
+                if (OptionsBehavior.AutoFocusNewRecord && manager.Position != e.NewIndex) manager.Position = e.NewIndex;
                 recordModified = true;
             }
             if (!loading) LoadValues();

@@ -63,7 +63,7 @@ namespace DevExpress.XtraWizard
     {
         readonly WizardControl wizard;
         internal WizardPageCollection(WizardControl wizard) { this.wizard = wizard; }
-        public new void Add(BaseWizardPage page) { base.Add(page); wizard.Adopt(page); }
+        public new void Add(BaseWizardPage page) { base.Add(page); wizard.Adopt(page); wizard.UpdateButtons(); }
         public void AddRange(BaseWizardPage[] pages) { foreach (var p in pages) Add(p); }
     }
 
