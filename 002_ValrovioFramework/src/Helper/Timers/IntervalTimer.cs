@@ -37,7 +37,15 @@ public class IntervalTimer
         _triggertime = DateTime.UtcNow;
         // Re-aligns the next due time on every tick so that timer drift does not build up across
         // intervals.
-        SyncTimerDueTimeToSystemClock();
+        try
+        {
+            SyncTimerDueTimeToSystemClock();
+        }
+        catch (ObjectDisposedException)
+        {
+            // A tick already queued when Stop disposed the timer.
+            return;
+        }
         ExecuteIntervalWithLock();
     }
 
