@@ -104,6 +104,7 @@ namespace Valrovio.Tests.Framework
             AutoUpdater.UpdateProgressEvent += a =>
             {
                 lock (events) events.Add(a.UpdateProgress.ToString());
+                if (a.UpdateProgress == UpdateProgress.DownloadedSuccessfully) lock (events) events.Add(File.ReadAllText(Path.Combine(Path.GetTempPath(), "setup.exe")));
                 if (a.UpdateProgress == UpdateProgress.DownloadedSuccessfully || a.UpdateProgress == UpdateProgress.FailedDownloading) ended.Set();
             };
 
@@ -131,11 +132,9 @@ namespace Valrovio.Tests.Framework
                 Assert.Equal(new[]
                 {
                     "found True 2.0.0.0->99.1.0.0 " + server.Url + "app/setup.exe " + server.Url + "app/changes.html",
-                    "InitiatingUpdate", "StartingDownload", "DownloadedSuccessfully"
+                    "InitiatingUpdate", "StartingDownload", "DownloadedSuccessfully", "installer bytes"
                 }, events);
-                string installer = Path.Combine(Path.GetTempPath(), "setup.exe");
-                Assert.Equal("installer bytes", File.ReadAllText(installer));
-                File.Delete(installer);
+                File.Delete(Path.Combine(Path.GetTempPath(), "setup.exe"));
             }
         }
 
