@@ -54,6 +54,11 @@ namespace Valrovio.VisualFramework.Components
 		/// If set to True, the License Manager Form will be always shown. Otherwise it will be shown only if license is not valid.
 		/// </summary>
 		public bool AlwaysShowLicenseManagerForm { get { return m_bAlwaysShowLicenseManagerForm; } }
+
+		/// <summary>
+		/// Switch for online registration, set by the forms that host this component.
+		/// </summary>
+		public bool EnableInternetRegistration { get; set; }
 		
 		/// <summary>
 		/// Default Constructor. Use this if you are not creating this component on a visual form.
