@@ -114,12 +114,12 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 if (!page.Visible) continue;
                 var tab = new TabPage(page.Text) { Tag = page };
-                var row = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
+                var row = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
                 foreach (var group in page.Groups)
                 {
                     if (!group.Visible) continue;
                     var box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Margin = new Padding(2, 0, 2, 0) };
-                    var items = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Dock = DockStyle.Fill };
+                    var items = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Location = new Point(3, 16) };
                     foreach (var link in group.ItemLinks) items.Controls.Add(link.Item.CreateControl());
                     box.Controls.Add(items);
                     row.Controls.Add(box);

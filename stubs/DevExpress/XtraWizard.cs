@@ -73,8 +73,8 @@ namespace DevExpress.XtraWizard
         readonly Label title = new Label { Dock = DockStyle.Top, Height = 22, Font = new Font(Control.DefaultFont, FontStyle.Bold), Padding = new Padding(8, 4, 0, 0) };
         readonly Label description = new Label { Dock = DockStyle.Fill, Padding = new Padding(16, 2, 0, 0) };
         readonly Panel body = new Panel { Dock = DockStyle.Fill };
-        readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
-        readonly Button back = new Button { Text = "< Back" }, next = new Button { Text = "Next >" }, cancel = new Button { Text = "Cancel" };
+        readonly Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+        readonly Button back = new Button { Text = "< Back", AutoSize = true }, next = new Button { Text = "Next >", AutoSize = true }, cancel = new Button { Text = "Cancel", AutoSize = true };
         BaseWizardPage selected;
         string finishText = "Finish";
 
@@ -85,6 +85,11 @@ namespace DevExpress.XtraWizard
             header.Controls.Add(description);
             header.Controls.Add(title);
             buttons.Controls.AddRange(new Control[] { cancel, next, back });
+            buttons.Layout += (s, e) =>
+            {
+                int x = buttons.ClientSize.Width - 8;
+                foreach (var b in new[] { cancel, next, back }) { x -= b.Width; b.Location = new Point(x, (buttons.Height - b.Height) / 2); x -= 6; }
+            };
             base.Controls.Add(body);
             base.Controls.Add(header);
             base.Controls.Add(buttons);
