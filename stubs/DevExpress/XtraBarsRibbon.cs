@@ -118,10 +118,12 @@ namespace DevExpress.XtraBars.Ribbon
                 foreach (var group in page.Groups)
                 {
                     if (!group.Visible) continue;
-                    var box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Margin = new Padding(2, 0, 2, 0) };
-                    var items = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Location = new Point(3, 16) };
+                    var box = new GroupBox { Text = group.Text, Margin = new Padding(2, 0, 2, 0) };
+                    var items = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, MaximumSize = new Size(0, Height - 50), Location = new Point(3, 16) };
                     foreach (var link in group.ItemLinks) items.Controls.Add(link.Item.CreateControl());
                     box.Controls.Add(items);
+                    var size = items.GetPreferredSize(Size.Empty);
+                    box.Size = new Size(Math.Max(size.Width + 8, TextRenderer.MeasureText(group.Text ?? "", Font).Width + 20), Height - 30);
                     row.Controls.Add(box);
                 }
                 tab.Controls.Add(row);
