@@ -1,6 +1,6 @@
 /* Stand-in for the Windows service control manager as reached through advapi32.dll (and kernel32's
- * GetLastError), for runs and tests on Linux. Built as libadvapi32.so (and libkernel32.so, a link to it)
- * next to the assemblies, where Mono finds it for [DllImport("advapi32.dll")] / ("kernel32.dll").
+ * GetLastError), for runs and tests on Linux. Built as libadvapi32.so next to the assemblies, where Mono
+ * finds it for [DllImport("advapi32.dll")]; Valrovio.Framework.dll.config sends GetLastError here.
  * It serves the calls 002's ServiceConfiguration declares: OpenSCManager, OpenService, CreateService,
  * ChangeServiceConfig, CloseServiceHandle, LockServiceDatabase, UnlockServiceDatabase, GetLastError
  * (ANSI strings, handles as int). The services are kept in $WINDOWS_HOSTS_STATE/services.tsv (default
