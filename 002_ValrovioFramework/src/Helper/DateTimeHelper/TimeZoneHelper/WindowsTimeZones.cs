@@ -13,13 +13,15 @@ namespace Valrovio.Framework.Helper.DateTimeHelper.TimeZoneHelper
         public static List<WindowsTimeZone> TimeZones { get; private set; }
 
         /// <summary>
-        /// Builds the list from TimeZoneInfo on the first call; later calls keep it.
+        /// Builds the list from TimeZoneInfo on the first call; later calls keep it. The local zone
+        /// is added when the system list lacks it (Mono leaves out Etc/UTC), as it is the default.
         /// </summary>
         public static void InitializeHardCodedListCached()
         {
             if (TimeZones == null)
             {
-                TimeZones = TimeZoneInfo.GetSystemTimeZones()
+                TimeZones = TimeZoneInfo.GetSystemTimeZones().Concat(new[] { TimeZoneInfo.Local })
+                    .GroupBy(zone => zone.Id).Select(group => group.First())
                     .OrderBy(zone => zone.BaseUtcOffset).ThenBy(zone => zone.Id)
                     .Select(zone => new WindowsTimeZone(zone)).ToList();
             }
@@ -30,7 +32,8 @@ namespace Valrovio.Framework.Helper.DateTimeHelper.TimeZoneHelper
     {
         public WindowsTimeZone(TimeZoneInfo Zone)
         {
-            // Windows ids read as names ("Eastern Standard Time"); elsewhere they are tz ids.
+            // The id names the zone everywhere ("Eastern Standard Time" on Windows, "America/New_York"
+            // elsewhere), while Mono's DisplayName is only an abbreviation such as "EST".
             DisplayName = string.Format("(UTC{0}{1:hh\\:mm}) {2}", Zone.BaseUtcOffset < TimeSpan.Zero ? "-" : "+", Zone.BaseUtcOffset, Zone.Id);
             StandardName = Zone.StandardName;
         }
