@@ -1,23 +1,19 @@
 /* Stand-in for the Windows service control manager as reached through advapi32.dll (and kernel32's
  * GetLastError), for runs and tests on Linux. Built as libadvapi32.so next to the assemblies, where Mono
  * finds it for [DllImport("advapi32.dll")]; Valrovio.Framework.dll.config sends GetLastError here.
- * It serves the calls 002's ServiceConfiguration declares: OpenSCManager, OpenService, CreateService,
- * ChangeServiceConfig, CloseServiceHandle, LockServiceDatabase, UnlockServiceDatabase, GetLastError
- * (ANSI strings, handles as int). The services are kept in $WINDOWS_HOSTS_STATE/services.tsv (default
- * ~/.windows-hosts), one a line: name, display name, type, start type, error control, binary path,
- * account. A failed call returns 0 and sets the Win32 error code that GetLastError returns. */
-#include <errno.h>
-#include <fcntl.h>
+ * It serves the calls 002's ServiceConfiguration makes: OpenSCManager, OpenService, CreateService,
+ * ChangeServiceConfig, CloseServiceHandle, GetLastError (ANSI strings, handles as int). The services
+ * are kept in $WINDOWS_HOSTS_STATE/services.tsv (default ~/.windows-hosts), one a line: name, display
+ * name, type, start type, error control, binary path, account. A failed call returns 0 and sets the
+ * Win32 error code that GetLastError returns. */
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 #include <strings.h>
 #include <sys/stat.h>
-#include <unistd.h>
 
 #define ERROR_INVALID_HANDLE 6
 #define ERROR_INVALID_PARAMETER 87
-#define ERROR_SERVICE_DATABASE_LOCKED 1055
 #define ERROR_SERVICE_DOES_NOT_EXIST 1060
 #define ERROR_SERVICE_EXISTS 1073
 #define NO_CHANGE 0xffffffffu
@@ -28,8 +24,8 @@
 typedef struct { char f[FIELDS][512]; } service; /* name, display, type, start, error, path, account */
 
 static __thread int last_error;
-static char handles[MAX_HANDLES][256]; /* "" = free; "\1" = manager; else a service name */
-static char lock_owner[4096];
+static service list[MAX_SERVICES]; /* the file's services, read again by each call */
+static char handles[MAX_HANDLES][256]; /* "" = free; "\1" = the manager; else a service name */
 
 static int fail(int error) { last_error = error; return 0; }
 
@@ -43,7 +39,7 @@ static const char *state_file(const char *name, char *buf, size_t size)
     return buf;
 }
 
-static int load(service *list)
+static int load(void)
 {
     char path[4200], line[FIELDS * 512];
     int n = 0;
@@ -65,7 +61,7 @@ static int load(service *list)
     return n;
 }
 
-static void save(service *list, int n)
+static void save(int n)
 {
     char path[4200];
     FILE *f = fopen(state_file("services.tsv", path, sizeof path), "w");
@@ -75,7 +71,7 @@ static void save(service *list, int n)
     fclose(f);
 }
 
-static int find(service *list, int n, const char *name)
+static int find(int n, const char *name)
 {
     for (int i = 0; i < n; i++) if (!strcasecmp(list[i].f[0], name)) return i;
     return -1;
@@ -111,9 +107,8 @@ int OpenSCManager(const char *machine, const char *database, int access)
 
 int OpenService(int manager, const char *name, int access)
 {
-    service list[MAX_SERVICES];
     if (!is_manager(manager)) return fail(ERROR_INVALID_HANDLE);
-    if (!name || find(list, load(list), name) < 0) return fail(ERROR_SERVICE_DOES_NOT_EXIST);
+    if (!name || find(load(), name) < 0) return fail(ERROR_SERVICE_DOES_NOT_EXIST);
     return new_handle(name);
 }
 
@@ -121,12 +116,11 @@ int CreateService(int manager, const char *name, const char *display, int access
                   const char *path, const char *group, const char *tag, const char *dependencies,
                   const char *account, const char *password)
 {
-    service list[MAX_SERVICES];
-    int n = load(list);
+    int n = load();
     if (!is_manager(manager)) return fail(ERROR_INVALID_HANDLE);
     if (!name || !*name || !path || !*path || !valid(type, start, error) || n == MAX_SERVICES)
         return fail(ERROR_INVALID_PARAMETER);
-    if (find(list, n, name) >= 0) return fail(ERROR_SERVICE_EXISTS);
+    if (find(n, name) >= 0) return fail(ERROR_SERVICE_EXISTS);
     memset(&list[n], 0, sizeof list[n]);
     set(list[n].f[0], name);
     set(list[n].f[1], display ? display : name);
@@ -135,7 +129,7 @@ int CreateService(int manager, const char *name, const char *display, int access
     set_number(list[n].f[4], error);
     set(list[n].f[5], path);
     set(list[n].f[6], account ? account : "LocalSystem");
-    save(list, n + 1);
+    save(n + 1);
     return new_handle(name);
 }
 
@@ -143,11 +137,10 @@ int ChangeServiceConfig(int handle, unsigned type, unsigned start, unsigned erro
                         const char *group, void *tag, const char *dependencies, const char *account,
                         const char *password, const char *display)
 {
-    service list[MAX_SERVICES];
-    int n = load(list), i;
+    int n = load(), i;
     const char *name = handle_name(handle);
     if (!name || is_manager(handle)) return fail(ERROR_INVALID_HANDLE);
-    if ((i = find(list, n, name)) < 0) return fail(ERROR_SERVICE_DOES_NOT_EXIST);
+    if ((i = find(n, name)) < 0) return fail(ERROR_SERVICE_DOES_NOT_EXIST);
     if (!valid(type != NO_CHANGE ? type : (unsigned)atoi(list[i].f[2]), start != NO_CHANGE ? start : (unsigned)atoi(list[i].f[3]),
                error != NO_CHANGE ? error : (unsigned)atoi(list[i].f[4])))
         return fail(ERROR_INVALID_PARAMETER);
@@ -157,7 +150,7 @@ int ChangeServiceConfig(int handle, unsigned type, unsigned start, unsigned erro
     set(list[i].f[5], path);
     set(list[i].f[6], account);
     set(list[i].f[1], display);
-    save(list, n);
+    save(n);
     return 1;
 }
 
@@ -166,24 +159,4 @@ int CloseServiceHandle(int handle)
     if (!handle_name(handle)) return fail(ERROR_INVALID_HANDLE);
     handles[handle - 1][0] = 0;
     return 1;
-}
-
-/* One lock per database, also across processes: the lock is a file made only if it does not exist. */
-int LockServiceDatabase(int manager)
-{
-    int fd;
-    if (!is_manager(manager)) return fail(ERROR_INVALID_HANDLE);
-    fd = open(state_file("services.lock", lock_owner, sizeof lock_owner), O_CREAT | O_EXCL | O_WRONLY, 0666);
-    if (fd < 0) return fail(errno == EEXIST ? ERROR_SERVICE_DATABASE_LOCKED : ERROR_INVALID_HANDLE);
-    dprintf(fd, "%d\n", (int)getpid());
-    close(fd);
-    return new_handle("\2");
-}
-
-int UnlockServiceDatabase(int lock)
-{
-    const char *s = handle_name(lock);
-    if (!s || strcmp(s, "\2")) return fail(ERROR_INVALID_HANDLE);
-    handles[lock - 1][0] = 0;
-    return unlink(lock_owner) == 0 ? 1 : fail(ERROR_INVALID_HANDLE);
 }
