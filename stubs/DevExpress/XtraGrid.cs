@@ -93,8 +93,10 @@ namespace DevExpress.XtraGrid.Columns
 {
     public class OptionsColumn
     {
-        public bool AllowEdit { get; set; } = true;
-        public bool ReadOnly { get; set; }
+        bool allowEdit = true, readOnly;
+        internal GridColumn Column;
+        public bool AllowEdit { get { return allowEdit; } set { allowEdit = value; Column?.View?.Refit(); } }
+        public bool ReadOnly { get { return readOnly; } set { readOnly = value; Column?.View?.Refit(); } }
         public bool AllowFocus { get; set; } = true;
     }
 
@@ -107,7 +109,8 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; }
         public int Width { get; set; } = 75;
-        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public GridColumn() { OptionsColumn = new OptionsColumn { Column = this }; }
+        public OptionsColumn OptionsColumn { get; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();

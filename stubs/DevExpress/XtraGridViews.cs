@@ -252,7 +252,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void Refit()
         {
             if (Grid == null) return;
-            foreach (DataGridViewColumn c in Grid.Columns) if (c.Tag is GridColumn gc) c.HeaderText = gc.Caption;
+            foreach (DataGridViewColumn c in Grid.Columns) if (c.Tag is GridColumn gc) { c.HeaderText = gc.Caption; c.ReadOnly = !gc.OptionsColumn.AllowEdit || gc.OptionsColumn.ReadOnly; }
         }
 
         internal void PopulateColumns(object dataSource, string dataMember)
