@@ -102,7 +102,9 @@ namespace Valrovio.Tests.VisualFramework
                 view.InvalidRowException += (s, e) => { invalidText = e.ErrorText; e.ExceptionMode = ExceptionMode.NoAction; };
 
                 Assert.Equal("Client Name", view.Columns.ColumnByFieldName("client_name").Caption);
-                Assert.True(view.Columns.ColumnByFieldName("client_id").OptionsColumn.ReadOnly);
+                DataGridView shown = (DataGridView)grid.Controls[0];
+                Assert.True(shown.Columns["client_id"].ReadOnly);
+                Assert.False(shown.Columns["client_name"].ReadOnly);
 
                 view.AddNewRow();
                 Assert.Equal(1, newRowEvents);
