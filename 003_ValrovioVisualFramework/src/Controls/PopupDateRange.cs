@@ -32,20 +32,25 @@ namespace Valrovio.VisualFramework.Controls
             Controls.Add(cmdDrop);
             Height = txtRange.Height;
 
+            // The calendars size themselves to the pop-up's font once they are in the panel.
+            dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+            Panel panel = new Panel { Font = dropDown.Font };
             calStart = new MonthCalendar { MaxSelectionCount = 1 };
             calEnd = new MonthCalendar { MaxSelectionCount = 1 };
-            TableLayoutPanel panel = new TableLayoutPanel { ColumnCount = 2, RowCount = 2, AutoSize = true };
-            panel.Controls.Add(new Label { Name = "lblStart", AutoSize = true }, 0, 0);
-            panel.Controls.Add(new Label { Name = "lblEnd", AutoSize = true }, 1, 0);
-            panel.Controls.Add(calStart, 0, 1);
-            panel.Controls.Add(calEnd, 1, 1);
-            dropDown = new ToolStripDropDown();
-            dropDown.Items.Add(new ToolStripControlHost(panel) { AutoSize = true });
+            Label lblStart = new Label();
+            Label lblEnd = new Label();
+            panel.Controls.AddRange(new Control[] { lblStart, lblEnd, calStart, calEnd });
+            lblStart.SetBounds(4, 4, calStart.Width, lblStart.PreferredHeight);
+            calStart.Location = new Point(4, lblStart.Bottom + 2);
+            calEnd.Location = new Point(calStart.Right + 8, calStart.Top);
+            lblEnd.SetBounds(calEnd.Left, 4, calEnd.Width, lblStart.Height);
+            panel.Size = new Size(calEnd.Right + 4, calStart.Bottom + 4);
+            dropDown.Items.Add(new ToolStripControlHost(panel) { AutoSize = false, Size = panel.Size, Margin = Padding.Empty, Padding = Padding.Empty });
 
             cmdDrop.Click += delegate
             {
-                panel.Controls["lblStart"].Text = "Start: " + StartCaption;
-                panel.Controls["lblEnd"].Text = "End: " + EndCaption;
+                lblStart.Text = "Start: " + StartCaption;
+                lblEnd.Text = "End: " + EndCaption;
                 calStart.SetDate(StartDate);
                 calEnd.SetDate(EndDate);
                 dropDown.Show(this, new Point(0, Height));
@@ -107,6 +112,16 @@ namespace Valrovio.VisualFramework.Controls
                     m_dtStart = m_dtEnd.Subtract(MinimumSpan);
                 RefreshText();
             }
+        }
+
+        /// <summary>
+        /// The pop-up is not a child control, so it is disposed here with the control.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                dropDown.Dispose();
+            base.Dispose(disposing);
         }
 
         private TimeSpan MinimumSpan
