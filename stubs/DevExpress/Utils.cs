@@ -10,7 +10,6 @@ namespace DevExpress.Utils
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum Locations { Default, Top, Bottom, Left, Right }
     public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum HorzAlignment { Default, Near, Center, Far }
     public enum WordWrap { Default, Wrap, NoWrap }
 
     public class KeyShortcut
@@ -29,7 +28,6 @@ namespace DevExpress.Utils
     {
         public WordWrap WordWrap { get; set; }
         public VertAlignment VAlignment { get; set; }
-        public HorzAlignment HAlignment { get; set; }
     }
 
     public class AppearanceObject
@@ -40,7 +38,7 @@ namespace DevExpress.Utils
         public TextOptions TextOptions { get; } = new TextOptions();
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         /// <summary>Puts the colours and font that were set on a WinForms control.</summary>
-        public void ApplyTo(Control c)
+        internal void ApplyTo(Control c)
         {
             if (Font != null) c.Font = Font;
             if (!ForeColor.IsEmpty) c.ForeColor = ForeColor;

@@ -11,13 +11,9 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
-        public BarItem Item { get; }
-        public BarItemLink Link { get; }
+        public ItemClickEventArgs(BarItem item) { }
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -25,29 +21,26 @@ namespace DevExpress.XtraBars
     {
         string caption;
         bool enabled = true;
-        BarItemVisibility visibility;
         internal event Action Changed;
         protected void OnChanged() { Changed?.Invoke(); }
         public string Name { get; set; }
         public int Id { get; set; }
         public string Caption { get { return caption; } set { caption = value; OnChanged(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; OnChanged(); } }
-        public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; OnChanged(); } }
         public string Description { get; set; }
-        public string Hint { get; set; }
         public Image Glyph { get; set; }
         public Image LargeGlyph { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public event ItemClickEventHandler ItemClick;
-        public void PerformClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this, null)); }
+        void PerformClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this)); }
 
         /// <summary>The WinForms control that shows this item in a ribbon group, status bar or toolbar.</summary>
         internal virtual Control CreateControl()
         {
             var b = new Button { AutoSize = true, Image = LargeGlyph ?? Glyph, TextImageRelation = TextImageRelation.ImageAboveText, FlatStyle = FlatStyle.Flat, Margin = new Padding(1) };
             b.FlatAppearance.BorderSize = 0;
-            Action show = () => { b.Text = (Caption ?? "").Trim(); b.Enabled = Enabled; b.Visible = Visibility != BarItemVisibility.Never; };
+            Action show = () => { b.Text = (Caption ?? "").Trim(); b.Enabled = Enabled; };
             show();
             Changed += show;
             b.Disposed += (s, e) => Changed -= show;
@@ -64,7 +57,7 @@ namespace DevExpress.XtraBars
         internal override Control CreateControl()
         {
             var l = new Label { AutoSize = true, Margin = new Padding(4) };
-            Action show = () => { l.Text = Caption; l.Visible = Visibility != BarItemVisibility.Never; };
+            Action show = () => l.Text = Caption;
             show();
             Changed += show;
             l.Disposed += (s, e) => Changed -= show;
@@ -92,36 +85,18 @@ namespace DevExpress.XtraBars
             var panel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = new Padding(1) };
             if (!string.IsNullOrEmpty(Caption)) panel.Controls.Add(new Label { Text = Caption, AutoSize = true, Margin = new Padding(3, 6, 3, 0) });
             Control editor;
-            if (Edit is RepositoryItemComboBox || Edit is RepositoryItemGridLookUpEdit)
+            if (Edit is RepositoryItemComboBox combo)
             {
                 var cb = new ComboBox { Width = Width, DropDownStyle = ComboBoxStyle.DropDownList };
-                var lookup = Edit as RepositoryItemGridLookUpEdit;
                 bool filling = false;
-                Action fill = () =>
-                {
-                    filling = true;
-                    if (lookup != null)
-                    {
-                        cb.DisplayMember = lookup.DisplayMember ?? "";
-                        cb.ValueMember = lookup.ValueMember ?? "";
-                        cb.DataSource = lookup.DataSource;
-                    }
-                    else { cb.Items.Clear(); foreach (var i in ((RepositoryItemComboBox)Edit).Items) cb.Items.Add(i); }
-                    filling = false;
-                };
-                Action show = () =>
-                {
-                    filling = true;
-                    if (lookup != null) { if (EditValue == null) cb.SelectedIndex = -1; else cb.SelectedValue = EditValue; }
-                    else cb.SelectedItem = EditValue;
-                    filling = false;
-                };
-                fill(); show();
-                Edit.Changed += fill;
+                Action fill = () => { filling = true; cb.Items.Clear(); foreach (var i in combo.Items) cb.Items.Add(i); cb.SelectedItem = EditValue; filling = false; };
+                Action show = () => { filling = true; cb.SelectedItem = EditValue; filling = false; };
+                fill();
+                combo.Changed += fill;
                 ValueShown += show;
-                cb.HandleCreated += (s, e) => { fill(); show(); };
-                cb.Disposed += (s, e) => { Edit.Changed -= fill; ValueShown -= show; };
-                cb.SelectedIndexChanged += (s, e) => { if (!filling) EditValue = lookup != null ? cb.SelectedValue : cb.SelectedItem; };
+                cb.HandleCreated += (s, e) => fill();
+                cb.Disposed += (s, e) => { combo.Changed -= fill; ValueShown -= show; };
+                cb.SelectedIndexChanged += (s, e) => { if (!filling) EditValue = cb.SelectedItem; };
                 editor = cb;
             }
             else
@@ -140,17 +115,16 @@ namespace DevExpress.XtraBars
 
     public class BarItemLink
     {
-        internal BarItemLink(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
-        public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
+        internal BarItemLink(BarItem item) { Item = item; }
+        internal BarItem Item { get; }
     }
 
     public class BarItemLinkCollection : System.Collections.ObjectModel.Collection<BarItemLink>
     {
         readonly Action changed;
         internal BarItemLinkCollection(Action changed) { this.changed = changed; }
-        public BarItemLink Add(BarItem item) { return Add(item, false); }
-        public BarItemLink Add(BarItem item, bool beginGroup) { var l = new BarItemLink(item, beginGroup); base.Add(l); return l; }
+        public BarItemLink Add(BarItem item) { var l = new BarItemLink(item); base.Add(l); return l; }
+        public BarItemLink Add(BarItem item, bool beginGroup) { return Add(item); }
         protected override void InsertItem(int index, BarItemLink item) { base.InsertItem(index, item); changed?.Invoke(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); changed?.Invoke(); }
         protected override void ClearItems() { base.ClearItems(); changed?.Invoke(); }

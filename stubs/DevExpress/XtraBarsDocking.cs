@@ -16,10 +16,7 @@ namespace DevExpress.XtraBars.Docking
         public bool AllowDockBottom { get; set; } = true;
         public bool AllowDockFill { get; set; } = true;
         public bool AllowDockTop { get; set; } = true;
-        public bool AllowDockLeft { get; set; } = true;
-        public bool AllowDockRight { get; set; } = true;
         public bool AllowFloating { get; set; } = true;
-        public bool ShowCloseButton { get; set; } = true;
     }
 
     public class ControlContainer : Panel

@@ -55,7 +55,6 @@ namespace DevExpress.XtraEditors
             get { return autoSizeMode; }
             set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
         }
-        public bool AllowHtmlString { get; set; }
         public LabelControl() { AutoSize = true; }
         protected override void OnHandleCreated(EventArgs e) { Appearance.ApplyTo(this); base.OnHandleCreated(e); }
     }
@@ -72,9 +71,7 @@ namespace DevExpress.XtraEditors
     public class GroupControl : GroupBox, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public BorderStyles BorderStyle { get; set; }
-        public bool ShowCaption { get; set; } = true;
         public void BeginInit() { }
         public void EndInit() { }
         protected override void OnHandleCreated(EventArgs e) { Appearance.ApplyTo(this); base.OnHandleCreated(e); }
@@ -83,7 +80,6 @@ namespace DevExpress.XtraEditors
     public class SplitContainerControl : SplitContainer, ISupportInitialize
     {
         public int SplitterPosition { get { return SplitterDistance; } set { try { SplitterDistance = value; } catch (Exception) { } } }
-        public bool Horizontal { get { return Orientation == Orientation.Vertical; } set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -94,9 +90,7 @@ namespace DevExpress.XtraEditors
         SuperToolTip superTip;
         public SuperToolTip SuperTip { get { return superTip; } set { superTip = value; SuperTips.Set(this, value); } }
         public TextEdit() { Properties.Changed += ApplyProperties; }
-        protected virtual RepositoryItemTextEdit CreateProperties() { return new RepositoryItemTextEdit(); }
-        RepositoryItemTextEdit properties;
-        public RepositoryItemTextEdit Properties { get { return properties ?? (properties = CreateProperties()); } }
+        public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
         public virtual object EditValue
         {
             get { return Text; }
@@ -104,8 +98,6 @@ namespace DevExpress.XtraEditors
         }
         public bool IsModified { get; set; }
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
-        public AppearanceObject StyleControllerAppearance => Properties.Appearance;
         public object StyleController { get; set; }
         public string ErrorText { get { return error; } set { error = value; } }
         string error;
@@ -119,25 +111,9 @@ namespace DevExpress.XtraEditors
         protected override void OnHandleCreated(EventArgs e) { ApplyProperties(); Properties.Appearance.ApplyTo(this); base.OnHandleCreated(e); }
     }
 
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
     public class MemoEdit : TextEdit
     {
         public MemoEdit() { Multiline = true; ScrollBars = ScrollBars.Vertical; AcceptsReturn = true; }
-        public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
-        protected override RepositoryItemTextEdit CreateProperties() { return new RepositoryItemMemoEdit(); }
-    }
-
-    public class ButtonEdit : TextEdit
-    {
-        public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
-        protected override RepositoryItemTextEdit CreateProperties() { return new RepositoryItemButtonEdit(); }
     }
 
     public class HyperLinkEdit : LinkLabel

@@ -16,8 +16,7 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButton
     {
         public EditorButton() { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; set; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class EditorButtonCollection : List<EditorButton> { }
@@ -93,8 +92,7 @@ namespace DevExpress.XtraEditors.Controls
         }
         public NotifyingList<Image> Images { get; }
         public ImageLayoutMode LayoutMode { get; set; }
-        public int CurrentImageIndex => current;
-        public void SlideNext() { if (Images.Count == 0) return; current = (current + 1) % Images.Count; Image = Images[current]; }
+        void SlideNext() { if (Images.Count == 0) return; current = (current + 1) % Images.Count; Image = Images[current]; }
         protected override void OnClick(EventArgs e) { SlideNext(); base.OnClick(e); }
         public void BeginInit() { }
         public void EndInit() { }

@@ -20,7 +20,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public class ConditionValidationRule : ValidationRule
     {
         public ConditionOperator ConditionOperator { get; set; }
-        public object Value1 { get; set; }
         public override bool Validate(Control control, object value)
         {
             string s = value == null || value == DBNull.Value ? "" : value.ToString();
@@ -28,8 +27,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             {
                 case ConditionOperator.IsNotBlank: return s.Trim().Length > 0;
                 case ConditionOperator.IsBlank: return s.Trim().Length == 0;
-                case ConditionOperator.Equals: return s == Convert.ToString(Value1);
-                case ConditionOperator.NotEquals: return s != Convert.ToString(Value1);
                 default: return true;
             }
         }
@@ -77,7 +74,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             if (!rules.ContainsKey(control)) control.Validated += (s, e) => { if (ValidationMode == ValidationMode.Auto) Validate(control); };
             rules[control] = rule;
         }
-        public ValidationRule GetValidationRule(Control control) { rules.TryGetValue(control, out var r); return r; }
 
         public bool Validate()
         {
@@ -91,12 +87,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             bool ok = rule.Validate(control, ValueOf(control));
             errors.SetError(control, ok ? "" : rule.ErrorText);
             return ok;
-        }
-        public IList<Control> GetInvalidControls()
-        {
-            var list = new List<Control>();
-            foreach (var c in rules.Keys) if (!string.IsNullOrEmpty(errors.GetError(c))) list.Add(c);
-            return list;
         }
         public void BeginInit() { }
         public void EndInit() { }

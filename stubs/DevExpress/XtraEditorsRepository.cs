@@ -51,8 +51,6 @@ namespace DevExpress.XtraEditors.Repository
         public Mask.MaskProperties Mask { get; } = new Mask.MaskProperties();
     }
 
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
-
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         TextEditStyles textEditStyle;
@@ -96,9 +94,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemGridLookUpEdit : RepositoryItemButtonEdit
     {
         public XtraGrid.Views.Grid.GridView View { get; set; } = new XtraGrid.Views.Grid.GridView();
-        public object DataSource { get; set; }
-        public string DisplayMember { get; set; }
-        public string ValueMember { get; set; }
     }
 
     public class RepositoryItemCollection : List<RepositoryItem> { }

@@ -29,8 +29,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl() { Controls.Add(Grid); }
 
-        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
-        public ViewRepositoryCollection Views => ViewCollection;
+        public ViewRepositoryCollection Views { get; } = new ViewRepositoryCollection();
 
         public BaseView MainView
         {
@@ -38,19 +37,16 @@ namespace DevExpress.XtraGrid
             set
             {
                 mainView = value;
-                if (value != null) { value.GridControl = this; if (!ViewCollection.Contains(value)) ViewCollection.Add(value); }
+                if (value != null) { value.GridControl = this; if (!Views.Contains(value)) Views.Add(value); }
                 Bind();
             }
         }
-        public BaseView DefaultView => MainView;
         public object DataSource { get { return dataSource; } set { dataSource = value; Bind(); } }
-        public string DataMember { get; set; }
-        public bool UseEmbeddedNavigator { get; set; }
 
         public void RefreshDataSource()
         {
             Grid.Refresh();
-            (BindingContext?[Grid.DataSource ?? new object[0], Grid.DataMember] as CurrencyManager)?.Refresh();
+            if (Grid.DataSource != null) (BindingContext?[Grid.DataSource] as CurrencyManager)?.Refresh();
         }
 
         internal void Bind()
@@ -60,15 +56,9 @@ namespace DevExpress.XtraGrid
             Grid.DataSource = null;
             Grid.Columns.Clear();
             if (dataSource == null) return;
-            if (view.Columns.Count == 0) view.PopulateColumns(dataSource, DataMember);
-            foreach (GridColumn c in view.Columns)
-            {
-                if (!c.Visible) continue;
-                var col = c.CreateGridColumn();
-                Grid.Columns.Add(col);
-            }
-            Grid.AllowUserToAddRows = view.OptionsView.NewItemRowPosition != NewItemRowPosition.None;
-            Grid.DataMember = DataMember ?? "";
+            if (view.Columns.Count == 0) view.PopulateColumns(dataSource);
+            foreach (GridColumn c in view.Columns) Grid.Columns.Add(c.CreateGridColumn());
+            Grid.AllowUserToAddRows = false; // a GridView has no new item row unless asked for one
             Grid.DataSource = dataSource;
             view.Attach();
         }
@@ -93,29 +83,21 @@ namespace DevExpress.XtraGrid.Columns
 {
     public class OptionsColumn
     {
-        public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowFocus { get; set; } = true;
     }
 
     public class GridColumn
     {
         string caption;
-        public string Name { get; set; }
         public string FieldName { get; set; }
         public string Caption { get { return caption ?? FieldName; } set { caption = value; View?.Refit(); } }
-        public bool Visible { get; set; } = true;
-        public int VisibleIndex { get; set; }
-        public int Width { get; set; } = 75;
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
-        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         internal GridView View;
         internal DataGridViewColumn CreateGridColumn()
         {
-            var col = new DataGridViewTextBoxColumn { DataPropertyName = FieldName, HeaderText = Caption, Name = FieldName, Tag = this, Width = Width };
-            col.ReadOnly = !OptionsColumn.AllowEdit || OptionsColumn.ReadOnly;
+            var col = new DataGridViewTextBoxColumn { DataPropertyName = FieldName, HeaderText = Caption, Name = FieldName, Tag = this };
+            col.ReadOnly = OptionsColumn.ReadOnly;
             if (!string.IsNullOrEmpty(DisplayFormat.FormatString)) col.DefaultCellStyle.Format = DisplayFormat.FormatString;
             return col;
         }
@@ -131,7 +113,6 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
         public GridColumn ColumnByFieldName(string fieldName) { return list.Find(c => c.FieldName == fieldName); }
         public GridColumn Add(GridColumn column) { column.View = view; list.Add(column); view.Refit(); return column; }
-        public GridColumn AddField(string fieldName) { return Add(new GridColumn { FieldName = fieldName }); }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) { c.View = view; list.Add(c); } view.Refit(); }
         public void Clear() { list.Clear(); }
         public IEnumerator<GridColumn> GetEnumerator() { return list.GetEnumerator(); }

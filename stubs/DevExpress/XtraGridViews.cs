@@ -15,26 +15,22 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
-        public int PrevFocusedRowHandle { get; }
+        public FocusedRowChangedEventArgs(int focusedRowHandle) { FocusedRowHandle = focusedRowHandle; }
         public int FocusedRowHandle { get; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
     public class FocusedColumnChangedEventArgs : EventArgs
     {
-        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn) { PrevFocusedColumn = prevFocusedColumn; FocusedColumn = focusedColumn; }
-        public GridColumn PrevFocusedColumn { get; }
+        public FocusedColumnChangedEventArgs(GridColumn focusedColumn) { FocusedColumn = focusedColumn; }
         public GridColumn FocusedColumn { get; }
     }
     public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
 
     public class CellValueChangedEventArgs : EventArgs
     {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public CellValueChangedEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; }
-        public GridColumn Column { get; }
-        public object Value { get; }
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
@@ -54,7 +50,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowHandle { get; }
         public object Row { get; }
         public string ErrorText { get; set; }
-        public string WindowCaption { get; set; } = "Error";
         public ExceptionMode ExceptionMode { get; set; } = ExceptionMode.DisplayError;
     }
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
@@ -84,21 +79,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridViewAppearances
     {
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject Row { get; } = new AppearanceObject();
-    }
-
-    public class GridOptionsView
-    {
-        public bool ShowGroupPanel { get; set; } = true;
-        public bool ShowAutoFilterRow { get; set; }
-        public bool ColumnAutoWidth { get; set; } = true;
-        public NewItemRowPosition NewItemRowPosition { get; set; }
-    }
-    public enum NewItemRowPosition { None, Top, Bottom }
-
-    public class GridOptionsBehavior
-    {
-        public bool Editable { get; set; } = true;
     }
 
     public class GridView : ColumnView
@@ -111,8 +91,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView() { Columns = new GridColumnCollection(this); }
         public GridColumnCollection Columns { get; }
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridOptionsView OptionsView { get; } = new GridOptionsView();
-        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
@@ -148,7 +126,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     if (e.RowIndex < 0 || e.ColumnIndex < 0 || reverting) return;
                     rowDirty = true;
-                    CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(HandleOf(e.RowIndex), ColumnOf(e.ColumnIndex), g[e.ColumnIndex, e.RowIndex].Value));
+                    CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(HandleOf(e.RowIndex)));
                 };
                 g.CellValidating += (s, e) =>
                 {
@@ -186,7 +164,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         void OnEditorTextChanged(object sender, EventArgs e)
         {
             var c = Grid?.CurrentCell;
-            if (c != null) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(HandleOf(c.RowIndex), ColumnOf(c.ColumnIndex), ((Control)sender).Text));
+            if (c != null) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(HandleOf(c.RowIndex)));
         }
 
         void OnCurrentCellChanged(object sender, EventArgs e)
@@ -200,8 +178,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (back >= 0 && c != null) { reverting = true; try { Grid.CurrentCell = Grid[c.ColumnIndex, back]; } finally { reverting = false; } return; }
             }
             if (reverting) return;
-            if (handle != focusedRow) { int old = focusedRow; focusedRow = handle; FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(old, handle)); }
-            if (column != focusedColumn) { var old = focusedColumn; focusedColumn = column; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(old, column)); }
+            if (handle != focusedRow) { focusedRow = handle; FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(handle)); }
+            if (column != focusedColumn) { focusedColumn = column; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(column)); }
         }
 
         /// <summary>Raises ValidateRow for a changed row; false keeps the focus on it.</summary>
@@ -221,7 +199,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 case ExceptionMode.ThrowException: throw new Exception(ex.ErrorText);
                 case ExceptionMode.DisplayError:
                     if (index >= 0) g.Rows[index].ErrorText = ex.ErrorText;
-                    MessageBox.Show(ex.ErrorText, ex.WindowCaption);
+                    MessageBox.Show(ex.ErrorText);
                     return false;
                 default: if (index >= 0) g.Rows[index].ErrorText = ex.ErrorText; return false;
             }
@@ -255,13 +233,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (DataGridViewColumn c in Grid.Columns) if (c.Tag is GridColumn gc) c.HeaderText = gc.Caption;
         }
 
-        internal void PopulateColumns(object dataSource, string dataMember)
+        internal void PopulateColumns(object dataSource)
         {
-            var props = ((CurrencyManager)new BindingContext()[dataSource, dataMember ?? ""]).GetItemProperties();
-            int i = 0;
-            foreach (PropertyDescriptor p in props) Columns.Add(new GridColumn { FieldName = p.Name, VisibleIndex = i++ });
+            foreach (PropertyDescriptor p in ((CurrencyManager)new BindingContext()[dataSource]).GetItemProperties()) Columns.Add(new GridColumn { FieldName = p.Name });
         }
-        public void PopulateColumns() { if (grid?.DataSource != null) PopulateColumns(grid.DataSource, grid.DataMember); grid?.Bind(); }
 
         CurrencyManager Manager
         {
@@ -274,7 +249,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public int RowCount => Manager?.Count ?? 0;
-        public int DataRowCount => RowCount;
 
         public int FocusedRowHandle
         {
@@ -286,7 +260,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (index < 0 || g == null) return;
                 int col = g.CurrentCell?.ColumnIndex ?? FirstVisibleColumn();
                 if (col >= 0) g.CurrentCell = g[col, index];
-                else { int old = focusedRow; focusedRow = value; FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(old, value)); }
+                else { focusedRow = value; FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(value)); }
             }
         }
         int FirstVisibleColumn() { foreach (DataGridViewColumn c in Grid.Columns) if (c.Visible) return c.Index; return -1; }
@@ -304,17 +278,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
-        public bool IsValidRowHandle(int rowHandle) { return IndexOf(rowHandle) >= 0; }
 
-        public object GetRow(int rowHandle)
+        object GetRow(int rowHandle)
         {
             var m = Manager;
             if (m == null) return null;
             if (rowHandle == GridControl.NewItemRowHandle) { int i = IndexOf(rowHandle); return i >= 0 ? Grid.Rows[i].DataBoundItem : null; }
             return rowHandle >= 0 && rowHandle < m.Count ? m.List[rowHandle] : null;
         }
-        public DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as DataRowView)?.Row; }
-        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
 
         PropertyDescriptor Property(string fieldName) { return Manager?.GetItemProperties().Find(fieldName, true); }
 
@@ -325,7 +296,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return row == null || p == null ? null : p.GetValue(row);
         }
         public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
-        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
 
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
@@ -338,7 +308,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (index >= 0)
                 foreach (DataGridViewColumn c in Grid.Columns) // the grid's cell too, or it writes its old value back
                     if (c.DataPropertyName == fieldName) { reverting = true; try { Grid[c.Index, index].Value = value; } finally { reverting = false; } }
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns.ColumnByFieldName(fieldName), value));
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle));
         }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
 
@@ -357,18 +327,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             m.RemoveAt(rowHandle);
         }
         public void HideEditor() { Grid?.CancelEdit(); Grid?.EndEdit(); }
-        public void CloseEditor() { Grid?.EndEdit(); }
-        public bool PostEditor() { return Grid == null || Grid.EndEdit(); }
         public void CancelUpdateCurrentRow()
         {
             Grid?.CancelEdit();
             Manager?.CancelCurrentEdit();
             rowDirty = false;
         }
-        public bool UpdateCurrentRow() { Grid?.EndEdit(); Manager?.EndCurrentEdit(); rowDirty = false; return true; }
         public void ClearSelection() { Grid?.ClearSelection(); }
-        public void SelectRow(int rowHandle) { int i = IndexOf(rowHandle); if (i >= 0) Grid.Rows[i].Selected = true; }
-        public void RefreshData() { grid?.RefreshDataSource(); }
         public void SetColumnError(GridColumn column, string errorText)
         {
             var g = Grid;

@@ -18,7 +18,6 @@ namespace DevExpress.XtraScheduler
         public TimeInterval(DateTime start, TimeSpan duration) : this(start, start + duration) { }
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
-        public TimeSpan Duration => End - Start;
     }
 
     public class Resource
@@ -34,12 +33,7 @@ namespace DevExpress.XtraScheduler
     {
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
-        public string Subject { get; set; }
-        public string Description { get; set; }
-        public string Location { get; set; }
-        public bool AllDay { get; set; }
         public object ResourceId { get; set; }
-        public Dictionary<string, object> CustomFields { get; } = new Dictionary<string, object>();
     }
 
     public class ResourceCollection : List<Resource> { }
@@ -49,7 +43,6 @@ namespace DevExpress.XtraScheduler
     {
         public AppointmentCollection Appointments { get; } = new AppointmentCollection();
         public ResourceCollection Resources { get; } = new ResourceCollection();
-        public Appointment CreateAppointment() { return new Appointment(); }
         public AppointmentImporter CreateOutlookImporter() { return new Outlook.OutlookImporter(this); }
         public AppointmentExportSynchronizer CreateOutlookExportSynchronizer() { return new Outlook.OutlookExportSynchronizer(this); }
     }
@@ -113,10 +106,6 @@ namespace DevExpress.XtraScheduler.Outlook
     {
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
-        public string Subject { get; set; }
-        public string Body { get; set; }
-        public string Location { get; set; }
-        public string EntryID { get; set; }
     }
 
     public class OutlookAppointmentImportingEventArgs : AppointmentImportingEventArgs
@@ -126,9 +115,9 @@ namespace DevExpress.XtraScheduler.Outlook
     }
 
     /// <summary>The Outlook calendar these stand in for: the entries of the named folder.</summary>
-    public static class OutlookCalendar
+    internal static class OutlookCalendar
     {
-        public static List<OutlookAppointmentItem> Folder(string name) { return new List<OutlookAppointmentItem>(); }
+        internal static List<OutlookAppointmentItem> Folder(string name) { return new List<OutlookAppointmentItem>(); }
     }
 
     public class OutlookImporter : AppointmentImporter, ISupportCalendarFolders
@@ -139,7 +128,7 @@ namespace DevExpress.XtraScheduler.Outlook
         {
             foreach (var item in OutlookCalendar.Folder(CalendarFolderName))
             {
-                var a = new Appointment { Start = item.Start, End = item.End, Subject = item.Subject, Description = item.Body, Location = item.Location };
+                var a = new Appointment { Start = item.Start, End = item.End, };
                 if (RaiseImporting(new OutlookAppointmentImportingEventArgs(a, item))) Storage.Appointments.Add(a);
             }
         }

@@ -21,7 +21,6 @@ namespace DevExpress.XtraVerticalGrid
     public class VGridOptionsBehavior
     {
         public bool AutoFocusNewRecord { get; set; }
-        public bool Editable { get; set; } = true;
     }
 
     public class VGridAppearanceCollection
@@ -38,7 +37,6 @@ namespace DevExpress.XtraVerticalGrid
         BaseRow focusedRow;
         bool loading, recordModified;
         readonly Dictionary<BaseRow, Control> editors = new Dictionary<BaseRow, Control>();
-        readonly Dictionary<BaseRow, Label> captions = new Dictionary<BaseRow, Label>();
         readonly ErrorProvider errors = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
 
         public VGridControl()
@@ -52,8 +50,7 @@ namespace DevExpress.XtraVerticalGrid
         public TreeButtonStyle TreeButtonStyle { get; set; }
         public VGridOptionsBehavior OptionsBehavior { get; } = new VGridOptionsBehavior();
         public VGridAppearanceCollection Appearance { get; } = new VGridAppearanceCollection();
-        public int RowHeaderWidth { get; set; } = 100;
-        public int RecordWidth { get; set; } = 100;
+        const int RowHeaderWidth = 100;
 
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event ValidateRecordEventHandler ValidateRecord;
@@ -73,7 +70,6 @@ namespace DevExpress.XtraVerticalGrid
             get { return dataSource; }
             set { dataSource = value; Attach(); }
         }
-        public string DataMember { get; set; }
 
         void Attach()
         {
@@ -83,7 +79,7 @@ namespace DevExpress.XtraVerticalGrid
             else if (dataSource != null)
             {
                 if (BindingContext == null) BindingContext = new BindingContext();
-                manager = (CurrencyManager)BindingContext[dataSource, DataMember ?? ""];
+                manager = (CurrencyManager)BindingContext[dataSource];
             }
             if (manager != null) { manager.PositionChanged += OnPositionChanged; manager.ListChanged += OnListChanged; }
             LoadValues();
@@ -96,7 +92,7 @@ namespace DevExpress.XtraVerticalGrid
             recordModified = false;
             LoadValues();
             int now = FocusedRecord;
-            if (now != lastRecord) { int old = lastRecord; lastRecord = now; FocusedRecordChanged?.Invoke(this, new IndexChangedEventArgs(now, old)); }
+            if (now != lastRecord) { lastRecord = now; FocusedRecordChanged?.Invoke(this, new IndexChangedEventArgs()); }
         }
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
@@ -117,7 +113,7 @@ namespace DevExpress.XtraVerticalGrid
             {
                 if (value == FocusedRecord || !CloseRecord()) return;
                 if (manager != null) manager.Position = value;
-                else { int old = unboundRecord; unboundRecord = value; LoadValues(); FocusedRecordChanged?.Invoke(this, new IndexChangedEventArgs(value, old)); }
+                else { unboundRecord = value; LoadValues(); FocusedRecordChanged?.Invoke(this, new IndexChangedEventArgs()); }
             }
         }
         public object GetRecordObject(int recordIndex)
@@ -166,7 +162,7 @@ namespace DevExpress.XtraVerticalGrid
             }
             else row.Properties.values[recordIndex] = value;
             if (recordIndex == FocusedRecord) { recordModified = true; LoadValue(row); }
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(row, recordIndex, value));
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(recordIndex));
         }
 
         public void RefreshDataSource() { manager?.Refresh(); LoadValues(); }
@@ -184,18 +180,7 @@ namespace DevExpress.XtraVerticalGrid
         #endregion
 
         #region rows
-        IEnumerable<BaseRow> AllRows()
-        {
-            var stack = new Stack<IEnumerator<BaseRow>>();
-            stack.Push(((IEnumerable<BaseRow>)Rows).GetEnumerator());
-            while (stack.Count > 0)
-            {
-                var en = stack.Peek();
-                if (!en.MoveNext()) { stack.Pop(); continue; }
-                yield return en.Current;
-                stack.Push(((IEnumerable<BaseRow>)en.Current.ChildRows).GetEnumerator());
-            }
-        }
+        IEnumerable<BaseRow> AllRows() { return Rows; }
         public BaseRow GetFirst() { foreach (var r in AllRows()) return r; return null; }
         public BaseRow GetNext(BaseRow row)
         {
@@ -213,15 +198,13 @@ namespace DevExpress.XtraVerticalGrid
         void SetFocusedRow(BaseRow row)
         {
             if (row == focusedRow) return;
-            var old = focusedRow;
             focusedRow = row;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(row, old));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(row));
         }
 
         /// <summary>The text editor of the focused row while it has the focus.</summary>
         public TextEdit ActiveEditor { get; private set; }
         public void HideEditor() { if (focusedRow != null) LoadValue(focusedRow); }
-        public void CloseEditor() { if (ActiveEditor != null) Validate(); }
 
         public void SetRowError(RowProperties properties, string errorText)
         {
@@ -251,14 +234,14 @@ namespace DevExpress.XtraVerticalGrid
                 {
                     case ExceptionMode.Ignore: manager?.CancelCurrentEdit(); recordModified = false; LoadValues(); return true;
                     case ExceptionMode.ThrowException: throw new Exception(ex.ErrorText);
-                    case ExceptionMode.DisplayError: MessageBox.Show(ex.ErrorText, ex.WindowCaption); return false;
+                    case ExceptionMode.DisplayError: MessageBox.Show(ex.ErrorText); return false;
                     default: return false;
                 }
             }
             ClearRowErrors();
             manager?.EndCurrentEdit();
             recordModified = false;
-            RecordUpdated?.Invoke(this, new RecordObjectEventArgs(GetRecordObject(record), record));
+            RecordUpdated?.Invoke(this, new RecordObjectEventArgs());
             return true;
         }
         protected override void OnValidating(CancelEventArgs e)
@@ -278,24 +261,16 @@ namespace DevExpress.XtraVerticalGrid
             SuspendLayout();
             Controls.Clear();
             editors.Clear();
-            captions.Clear();
             int y = 0, h = 21;
             foreach (var row in AllRows())
             {
-                if (!row.Visible) continue;
-                var caption = new Label { Text = row.Properties.Caption, Location = new Point(0, y), Size = new Size(row is CategoryRow ? Width : RowHeaderWidth, h), TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.Control };
-                if (row is CategoryRow) caption.Font = new Font(Font, FontStyle.Bold);
-                captions[row] = caption;
-                Controls.Add(caption);
-                if (!(row is CategoryRow))
-                {
-                    var ed = CreateEditor(row);
-                    ed.Location = new Point(RowHeaderWidth + 1, y);
-                    ed.Width = Math.Max(40, ClientSize.Width - RowHeaderWidth - 20);
-                    ed.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
-                    editors[row] = ed;
-                    Controls.Add(ed);
-                }
+                Controls.Add(new Label { Text = row.Properties.Caption, Location = new Point(0, y), Size = new Size(RowHeaderWidth, h), TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.Control });
+                var ed = CreateEditor(row);
+                ed.Location = new Point(RowHeaderWidth + 1, y);
+                ed.Width = Math.Max(40, ClientSize.Width - RowHeaderWidth - 20);
+                ed.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
+                editors[row] = ed;
+                Controls.Add(ed);
                 y += h + 1;
             }
             ResumeLayout();
@@ -304,23 +279,8 @@ namespace DevExpress.XtraVerticalGrid
 
         Control CreateEditor(BaseRow row)
         {
-            Control ed;
-            var edit = row.Properties.RowEdit;
-            if (edit is RepositoryItemCheckEdit || ValueType(row) == typeof(bool)) ed = new CheckEdit { Text = "" };
-            else if (edit is RepositoryItemComboBox combo)
-            {
-                var c = new ComboBoxEdit();
-                c.Properties.TextEditStyle = combo.TextEditStyle;
-                c.Properties.Items.AddRange(new List<object>(combo.Items));
-                ed = c;
-            }
-            else
-            {
-                var t = new TextEdit { BorderStyle = BorderStyle.FixedSingle };
-                if (edit is RepositoryItemTextEdit te) { t.Properties.PasswordChar = te.PasswordChar; t.Properties.MaxLength = te.MaxLength; }
-                ed = t;
-            }
-            bool readOnly = row.Properties.ReadOnly || (edit != null && edit.ReadOnly) || (Property(row)?.IsReadOnly ?? false) || !OptionsBehavior.Editable;
+            Control ed = ValueType(row) == typeof(bool) ? (Control)new CheckEdit { Text = "" } : new TextEdit { BorderStyle = BorderStyle.FixedSingle };
+            bool readOnly = row.Properties.ReadOnly || (Property(row)?.IsReadOnly ?? false);
             if (ed is TextEdit tx) tx.ReadOnly = readOnly; else ed.Enabled = !readOnly;
             ed.Enter += (s, e) =>
             {
@@ -336,12 +296,11 @@ namespace DevExpress.XtraVerticalGrid
             };
             EventHandler changing = (s, e) =>
             {
-                if (!loading) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(row, FocusedRecord, EditorValue(ed)));
+                if (!loading) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(FocusedRecord));
                 if (!loading && ed is CheckEdit) Post(row, ed);
             };
             if (ed is TextEdit t2) t2.EditValueChanged += changing;
             else if (ed is CheckEdit c2) c2.EditValueChanged += changing;
-            else if (ed is ComboBoxEdit c3) { c3.EditValueChanged += changing; c3.SelectedIndexChanged += (s, e) => { if (!loading) Post(row, ed); }; }
             ed.Validating += (s, e) =>
             {
                 if (loading || !IsChanged(row, ed)) return;
@@ -359,7 +318,6 @@ namespace DevExpress.XtraVerticalGrid
         static object EditorValue(Control ed)
         {
             if (ed is CheckEdit c) return c.Checked;
-            if (ed is ComboBoxEdit cb) return cb.EditValue;
             return ((TextEdit)ed).EditValue;
         }
 
@@ -396,7 +354,6 @@ namespace DevExpress.XtraVerticalGrid
             {
                 var v = GetCellValue(row, FocusedRecord);
                 if (ed is CheckEdit c) c.Checked = v is bool b && b;
-                else if (ed is ComboBoxEdit cb) cb.EditValue = v == DBNull.Value ? null : v;
                 else ((TextEdit)ed).Text = Display(v);
                 if (ed is TextEdit t) t.IsModified = false;
             }
@@ -417,55 +374,23 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public bool ReadOnly { get; set; }
         public UnboundColumnType UnboundType { get; set; }
         public FormatInfo Format { get; } = new FormatInfo();
-        public RepositoryItem RowEdit { get; set; }
-        public object Value { get { values.TryGetValue(0, out var v); return v; } set { values[0] = value; } }
     }
 
     public class BaseRow
     {
-        public BaseRow() { ChildRows = new VGridRows(null); }
-        public string Name { get; set; }
-        public bool Visible { get; set; } = true;
-        public int Height { get; set; }
-        public bool Expanded { get; set; } = true;
         public RowProperties Properties { get; } = new RowProperties();
-        public VGridRows ChildRows { get; }
     }
 
-    public class EditorRow : BaseRow
-    {
-        public EditorRow() { }
-        public EditorRow(string fieldName) { Properties.FieldName = fieldName; }
-    }
-
-    public class CategoryRow : BaseRow
-    {
-        public CategoryRow() { }
-        public CategoryRow(string caption) { Properties.Caption = caption; }
-    }
+    public class EditorRow : BaseRow { }
 
     public class VGridRows : IEnumerable<BaseRow>
     {
         readonly List<BaseRow> list = new List<BaseRow>();
         readonly Action changed;
         internal VGridRows(Action changed) { this.changed = changed; }
-        public int Count => list.Count;
-        public BaseRow this[int index] => list[index];
-        public BaseRow this[string name] => list.Find(r => r.Name == name);
-        public void Add(BaseRow row) { list.Add(row); changed?.Invoke(); }
-        public void AddRange(BaseRow[] rows) { list.AddRange(rows); changed?.Invoke(); }
-        public void Remove(BaseRow row) { list.Remove(row); changed?.Invoke(); }
-        public void Clear() { list.Clear(); changed?.Invoke(); }
-        public BaseRow GetRowByFieldName(string fieldName) { return GetRowByFieldName(fieldName, false); }
-        public BaseRow GetRowByFieldName(string fieldName, bool recursive)
-        {
-            foreach (var r in list)
-            {
-                if (r.Properties.FieldName == fieldName) return r;
-                if (recursive) { var c = r.ChildRows.GetRowByFieldName(fieldName, true); if (c != null) return c; }
-            }
-            return null;
-        }
+        public void Add(BaseRow row) { list.Add(row); changed(); }
+        public void AddRange(BaseRow[] rows) { list.AddRange(rows); changed(); }
+        public BaseRow GetRowByFieldName(string fieldName, bool recursive) { return list.Find(r => r.Properties.FieldName == fieldName); }
         public IEnumerator<BaseRow> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }

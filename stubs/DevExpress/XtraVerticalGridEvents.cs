@@ -12,26 +12,20 @@ namespace DevExpress.XtraVerticalGrid.Events
 {
     public class CellValueChangedEventArgs : EventArgs
     {
-        public CellValueChangedEventArgs(BaseRow row, int recordIndex, object value) { Row = row; RecordIndex = recordIndex; Value = value; }
-        public BaseRow Row { get; }
+        public CellValueChangedEventArgs(int recordIndex) { RecordIndex = recordIndex; }
         public int RecordIndex { get; }
-        public object Value { get; }
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(BaseRow row, BaseRow oldRow) { Row = row; OldRow = oldRow; }
+        public FocusedRowChangedEventArgs(BaseRow row) { Row = row; }
         public BaseRow Row { get; }
-        public BaseRow OldRow { get; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
     public class IndexChangedEventArgs : EventArgs
     {
-        public IndexChangedEventArgs(int newIndex, int oldIndex) { NewIndex = newIndex; OldIndex = oldIndex; }
-        public int NewIndex { get; }
-        public int OldIndex { get; }
     }
     public delegate void IndexChangedEventHandler(object sender, IndexChangedEventArgs e);
 
@@ -44,9 +38,6 @@ namespace DevExpress.XtraVerticalGrid.Events
 
     public class RecordObjectEventArgs : EventArgs
     {
-        public RecordObjectEventArgs(object record, int recordIndex) { Record = record; RecordIndex = recordIndex; }
-        public object Record { get; }
-        public int RecordIndex { get; }
     }
     public delegate void RecordObjectEventHandler(object sender, RecordObjectEventArgs e);
 
@@ -64,7 +55,6 @@ namespace DevExpress.XtraVerticalGrid.Events
         public InvalidRecordExceptionEventArgs(string errorText, int recordIndex) { ErrorText = errorText; RecordIndex = recordIndex; }
         public string ErrorText { get; set; }
         public int RecordIndex { get; }
-        public string WindowCaption { get; set; } = "Error";
         public ExceptionMode ExceptionMode { get; set; } = ExceptionMode.DisplayError;
     }
     public delegate void InvalidRecordExceptionEventHandler(object sender, InvalidRecordExceptionEventArgs e);

@@ -18,15 +18,11 @@ namespace DevExpress.XtraWizard
 
     public class BaseWizardPage : Panel
     {
-        bool allowNext = true, allowBack = true;
+        bool allowNext = true;
         internal WizardControl Wizard;
         public BaseWizardPage() { Dock = DockStyle.Fill; Visible = false; }
         public bool AllowNext { get { return allowNext; } set { allowNext = value; Wizard?.UpdateButtons(); } }
-        public bool AllowBack { get { return allowBack; } set { allowBack = value; Wizard?.UpdateButtons(); } }
-        public bool AllowCancel { get; set; } = true;
         public override string Text { get { return base.Text; } set { base.Text = value; Wizard?.UpdateButtons(); } }
-        public event EventHandler PageCommit;
-        internal void OnPageCommit() { PageCommit?.Invoke(this, EventArgs.Empty); }
 
         /// <summary>A label docked at the top of the page for the page's own text.</summary>
         protected Label AddTextLabel()
@@ -103,8 +99,6 @@ namespace DevExpress.XtraWizard
         public event WizardCommandButtonClickEventHandler NextClick;
         public event WizardCommandButtonClickEventHandler PrevClick;
         public event CancelEventHandler FinishClick;
-        public event CancelEventHandler CancelClick;
-        public event EventHandler SelectedPageChanged;
 
         /// <summary>Pages added to Controls (as the designer does) live in the body under the header.</summary>
         protected override void OnControlAdded(ControlEventArgs e)
@@ -132,10 +126,9 @@ namespace DevExpress.XtraWizard
                 value.Visible = true;
                 value.BringToFront();
                 UpdateButtons();
-                SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-        public int SelectedPageIndex { get { return Pages.IndexOf(selected); } set { SelectedPage = Pages[value]; } }
+        int SelectedPageIndex => Pages.IndexOf(selected);
 
         bool IsFinishPage => selected is CompletionWizardPage || (Pages.Count > 0 && selected == Pages[Pages.Count - 1]);
 
@@ -146,22 +139,20 @@ namespace DevExpress.XtraWizard
             header.Visible = interior;
             title.Text = selected.Text;
             description.Text = (selected as WizardPage)?.DescriptionText;
-            back.Enabled = selected.AllowBack && SelectedPageIndex > 0;
+            back.Enabled = SelectedPageIndex > 0;
             next.Text = IsFinishPage ? FinishText : "Next >";
             next.Enabled = selected.AllowNext;
-            cancel.Enabled = selected.AllowCancel;
         }
 
-        public void Next()
+        void Next()
         {
             var args = new WizardCommandButtonClickEventArgs(selected);
             NextClick?.Invoke(this, args);
             if (args.Handled) return;
-            selected?.OnPageCommit();
             int i = SelectedPageIndex;
             if (i + 1 < Pages.Count) SelectedPage = Pages[i + 1];
         }
-        public void Prev()
+        void Prev()
         {
             var args = new WizardCommandButtonClickEventArgs(selected);
             PrevClick?.Invoke(this, args);
@@ -179,9 +170,6 @@ namespace DevExpress.XtraWizard
         }
         void Cancel()
         {
-            var args = new CancelEventArgs();
-            CancelClick?.Invoke(this, args);
-            if (args.Cancel) return;
             var form = FindForm();
             if (form != null) { form.DialogResult = DialogResult.Cancel; form.Close(); }
         }
