@@ -83,7 +83,9 @@ namespace DevExpress.XtraGrid.Columns
 {
     public class OptionsColumn
     {
-        public bool ReadOnly { get; set; }
+        bool readOnly;
+        internal GridColumn Column;
+        public bool ReadOnly { get { return readOnly; } set { readOnly = value; Column?.View?.Refit(); } }
     }
 
     public class GridColumn
@@ -91,7 +93,8 @@ namespace DevExpress.XtraGrid.Columns
         string caption;
         public string FieldName { get; set; }
         public string Caption { get { return caption ?? FieldName; } set { caption = value; View?.Refit(); } }
-        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public GridColumn() { OptionsColumn = new OptionsColumn { Column = this }; }
+        public OptionsColumn OptionsColumn { get; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         internal GridView View;
         internal DataGridViewColumn CreateGridColumn()

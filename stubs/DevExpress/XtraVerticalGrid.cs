@@ -305,7 +305,9 @@ namespace DevExpress.XtraVerticalGrid
             {
                 if (loading || !IsChanged(row, ed)) return;
                 var args = new BaseContainerValidateEditorEventArgs(EditorValue(ed));
-                ValidatingEditor?.Invoke(this, args);
+                var focused = focusedRow;
+                focusedRow = row; // the row being validated, even when the next editor has the focus already
+                try { ValidatingEditor?.Invoke(this, args); } finally { focusedRow = focused; }
                 object converted = null;
                 if (args.Valid && !TryConvert(row, args.Value, out converted)) { args.Valid = false; args.ErrorText = "Invalid value"; }
                 errors.SetError(ed, args.Valid ? "" : (args.ErrorText ?? "Invalid value"));
