@@ -57,7 +57,7 @@ namespace DevExpress.XtraGrid
             Grid.Columns.Clear();
             if (dataSource == null) return;
             if (view.Columns.Count == 0) view.PopulateColumns(dataSource);
-            foreach (GridColumn c in view.Columns) Grid.Columns.Add(c.CreateGridColumn());
+            foreach (GridColumn c in view.Columns) if (c.Visible) Grid.Columns.Add(c.CreateGridColumn());
             Grid.AllowUserToAddRows = false; // a GridView has no new item row unless asked for one
             Grid.DataSource = dataSource;
             view.Attach();
@@ -94,6 +94,7 @@ namespace DevExpress.XtraGrid.Columns
         public string FieldName { get; set; }
         public string Caption { get { return caption ?? FieldName; } set { caption = value; View?.Refit(); } }
         public GridColumn() { OptionsColumn = new OptionsColumn { Column = this }; }
+        public bool Visible { get; set; } // a column made in code shows once made visible
         public OptionsColumn OptionsColumn { get; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         internal GridView View;

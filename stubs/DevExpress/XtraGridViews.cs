@@ -235,7 +235,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void PopulateColumns(object dataSource)
         {
-            foreach (PropertyDescriptor p in ((CurrencyManager)new BindingContext()[dataSource]).GetItemProperties()) Columns.Add(new GridColumn { FieldName = p.Name });
+            foreach (PropertyDescriptor p in ((CurrencyManager)new BindingContext()[dataSource]).GetItemProperties()) Columns.Add(new GridColumn { FieldName = p.Name, Visible = true });
         }
 
         CurrencyManager Manager

@@ -383,7 +383,11 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public RowProperties Properties { get; } = new RowProperties();
     }
 
-    public class EditorRow : BaseRow { }
+    public class EditorRow : BaseRow
+    {
+        public EditorRow() { }
+        public EditorRow(string fieldName) { Properties.FieldName = fieldName; }
+    }
 
     public class VGridRows : IEnumerable<BaseRow>
     {
