@@ -244,7 +244,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var g = Grid;
                 if (g?.DataSource == null) return null;
-                return (CurrencyManager)g.BindingContext[g.DataSource, g.DataMember];
+                return (CurrencyManager)g.BindingContext?[g.DataSource, g.DataMember];
             }
         }
 

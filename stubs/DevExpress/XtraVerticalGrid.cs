@@ -33,6 +33,7 @@ namespace DevExpress.XtraVerticalGrid
     {
         object dataSource;
         CurrencyManager manager;
+        BindingContext ownContext; // until the grid is on a form
         int unboundRecord;
         BaseRow focusedRow;
         bool loading, recordModified;
@@ -76,11 +77,7 @@ namespace DevExpress.XtraVerticalGrid
             if (manager != null) { manager.PositionChanged -= OnPositionChanged; manager.ListChanged -= OnListChanged; }
             manager = null;
             if (dataSource is BindingSource bs) manager = bs.CurrencyManager;
-            else if (dataSource != null)
-            {
-                if (BindingContext == null) BindingContext = new BindingContext();
-                manager = (CurrencyManager)BindingContext[dataSource];
-            }
+            else if (dataSource != null) manager = (CurrencyManager)(BindingContext ?? (ownContext = ownContext ?? new BindingContext()))[dataSource];
             if (manager != null) { manager.PositionChanged += OnPositionChanged; manager.ListChanged += OnListChanged; }
             LoadValues();
         }
