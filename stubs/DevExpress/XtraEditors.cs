@@ -15,7 +15,6 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
-        public XtraForm() { AutoScaleMode = AutoScaleMode.Font; }
         public bool AllowMdiBar { get; set; }
     }
 
@@ -23,14 +22,9 @@ namespace DevExpress.XtraEditors
 
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text) { return MessageBox.Show(text); }
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }
-        public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
     }
 
@@ -91,7 +85,7 @@ namespace DevExpress.XtraEditors
         public SuperToolTip SuperTip { get { return superTip; } set { superTip = value; SuperTips.Set(this, value); } }
         public TextEdit() { Properties.Changed += ApplyProperties; }
         public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
-        public virtual object EditValue
+        public object EditValue
         {
             get { return Text; }
             set { Text = Convert.ToString(value); }
@@ -99,10 +93,8 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public event EventHandler EditValueChanged;
         public object StyleController { get; set; }
-        public string ErrorText { get { return error; } set { error = value; } }
-        string error;
         protected override void OnTextChanged(EventArgs e) { IsModified = true; base.OnTextChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); }
-        protected virtual void ApplyProperties()
+        void ApplyProperties()
         {
             MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
             PasswordChar = Properties.PasswordChar;
@@ -172,8 +164,8 @@ namespace DevExpress.XtraEditors
         void ApplyProperties()
         {
             bool unlimited = Properties.MinValue == 0 && Properties.MaxValue == 0;
+            Maximum = unlimited || Properties.MaxValue < Properties.MinValue ? 1000000000m : Properties.MaxValue;
             Minimum = unlimited ? -1000000000m : Properties.MinValue;
-            Maximum = unlimited ? 1000000000m : Properties.MaxValue;
             DecimalPlaces = Properties.IsFloatValue ? 2 : 0;
             ReadOnly = Properties.ReadOnly;
         }

@@ -142,22 +142,19 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (e.RowIndex == g.CurrentCell?.RowIndex && !fr.BackColor.IsEmpty) g.Rows[e.RowIndex].DefaultCellStyle.SelectionBackColor = fr.BackColor;
                     if (e.RowIndex == g.CurrentCell?.RowIndex && !fr.ForeColor.IsEmpty) g.Rows[e.RowIndex].DefaultCellStyle.SelectionForeColor = fr.ForeColor;
                 };
-                g.DataError += (s, e) => { e.ThrowException = false; g.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = e.Exception.Message; };
+                g.DataError += (s, e) => { e.ThrowException = false; if (e.RowIndex >= 0 && e.ColumnIndex >= 0) g.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = e.Exception.Message; };
             }
         }
 
         int HandleOf(int rowIndex)
         {
             var g = Grid;
-            if (rowIndex < 0 || g == null || rowIndex >= g.Rows.Count) return GridControl.InvalidRowHandle;
-            return g.Rows[rowIndex].IsNewRow ? GridControl.NewItemRowHandle : rowIndex;
+            return rowIndex < 0 || g == null || rowIndex >= g.Rows.Count ? GridControl.InvalidRowHandle : rowIndex;
         }
         int IndexOf(int rowHandle)
         {
             var g = Grid;
-            if (g == null) return -1;
-            if (rowHandle == GridControl.NewItemRowHandle) return g.AllowUserToAddRows ? g.Rows.Count - 1 : -1;
-            return rowHandle >= 0 && rowHandle < g.Rows.Count ? rowHandle : -1;
+            return g != null && rowHandle >= 0 && rowHandle < g.Rows.Count ? rowHandle : -1;
         }
         GridColumn ColumnOf(int columnIndex) { return columnIndex < 0 || Grid == null ? null : Grid.Columns[columnIndex].Tag as GridColumn; }
 
@@ -277,14 +274,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
+        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; } // the grid shows no new item row
 
         object GetRow(int rowHandle)
         {
             var m = Manager;
-            if (m == null) return null;
-            if (rowHandle == GridControl.NewItemRowHandle) { int i = IndexOf(rowHandle); return i >= 0 ? Grid.Rows[i].DataBoundItem : null; }
-            return rowHandle >= 0 && rowHandle < m.Count ? m.List[rowHandle] : null;
+            return m != null && rowHandle >= 0 && rowHandle < m.Count ? m.List[rowHandle] : null;
         }
 
         PropertyDescriptor Property(string fieldName) { return Manager?.GetItemProperties().Find(fieldName, true); }
