@@ -26,7 +26,6 @@ namespace DevExpress.XtraVerticalGrid
     public class VGridAppearanceCollection
     {
         public AppearanceObject FocusedRecord { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
     }
 
     public class VGridControl : UserControl, ISupportInitialize
@@ -166,9 +165,9 @@ namespace DevExpress.XtraVerticalGrid
 
         public void AddNewRecord()
         {
-            if (!CloseRecord()) return;
-            if (manager != null) manager.AddNew();
-            else { unboundRecord++; InitNewRecord?.Invoke(this, new RecordIndexEventArgs(unboundRecord)); LoadValues(); }
+            if (manager == null || !CloseRecord()) return;
+            manager.AddNew();
+            manager.Position = manager.Count - 1;
         }
         public void DeleteRecord(int recordIndex)
         {
