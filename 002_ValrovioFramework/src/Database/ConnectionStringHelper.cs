@@ -32,12 +32,11 @@ namespace Valrovio.Framework.Database
       var connection = new System.Data.SqlClient.SqlConnectionStringBuilder()
       {
         Encrypt = Encrypt,
-        NetworkLibrary = NetworkLibrary,
         TrustServerCertificate = TrustServerCertificate,
         Pooling = Pooling,
         ConnectTimeout = Timeout,
         IntegratedSecurity = false,
-        DataSource = ServerName + iname + portstring,
+        DataSource = (NetworkLibrary == "DBMSSOCN" ? "tcp:" : "") + ServerName + iname + portstring,
         InitialCatalog = Database,
         UserID = User,
         Password = Password
@@ -53,7 +52,7 @@ namespace Valrovio.Framework.Database
         InstanceName = @"\" + InstanceName;
       }
 
-      var connection = "SERVER=" + ServerName + InstanceName + ";Network Library=DBMSSOCN;DATABASE=" + Database + ";User ID=" + User + ";Pwd=" + Password;
+      var connection = "SERVER=tcp:" + ServerName + InstanceName + ";DATABASE=" + Database + ";User ID=" + User + ";Pwd=" + Password;
 
       return connection;
     }
