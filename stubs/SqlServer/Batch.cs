@@ -449,7 +449,8 @@ namespace SqlServerStandIn
 
         void Fill(string name, string columns, IEnumerable<object[]> rows)
         {
-            Engine.Exec(Conn, $"CREATE TEMP TABLE IF NOT EXISTS __sys_{name}({columns}); DELETE FROM temp.__sys_{name}");
+            string defs = System.Text.RegularExpressions.Regex.Replace(columns, @"(char\(\d+\))", "$1 COLLATE NOCASE");
+            Engine.Exec(Conn, $"CREATE TEMP TABLE IF NOT EXISTS __sys_{name}({defs}); DELETE FROM temp.__sys_{name}");
             int n = columns.Split(',').Length;
             using var cmd = Conn.CreateCommand();
             cmd.CommandText = $"INSERT INTO temp.__sys_{name} VALUES ({string.Join(",", Enumerable.Range(0, n).Select(i => "@p" + i))})";
@@ -463,7 +464,7 @@ namespace SqlServerStandIn
 
         List<object[]> Objects()
         {
-            var list = Rows("SELECT name, rowid, type FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite_%' AND name NOT LIKE '__%' ESCAPE '\\'")
+            var list = Rows("SELECT name, rowid, type FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite_%' AND substr(name, 1, 2) <> '__'")
                 .Select(r => new object[] { r[0], r[1], (string)r[2] == "view" ? "V" : "U" }).ToList();
             if (Engine.TableExists(Conn, "__procs")) list.AddRange(Rows("SELECT name, 1000000 + rowid FROM __procs").Select(r => new object[] { r[0], r[1], "P" }));
             return list;
