@@ -218,7 +218,10 @@ namespace SqlServerStandIn
                 case "CREATE":
                     switch (s2)
                     {
-                        case "DATABASE": E.CreateDatabase(t[2].Value); Done(ctx, 0xC6, 0, false); return;
+                        case "DATABASE":
+                            if (!t[2].Value.Equals(S.InitDatabase, StringComparison.OrdinalIgnoreCase)) E.CreateDatabase(t[2].Value); // --init made it already
+                            Done(ctx, 0xC6, 0, false);
+                            return;
                         case "TABLE": CreateTable(t, ctx); return;
                         case "VIEW": CreateView(t, ctx); return;
                         case "PROC": case "PROCEDURE": StoreProc(t, false); return;
@@ -298,6 +301,8 @@ namespace SqlServerStandIn
 
         void Query(List<Token> t, Ctx ctx)
         {
+            if ((t[0].IsKw("INSERT") && !t[1].IsKw("INTO")) || (t[0].IsKw("DELETE") && !t[1].IsKw("FROM")))
+                t = t.Take(1).Concat(new[] { Token.W(t[0].IsKw("INSERT") ? "INTO" : "FROM") }).Concat(t.Skip(1)).ToList();
             var tr = NewTranslation();
             var hints = SelectHints(t);
             string sql = Sql.Translate(t, tr);
@@ -721,6 +726,12 @@ namespace SqlServerStandIn
                         Engine.Exec(Conn, $"CREATE UNIQUE INDEX \"{item[1].Value}\" ON \"{table}\" ({Sql.Join(item.GetRange(po + 1, Sql.Close(item, po) - po - 1))})");
                         continue;
                     }
+                    int df = item.FindIndex(x => x.IsKw("DEFAULT"));
+                    if (df >= 0 && item.Count > 2 && item[item.Count - 2].IsKw("FOR"))
+                    {
+                        SetDefault(table, item[item.Count - 1].Value, item.GetRange(df + 1, item.Count - df - 3));
+                        continue;
+                    }
                     if (item[0].IsKw("CONSTRAINT") || item[0].IsKw("PRIMARY") || item[0].IsKw("FOREIGN") || item[0].IsKw("CHECK") || item[0].IsKw("UNIQUE")) continue; // after-the-fact keys and defaults: SQLite can't add them; ignored
                     var def = item[0].IsKw("COLUMN") ? item.Skip(1).ToList() : item;
                     Engine.Exec(Conn, $"ALTER TABLE \"{table}\" ADD COLUMN {ColumnDef(def, out _, out _)}");
@@ -729,6 +740,38 @@ namespace SqlServerStandIn
             else if (verb == "DROP" && W(t, i + 1) == "COLUMN")
                 foreach (var c in Sql.SplitCommas(t.Skip(i + 2).ToList())) Engine.Exec(Conn, $"ALTER TABLE \"{table}\" DROP COLUMN \"{c[0].Value}\"");
             // ALTER COLUMN, CHECK/NOCHECK CONSTRAINT, DROP CONSTRAINT: SQLite keeps its columns loosely typed; ignored
+        }
+
+        /// <summary>
+        /// ALTER TABLE ... ADD DEFAULT (expr) FOR col: SQLite can't alter a column, but a default lives only in the
+        /// table's definition, which SQLite lets be rewritten in place for exactly this.
+        /// </summary>
+        void SetDefault(string table, string column, List<Token> expr)
+        {
+            var sql = Engine.Scalar(Conn, "SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @n COLLATE NOCASE", ("@n", table)) as string;
+            if (sql == null) throw new SqlError(4902, $"Cannot find the object \"{table}\" because it does not exist or you do not have permissions.", 16, 1);
+            var t = Sql.Tokenize(sql);
+            int open = t.FindIndex(x => x.IsP("(")), close = Sql.Close(t, open), d = 0, at = -1;
+            for (int i = open + 1; i < close; i++)
+            {
+                if (t[i].IsP("(")) d++;
+                else if (t[i].IsP(")")) d--;
+                else if (d == 0 && (t[i - 1].IsP("(") && i - 1 == open || t[i - 1].IsP(",")) && t[i].IsName && t[i].Value.Equals(column, StringComparison.OrdinalIgnoreCase)) at = i;
+                else if (d == 0 && at >= 0 && t[i].IsP(",")) { close = i; break; }
+            }
+            if (at < 0) throw new SqlError(1752, $"Column '{column}' in table '{table}' is invalid for creating a default constraint.", 16, 0);
+            var def = new List<Token> { Token.W("DEFAULT"), Token.P("(") };
+            def.AddRange(Sql.Tokenize(Sql.Translate(expr, new Translation())));
+            def.Add(Token.P(")"));
+            t.InsertRange(close, def);
+            long version = Convert.ToInt64(Engine.Scalar(Conn, "PRAGMA schema_version"));
+            Engine.Exec(Conn, "PRAGMA writable_schema = ON");
+            try
+            {
+                Engine.Exec(Conn, "UPDATE sqlite_master SET sql = @s WHERE type = 'table' AND name = @n COLLATE NOCASE", ("@s", Sql.Join(t)), ("@n", table));
+                Engine.Exec(Conn, $"PRAGMA schema_version = {version + 1}");
+            }
+            finally { Engine.Exec(Conn, "PRAGMA writable_schema = OFF"); }
         }
 
         // ---------------------------------------------------------------- procedures

@@ -215,7 +215,7 @@ namespace SqlServerStandIn
         public string RunScript(string db, string script)
         {
             CreateDatabase(db);
-            var s = new Session(Server, null, 0) { Database = db, LoginDatabase = db, Login = "sa" };
+            var s = new Session(Server, null, 0) { Database = db, LoginDatabase = db, Login = "sa", InitDatabase = db };
             s.Current = new Batch(s);
             try
             {

@@ -19,6 +19,7 @@ namespace SqlServerStandIn
         public string Database = "master";
         public string LoginDatabase = "master";
         public string Login = "", HostName = "", ProgramName = "";
+        public string InitDatabase;  // the database that --init creates, when this session runs its script
         public DateTime LoginTime = DateTime.Now;
         public bool NoCount;
         public Batch Current;   // the SQLite side of this session
