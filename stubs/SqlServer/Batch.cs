@@ -84,6 +84,7 @@ namespace SqlServerStandIn
             catch (SqlError e) { err = e; }
             catch (SqliteException e) { err = Map(e); }
             catch (FormatException e) { err = new SqlError(8114, "Error converting data type. " + e.Message); }
+            catch (Exception e) when (!(e is System.IO.IOException)) { err = new SqlError(50000, "The SQL Server stand-in failed: " + e.Message); }
             ctx.W.Message(true, err.Number, err.State, err.Class, err.Message, S.Server.ServerName, "", 1);
             ctx.W.Done(ctx.DoneToken, TokenWriter.DoneError | TokenWriter.DoneMore, 0, 0);
             return err.Message;

@@ -57,6 +57,8 @@ namespace SqlServerStandIn
                     if (msg == null) break;
                     if (msg.ResetConnection) Reset();
                     var w = new TokenWriter();
+                    try
+                    {
                     switch (msg.Type)
                     {
                         case PacketType.SqlBatch:
@@ -76,6 +78,14 @@ namespace SqlServerStandIn
                         default: // transaction manager requests and the like: accepted, nothing to do
                             w.Done(TokenWriter.TokDone, 0, 0, 0);
                             break;
+                    }
+                    }
+                    catch (Exception e) when (!(e is IOException))
+                    {
+                        // a request the stand-in can't read: an error for the client, the connection stays
+                        w.Clear();
+                        w.Message(true, 50000, 1, 16, "The SQL Server stand-in failed: " + e.Message, Server.ServerName, "", 1);
+                        w.Done(TokenWriter.TokDone, TokenWriter.DoneError, 0, 0);
                     }
                     Send(w);
                 }

@@ -408,11 +408,9 @@ namespace SqlServerStandIn
                 case 0x6D: return n == 8 ? BitConverter.ToDouble(v, 0) : BitConverter.ToSingle(v, 0);
                 case 0x6A: case 0x6C:
                     {
-                        decimal d = 0, mul = 1;
-                        for (int i = 1; i < n; i++) { d += v[i] * mul; mul *= 256; }
-                        for (int i = 0; i < Scale; i++) d /= 10;
-                        if (v[0] == 0) d = -d;
-                        return (double)d;
+                        var units = new System.Numerics.BigInteger(new ReadOnlySpan<byte>(v, 1, n - 1), isUnsigned: true);
+                        double d = (double)units / Math.Pow(10, Scale);
+                        return v[0] == 0 ? -d : d;
                     }
                 case 0x28: return DateText(new DateTime(1, 1, 1).AddDays(v[0] | (v[1] << 8) | (v[2] << 16)));
                 case 0x2A:
