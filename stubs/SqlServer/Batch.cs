@@ -32,6 +32,13 @@ namespace SqlServerStandIn
 
         public void ResetState() { }
 
+        /// <summary>Attention: the statement running on SQLite stops.</summary>
+        public void Interrupt()
+        {
+            var c = Conn;
+            if (c != null) SQLitePCL.raw.sqlite3_interrupt(c.Handle);
+        }
+
         public void UseDatabase(string db)
         {
             var c = E.Open(db);

@@ -51,12 +51,20 @@ namespace SqlServerStandIn
                 if (login == null || login.Type != PacketType.Login7) return;
                 if (!Login7(login.Data)) return;
                 Server.Register(this);
+                System.Threading.Tasks.Task<TdsMessage> next = null;
                 while (true)
                 {
-                    var msg = Tds.ReadMessage(_stream);
+                    var msg = next != null ? next.GetAwaiter().GetResult() : Tds.ReadMessage(_stream);
+                    next = null;
                     if (msg == null) break;
                     if (msg.ResetConnection) Reset();
                     var w = new TokenWriter();
+                    if (msg.Type == PacketType.SqlBatch || msg.Type == PacketType.Rpc)
+                    {
+                        // the client may send an attention while the request runs: it interrupts SQLite
+                        next = System.Threading.Tasks.Task.Run(() => Tds.ReadMessage(_stream));
+                        next.ContinueWith(t => { if (t.Status == System.Threading.Tasks.TaskStatus.RanToCompletion && t.Result?.Type == PacketType.Attention) Current.Interrupt(); });
+                    }
                     try
                     {
                     switch (msg.Type)
@@ -86,6 +94,11 @@ namespace SqlServerStandIn
                         w.Clear();
                         w.Message(true, 50000, 1, 16, "The SQL Server stand-in failed: " + e.Message, Server.ServerName, "", 1);
                         w.Done(TokenWriter.TokDone, TokenWriter.DoneError, 0, 0);
+                    }
+                    if (next != null && next.IsCompleted && next.Status == System.Threading.Tasks.TaskStatus.RanToCompletion && next.Result?.Type == PacketType.Attention)
+                    {
+                        w.Done(TokenWriter.TokDone, TokenWriter.DoneAttn, 0, 0);
+                        next = null;
                     }
                     Send(w);
                 }

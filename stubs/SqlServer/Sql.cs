@@ -144,6 +144,7 @@ namespace SqlServerStandIn
             string f = first.Value.ToUpperInvariant(), k = kw.Value.ToUpperInvariant(), p = prev.Kind == Tk.Word ? prev.Value.ToUpperInvariant() : prev.Text;
             if (p == "UNION" || p == "ALL" || p == "EXCEPT" || p == "INTERSECT" || p == "AS" || p == ",") return true;
             if (f == "GRANT" || f == "DENY" || f == "REVOKE") return true;
+            if (f == "WITH" && (k == "SELECT" || k == "INSERT" || k == "UPDATE" || k == "DELETE") && !TopLevel(sofar).Any(t => t.IsKw("SELECT") || t.IsKw("INSERT") || t.IsKw("UPDATE") || t.IsKw("DELETE"))) return true;
             switch (k)
             {
                 case "SELECT": return f == "INSERT" || (f == "DECLARE" && sofar.Any(t => t.IsKw("CURSOR")));
@@ -154,6 +155,17 @@ namespace SqlServerStandIn
                 case "IF": return p == "TABLE" || p == "VIEW" || p == "PROCEDURE" || p == "PROC" || p == "INDEX" || p == "DATABASE" || p == "TRIGGER" || p == "FUNCTION";
             }
             return false;
+        }
+
+        static IEnumerable<Token> TopLevel(List<Token> t)
+        {
+            int d = 0;
+            foreach (var x in t)
+            {
+                if (x.IsP("(")) d++;
+                else if (x.IsP(")")) d--;
+                else if (d == 0) yield return x;
+            }
         }
 
         public static List<Stmt> Parse(List<Token> toks)
