@@ -288,6 +288,9 @@ namespace SqlServerStandIn
         public static readonly string GetUtcDateSql = "strftime('%Y-%m-%d %H:%M:%f','now')";
         public static readonly string NewIdSql = "upper(hex(randomblob(4))||'-'||hex(randomblob(2))||'-4'||substr(hex(randomblob(2)),2)||'-'||substr('89AB',1+(abs(random())%4),1)||substr(hex(randomblob(2)),2)||'-'||hex(randomblob(6)))";
 
+        static readonly System.Text.RegularExpressions.Regex DateLiteral = new System.Text.RegularExpressions.Regex(
+            @"^(\d{1,2}/\d{1,2}/\d{4}|\d{4}-\d{2}-\d{2})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?(\s*[AP]M)?)?$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+
         static readonly HashSet<string> NotAlias = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
             "WHERE", "ORDER", "GROUP", "JOIN", "INNER", "LEFT", "RIGHT", "OUTER", "CROSS", "FULL", "ON", "UNION", "HAVING", "LIMIT", "EXCEPT", "INTERSECT"
@@ -444,6 +447,13 @@ namespace SqlServerStandIn
                 {
                     t.RemoveRange(i, Close(t, i + 1) - i + 1);
                     i--;
+                    continue;
+                }
+                // date literals ('12/14/2026 3:46:26 PM', '2026-12-14'): SQL Server reads them as datetimes; the stand-in
+                // stores datetimes as 'yyyy-MM-dd HH:mm:ss.fff' text, so they are written that way to compare right
+                if (x.Kind == Tk.Str && DateLiteral.IsMatch(x.Value) && SqlType.ToDateTime(x.Value) is DateTime lit)
+                {
+                    t[i] = Token.Str(SqlType.DateText(lit));
                     continue;
                 }
                 if (x.IsP("+") && ((i > 0 && t[i - 1].Kind == Tk.Str) || (i + 1 < t.Count && t[i + 1].Kind == Tk.Str)))
