@@ -1,6 +1,6 @@
 // Stand-in for SQL Server: the program. Listens for TDS on 127.0.0.1, answers SQL Browser lookups on UDP 1434
 // for the instance ScheduFlow12, keeps one SQLite file per database in its data folder.
-// Start: dotnet run --project stubs/SqlServer -- --port 1433 --data <folder> [--init <db> <script file>]...
+// Start: dotnet run --project stubs/SqlServer -- --port 1433 --data <folder> [--init <db> <script file>]... [--parent <pid>]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -37,6 +37,7 @@ namespace SqlServerStandIn
                     case "--browser-port": browserPort = int.Parse(args[++i]); break;
                     case "--data": data = args[++i]; break;
                     case "--init": inits.Add((args[i + 1], args[i + 2])); i += 2; break;
+                    case "--parent": WatchParent(int.Parse(args[++i])); break;
                     default: Console.Error.WriteLine("unknown argument " + args[i]); return 2;
                 }
             }
@@ -70,6 +71,16 @@ namespace SqlServerStandIn
                 }
                 new Thread(s.Run) { IsBackground = true }.Start();
             }
+        }
+
+        /// <summary>--parent: the stand-in ends with the process that started it (a test run that dies leaves none behind).</summary>
+        static void WatchParent(int pid)
+        {
+            new Thread(() =>
+            {
+                try { System.Diagnostics.Process.GetProcessById(pid).WaitForExit(); } catch (ArgumentException) { }
+                Environment.Exit(0);
+            }) { IsBackground = true }.Start();
         }
 
         static X509Certificate2 MakeCertificate()

@@ -30,7 +30,7 @@ namespace Valrovio.Tests.Database
             Port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             DataFolder = Path.Combine(Path.GetTempPath(), "sqlstandin-" + Guid.NewGuid().ToString("N"));
-            _server = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --port {Port} --data \"{DataFolder}\"")
+            _server = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --port {Port} --data \"{DataFolder}\" --parent {Process.GetCurrentProcess().Id}")
             {
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
             });
