@@ -30,8 +30,6 @@ namespace SqlServerStandIn
 
         public void Dispose() { Conn?.Dispose(); Conn = null; }
 
-        public void ResetState() { }
-
         /// <summary>Attention: the statement running on SQLite stops.</summary>
         public void Interrupt()
         {

@@ -197,7 +197,6 @@ namespace SqlServerStandIn
         {
             NoCount = false;
             if (!string.Equals(Database, LoginDatabase, StringComparison.OrdinalIgnoreCase)) Current.UseDatabase(LoginDatabase);
-            Current.ResetState();
         }
 
         void Rpc(byte[] d, TokenWriter w)
