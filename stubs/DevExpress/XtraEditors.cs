@@ -15,7 +15,6 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
-        public XtraForm() { AutoScaleMode = AutoScaleMode.Font; }
         public bool AllowMdiBar { get; set; }
     }
 
@@ -23,14 +22,9 @@ namespace DevExpress.XtraEditors
 
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text) { return MessageBox.Show(text); }
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }
-        public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
     }
 
@@ -55,7 +49,6 @@ namespace DevExpress.XtraEditors
             get { return autoSizeMode; }
             set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
         }
-        public bool AllowHtmlString { get; set; }
         public LabelControl() { AutoSize = true; }
         protected override void OnHandleCreated(EventArgs e) { Appearance.ApplyTo(this); base.OnHandleCreated(e); }
     }
@@ -72,9 +65,7 @@ namespace DevExpress.XtraEditors
     public class GroupControl : GroupBox, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public BorderStyles BorderStyle { get; set; }
-        public bool ShowCaption { get; set; } = true;
         public void BeginInit() { }
         public void EndInit() { }
         protected override void OnHandleCreated(EventArgs e) { Appearance.ApplyTo(this); base.OnHandleCreated(e); }
@@ -83,7 +74,6 @@ namespace DevExpress.XtraEditors
     public class SplitContainerControl : SplitContainer, ISupportInitialize
     {
         public int SplitterPosition { get { return SplitterDistance; } set { try { SplitterDistance = value; } catch (Exception) { } } }
-        public bool Horizontal { get { return Orientation == Orientation.Vertical; } set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -94,23 +84,17 @@ namespace DevExpress.XtraEditors
         SuperToolTip superTip;
         public SuperToolTip SuperTip { get { return superTip; } set { superTip = value; SuperTips.Set(this, value); } }
         public TextEdit() { Properties.Changed += ApplyProperties; }
-        protected virtual RepositoryItemTextEdit CreateProperties() { return new RepositoryItemTextEdit(); }
-        RepositoryItemTextEdit properties;
-        public RepositoryItemTextEdit Properties { get { return properties ?? (properties = CreateProperties()); } }
-        public virtual object EditValue
+        public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
+        public object EditValue
         {
             get { return Text; }
             set { Text = Convert.ToString(value); }
         }
         public bool IsModified { get; set; }
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
-        public AppearanceObject StyleControllerAppearance => Properties.Appearance;
         public object StyleController { get; set; }
-        public string ErrorText { get { return error; } set { error = value; } }
-        string error;
         protected override void OnTextChanged(EventArgs e) { IsModified = true; base.OnTextChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); }
-        protected virtual void ApplyProperties()
+        void ApplyProperties()
         {
             MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
             PasswordChar = Properties.PasswordChar;
@@ -119,25 +103,9 @@ namespace DevExpress.XtraEditors
         protected override void OnHandleCreated(EventArgs e) { ApplyProperties(); Properties.Appearance.ApplyTo(this); base.OnHandleCreated(e); }
     }
 
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
     public class MemoEdit : TextEdit
     {
         public MemoEdit() { Multiline = true; ScrollBars = ScrollBars.Vertical; AcceptsReturn = true; }
-        public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
-        protected override RepositoryItemTextEdit CreateProperties() { return new RepositoryItemMemoEdit(); }
-    }
-
-    public class ButtonEdit : TextEdit
-    {
-        public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
-        protected override RepositoryItemTextEdit CreateProperties() { return new RepositoryItemButtonEdit(); }
     }
 
     public class HyperLinkEdit : LinkLabel
@@ -196,8 +164,8 @@ namespace DevExpress.XtraEditors
         void ApplyProperties()
         {
             bool unlimited = Properties.MinValue == 0 && Properties.MaxValue == 0;
+            Maximum = unlimited || Properties.MaxValue < Properties.MinValue ? 1000000000m : Properties.MaxValue;
             Minimum = unlimited ? -1000000000m : Properties.MinValue;
-            Maximum = unlimited ? 1000000000m : Properties.MaxValue;
             DecimalPlaces = Properties.IsFloatValue ? 2 : 0;
             ReadOnly = Properties.ReadOnly;
         }
