@@ -1873,6 +1873,26 @@ namespace Scheduler.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        internal static System.Drawing.Icon SchedulerApp16 {
+            get {
+                object obj = ResourceManager.GetObject("SchedulerApp16", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        internal static System.Drawing.Icon SchedulerApp16dark {
+            get {
+                object obj = ResourceManager.GetObject("SchedulerApp16dark", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap schedulericons {
@@ -2068,6 +2088,16 @@ namespace Scheduler.Properties {
         internal static System.Drawing.Bitmap table_sql1 {
             get {
                 object obj = ResourceManager.GetObject("table_sql1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap table_user11 {
+            get {
+                object obj = ResourceManager.GetObject("table_user11", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
