@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
@@ -11,7 +13,7 @@ namespace Scheduler
     /// from a column list ("type name[=default], ...") and the first key column. Typed rows read
     /// and write their columns by name.
     /// </summary>
-    public abstract class TypedTable<TRow> : TypedTableBase<TRow> where TRow : DataRow
+    public abstract class TypedTable<TRow> : DataTable, IEnumerable<TRow> where TRow : DataRow
     {
         protected TypedTable(string tableName, string columns, string key)
         {
@@ -36,6 +38,10 @@ namespace Scheduler
         public int Count => Rows.Count;
 
         protected override Type GetRowType() => typeof(TRow);
+
+        public IEnumerator<TRow> GetEnumerator() => Rows.Cast<TRow>().GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
         internal static Type ColumnType(string name)
         {
