@@ -211,12 +211,12 @@ GO
 -- Labels and statuses: the scheduler uses an appointment's label/status id as the index into
 -- the lists built from these tables in id order, so they are numbered from 0.
 SET IDENTITY_INSERT label ON
-INSERT INTO label (label_id, label_displayname, label_color) VALUES (0, 'None', -1)
+INSERT INTO label (label_id, label_displayname, label_color) VALUES (0, '(None)', -1)
 INSERT INTO label (label_id, label_displayname, label_color) VALUES (1, 'Confirmed', -16711936)
 INSERT INTO label (label_id, label_displayname, label_color) VALUES (2, 'Left Message', -4128832)
 INSERT INTO label (label_id, label_displayname, label_color) VALUES (3, 'Cancelled', -32640)
 INSERT INTO label (label_id, label_displayname, label_color) VALUES (4, 'Rescheduled', -2039584)
-INSERT INTO label (label_id, label_displayname, label_color) VALUES (5, 'Waiting', -256)
+INSERT INTO label (label_id, label_displayname, label_color) VALUES (5, 'Waiting Room', -256)
 INSERT INTO label (label_id, label_displayname, label_color) VALUES (6, 'Done', -7876870)
 INSERT INTO label (label_id, label_displayname, label_color) VALUES (7, 'Could Not Reach', -32768)
 INSERT INTO label (label_id, label_displayname, label_color) VALUES (8, 'Needs Preparation', -5247250)

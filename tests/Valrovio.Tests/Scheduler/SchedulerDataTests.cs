@@ -144,7 +144,7 @@ namespace Valrovio.Tests.Scheduler
             Assert.Equal(Enumerable.Range(1000, 7), data.group.Select(g => (int)g["group_group_id"]).OrderBy(i => i));
             DataRow guests = data.systempermission.Select("systempermission_group_id = 1001").Single();
             Assert.Equal(new object[] { true, false, false, false }, new[] { "view", "create", "edit", "delete" }.Select(p => guests["systempermission_" + p + "clients"]));
-            Assert.Equal("None", data.label.Single(l => (int)l["label_id"] == 0).label_displayname);
+            Assert.Equal("(None)", data.label.Single(l => (int)l["label_id"] == 0).label_displayname);
             Assert.Equal(System.Drawing.Color.Lime.ToArgb(), data.label.Single(l => (int)l["label_id"] == 1).label_color);
             Assert.Equal(4, data.status.Count);
 

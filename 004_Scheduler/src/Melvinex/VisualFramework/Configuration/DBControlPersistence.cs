@@ -2,9 +2,8 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using Valrovio.Framework.Configuration;
-using Valrovio.Framework.DataAccess;
 
-namespace Melvinex.VisualFramework.Configuration
+namespace Valrovio.VisualFramework.Configuration
 {
     /// <summary>
     /// Same control walk as the XML version, but values are stored through DBAppSettings. It has no
@@ -42,6 +41,16 @@ namespace Melvinex.VisualFramework.Configuration
             // Connection details go to DBAppSettings as given. This overload passes no instance
             // name.
             m_appsettings = new DBAppSettings(strServer, strDatabase, strUsername, strPassword);
+        }
+
+        /// <summary>
+        /// Stores the values through DBAppSettings on the given connection string.
+        /// </summary>
+        public DBControlPersistence(Control ctrlStartFrom, string strConnectionString)
+        {
+            m_ctrlStartFrom = ctrlStartFrom;
+            m_hashPersistControls = new Hashtable();
+            m_appsettings = new DBAppSettings(strConnectionString);
         }
 
         /// <summary>

@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Windows.Forms;
 using Valrovio.Framework.Configuration;
-using Valrovio.Framework.DataAccess;
 
-namespace Melvinex.VisualFramework.Configuration
+namespace Valrovio.VisualFramework.Configuration
 {
     /// <summary>
     /// Keeps the values of named child controls under a root control in an XMLAppSettings store.
@@ -28,6 +27,11 @@ namespace Melvinex.VisualFramework.Configuration
         /// load and save test only the key, and settings are stored under the control's Name.
         /// </summary>
         Hashtable m_hashPersistControls;
+
+        /// <summary>
+        /// Value a registered control gets while nothing is stored for it (keyed by control name).
+        /// </summary>
+        Hashtable m_hashDefaults = new Hashtable();
 
         /// <summary>
         /// Constructor - sets up the xml AppSettings file used to store control values.
@@ -69,6 +73,32 @@ namespace Melvinex.VisualFramework.Configuration
             // single-argument overload does.
             m_hashPersistControls.Add(strPersistControlName, strConfigurationAlias);
             return;
+        }
+
+        /// <summary>
+        /// Add a control to persist, with the value it gets while none is stored (a checked list's
+        /// items are separated by '|' or ',').
+        /// </summary>
+        public void addPersistControl(string strPersistControlName, string strConfigurationAlias, string strDefault)
+        {
+            addPersistControl(strPersistControlName, strConfigurationAlias);
+            m_hashDefaults[strPersistControlName] = strDefault;
+        }
+
+        /// <summary>
+        /// Get Configuration for one persisted control (and the registered controls beside it).
+        /// </summary>
+        public void getConfiguration(Control control)
+        {
+            getcontrol(control.Parent);
+        }
+
+        /// <summary>
+        /// Save Configuration of one persisted control (and the registered controls beside it).
+        /// </summary>
+        public void saveConfiguration(Control control)
+        {
+            savecontrol(control.Parent);
         }
 
         /// <summary>
@@ -139,7 +169,7 @@ namespace Melvinex.VisualFramework.Configuration
                 // visited.
                 string strType = cControl.GetType().ToString();
                 // Looked up for every control, registered or not, before the type is known.
-                string strValue = m_appsettings.GetSetting(strName, null);
+                string strValue = m_appsettings.GetSetting(strName, null) ?? (string)m_hashDefaults[strName];
 
                 switch (strType)
                 {
@@ -263,7 +293,7 @@ namespace Melvinex.VisualFramework.Configuration
                         
                         // Values are comma separated, so an item whose Value contains a comma is
                         // split apart and never matches.
-                        string[] strSelectedCategories = strValue.Split(',');
+                        string[] strSelectedCategories = strValue.Split(',', '|');
                         
                         // Items are only ever checked here, never unchecked. Items checked by
                         // default stay checked even when they are missing from the stored list.
