@@ -15,10 +15,16 @@ namespace Valrovio.VisualFramework.Components
         private BackgroundWorker backgroundVerifyDBConnection;
         // Event Handlers
         public delegate void SuccessfulConnectionEventHandler(object sender, ConnectionEventArgs e);
+        public delegate void FailedConnectionEventHandler(object sender, FailedConnectionEventArgs e);
+        /// <summary>
+        /// Why a connection attempt failed. This component raises ConnectionFailure; the other two
+        /// belong to an online account login, which the project holds no client for.
+        /// </summary>
+        public enum ConnectionResult { ConnectionFailure, ValrovioAccountWebServiceUnavailable, IncorrectLogin }
         [Description("Event is raised when the server is successfully connected to. (Background Thread)")]
         public event SuccessfulConnectionEventHandler ConnectionSucceeded;
         [Description("Event is raised when the server has failed to be connected to. (Background Thread)")]
-        public event EventHandler ConnectionFailed;
+        public event FailedConnectionEventHandler ConnectionFailed;
         // Successfully gave up on connection
         [Description("Event is raised when Server variable is not set and when user cancels connection window.")]
         public event EventHandler ConnectionCancelledByUser;
@@ -28,12 +34,18 @@ namespace Valrovio.VisualFramework.Components
         public event CancelEventHandler ConnectionBeforeInitiate;
         [Description("Event is raised when connection has changed.")]
         public event CancelEventHandler ConnectionChanged;
+        [Description("Event is raised just before the connection window is shown.")]
+        public event EventHandler ConnectionFormShowing;
+        [Description("Event is raised when a lost connection has been reestablished.")]
+        public event EventHandler ConnectionReestablished;
+        [Description("Event is raised before a lost connection is reestablished. (Can be cancelled)")]
+        public event CancelEventHandler ConnectionBeforeReestablish;
         // Public properties
         private IGlobalConfiguration gl;
         private string m_strServer;
-        public string Server { get { return m_strServer; } }
+        public string Server { get { return m_strServer; } set { m_strServer = value; } }
         private string m_strPort;
-        public string Port { get { return m_strPort; } }
+        public string Port { get { return m_strPort; } set { m_strPort = value; } }
         private string m_strDebugServer;
         public string DebugServer { get { return m_strDebugServer; } set { m_strDebugServer = value; } }
         private string m_strDebugPort;
@@ -44,6 +56,23 @@ namespace Valrovio.VisualFramework.Components
         private bool m_bDirtyConnection = false;
         private bool m_bConnected = false;
         public bool IsConnected { get { return m_bConnected; } }
+        // Set by ReestablishConnection, so the finished attempt reports ConnectionReestablished
+        // instead of ConnectionSucceeded.
+        private bool m_bReestablishing = false;
+        /// <summary>
+        /// Owner of the connection window.
+        /// </summary>
+        public Control ContainerControl { get; set; }
+        public string AccountName { get; set; }
+        public string AccountPassword { get; set; }
+        public bool SaveAccountInformation { get; set; }
+        public bool EnableInternetLogin { get; set; }
+        public string DebugAccountName { get; set; }
+        public string DebugAccountPassword { get; set; }
+        public string Instance { get; set; }
+        public string Database { get; set; }
+        public string DBUsername { get; set; }
+        public string DBPassword { get; set; }
 
         public string ConnectionString
         {
@@ -114,6 +143,42 @@ namespace Valrovio.VisualFramework.Components
         }
 
         /// <summary>
+        /// Attempt to connect to the Server and Port set on this component.
+        /// </summary>
+        public void Connect(IGlobalConfiguration globalconfiguration, bool AlwaysShowConnectionForm)
+        {
+            Connect(globalconfiguration, AlwaysShowConnectionForm, ContainerControl);
+        }
+
+        /// <summary>
+        /// Attempt to connect to the Server and Port set on this component, with Owner as the
+        /// owner of the connection window.
+        /// </summary>
+        public void Connect(IGlobalConfiguration globalconfiguration, bool AlwaysShowConnectionForm, Control Owner)
+        {
+            ContainerControl = Owner;
+            m_bReestablishing = false;
+            Connect(globalconfiguration, m_strServer, m_strPort, AlwaysShowConnectionForm);
+        }
+
+        /// <summary>
+        /// Connect again to the last server after the connection was lost. Success raises
+        /// ConnectionReestablished, failure ConnectionFailed; ConnectionFinished follows either.
+        /// </summary>
+        public void ReestablishConnection(Control Owner)
+        {
+            CancelEventArgs pev = new CancelEventArgs(false);
+            if (ConnectionBeforeReestablish != null)
+                ConnectionBeforeReestablish(this, pev);
+            if (pev.Cancel)
+                return;
+
+            ContainerControl = Owner;
+            m_bReestablishing = true;
+            Connect(gl, m_strServer, m_strPort, false);
+        }
+
+        /// <summary>
         /// Take values and attempt to connect
         /// </summary>
         /// <param name="Server"></param>
@@ -146,7 +211,9 @@ namespace Valrovio.VisualFramework.Components
                     frmConnect frmConnectProgram = new frmConnect(gl, Server, Port);
                     // ShowDialog blocks until the form closes, so Connect must be called from the
                     // UI thread.
-                    DialogResult dr = frmConnectProgram.ShowDialog();
+                    if (ConnectionFormShowing != null)
+                        ConnectionFormShowing(this, new EventArgs());
+                    DialogResult dr = frmConnectProgram.ShowDialog(ContainerControl);
 
                     // User could have cancelled
                     if (dr == DialogResult.OK)
@@ -210,7 +277,7 @@ namespace Valrovio.VisualFramework.Components
             m_bConnected = false;
             if (ConnectionFailed != null)
             {
-                ConnectionFailed(this, new EventArgs());
+                ConnectionFailed(this, new FailedConnectionEventArgs(ConnectionResult.ConnectionFailure));
             }
         }
 
@@ -309,7 +376,13 @@ namespace Valrovio.VisualFramework.Components
         {
             // Result is the boxed bool from DoWork. A false value covers both an unreachable
             // server and a failed query.
-            if ((bool)e.Result)
+            if ((bool)e.Result && m_bReestablishing)
+            {
+                m_bConnected = true;
+                if (ConnectionReestablished != null)
+                    ConnectionReestablished(this, new EventArgs());
+            }
+            else if ((bool)e.Result)
             {
                 FireSuccessfulConnectionEvent();
             }
@@ -317,6 +390,7 @@ namespace Valrovio.VisualFramework.Components
             {
                 FireFailedConnectionEvent();
             }
+            m_bReestablishing = false;
             // Finished always follows either success or failure.
             FireConnectionFinishedEvent();
         }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Valrovio.Framework;
 using Valrovio.Framework.Licensing;
-using Valrovio.Framework.GlobalConfiguration;
+using Valrovio.Framework.Configuration;
 
 namespace Valrovio.VisualFramework.Components
 {
@@ -54,6 +54,17 @@ namespace Valrovio.VisualFramework.Components
 		/// If set to True, the License Manager Form will be always shown. Otherwise it will be shown only if license is not valid.
 		/// </summary>
 		public bool AlwaysShowLicenseManagerForm { get { return m_bAlwaysShowLicenseManagerForm; } }
+
+		private Valrovio.Framework.Licensing.LicenseManager m_LicenseManagerUsers = null;
+		// Set by VerifyWithUsers for the Verify it runs.
+		private bool m_bRegisterLocalUser = false;
+
+		/// <summary>
+		/// License Manager of the users' licence (keys and registered users), set by VerifyWithUsers.
+		/// </summary>
+		public Valrovio.Framework.Licensing.LicenseManager LicenseManagerUsers { get { return m_LicenseManagerUsers; } }
+
+		public bool EnableInternetRegistration { get; set; }
 		
 		/// <summary>
 		/// Default Constructor. Use this if you are not creating this component on a visual form.
@@ -189,10 +200,40 @@ namespace Valrovio.VisualFramework.Components
 			else
 				FireValidLicenseEvent();
 
-			if ( m_LicenseManager.RegisterDevice(Device.GenerateLocalDevice()) )
+			if ( m_LicenseManager.RegisterDevice(Device.GenerateLocalDevice()) && RegisterLocalUser() )
 				FireDeviceSuccessfullyRegistered();
 			else 
 				FireDeviceFailedToRegister();
+		}
+
+		/// <summary>
+		/// Verify the device licence as Verify does, and the users' licence under the same rules:
+		/// its keys (decoded with REGISTRATION.USERSKEY) must hold a valid licence, and when
+		/// RegisterLocalUser is set the local user (Windows account) takes one of its licences,
+		/// or keeps the one it has. The device counts as registered only when both succeed.
+		/// </summary>
+		public void VerifyWithUsers(IGlobalConfiguration globalconfiguration, string Devices, string Users, string RegistrationKey, string UsersRegistrationKey, bool AlwaysShowLicenseManagerForm, bool RegisterLocalUser)
+		{
+			m_LicenseManagerUsers = new Valrovio.Framework.Licensing.LicenseManager(Users, UsersRegistrationKey, (byte[])globalconfiguration.Value["REGISTRATION.USERSKEY"]);
+			m_bRegisterLocalUser = RegisterLocalUser;
+			try
+			{
+				Verify(globalconfiguration, Devices, RegistrationKey, AlwaysShowLicenseManagerForm);
+			}
+			finally
+			{
+				m_bRegisterLocalUser = false;
+			}
+		}
+
+		/// <summary>
+		/// With VerifyWithUsers' RegisterLocalUser: registers the local user in the users' licence.
+		/// </summary>
+		private bool RegisterLocalUser()
+		{
+			if ( !m_bRegisterLocalUser )
+				return true;
+			return m_LicenseManagerUsers.ValidLicense() && m_LicenseManagerUsers.RegisterDevice(new Device(Environment.UserName, Environment.UserDomainName + "\\" + Environment.UserName));
 		}
 
 		/// <summary>

@@ -1,6 +1,9 @@
 using System;
 using System.ComponentModel;
-using Valrovio.Framework.Database.Helper;
+using System.Data;
+using System.Data.SqlClient;
+using Valrovio.Framework.Configuration;
+using Valrovio.Framework.Database;
 using Valrovio.VisualFramework.Forms;
 
 namespace Valrovio.VisualFramework.Components
@@ -27,7 +30,7 @@ namespace Valrovio.VisualFramework.Components
 	/// </summary>
 	public class UserLoginManager : System.ComponentModel.Component
 	{
-		private Valrovio.Framework.GlobalConfiguration.IGlobalConfiguration gl;
+		private IGlobalConfiguration gl;
 		/// <summary>
 		/// Defaults to three attempts. With zero or a negative value the attempt loop never runs,
 		/// so no dialog is shown and only LoginFinished is raised.
@@ -37,6 +40,13 @@ namespace Valrovio.VisualFramework.Components
 		private bool m_bDirtyLogin = false;
 		private string m_strCurrentUser;
 		private bool m_bIsDebug=false;
+		/// <summary>
+		/// Group id of the built-in Administrators group; its members log in as administrators.
+		/// </summary>
+		private const int AdministratorsGroupID = 1000;
+		private bool m_bIsAdminLoggedIn = false;
+		private int m_nCurrentUserID;
+		private int m_nCurrentGroupID;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -90,6 +100,43 @@ namespace Valrovio.VisualFramework.Components
 		{
 			get{return m_bIsDebug;}
 			set{m_bIsDebug=value;}
+		}
+		/// <summary>
+		/// True when the logged in user is an administrator: a member of the Administrators group,
+		/// or anyone in single user mode.
+		/// </summary>
+		public bool IsAdminLoggedIn
+		{
+			get{return m_bIsAdminLoggedIn;}
+		}
+		/// <summary>
+		/// user_user_id of the logged in user (0 in single user mode).
+		/// </summary>
+		public int CurrentUserID
+		{
+			get{return m_nCurrentUserID;}
+		}
+		/// <summary>
+		/// user_group_id of the logged in user (the Administrators group in single user mode).
+		/// </summary>
+		public int CurrentGroupID
+		{
+			get{return m_nCurrentGroupID;}
+		}
+		/// <summary>
+		/// When true and no administrator password is set, Login logs in as administrator without
+		/// a dialog (single user mode).
+		/// </summary>
+		public bool AllowSingleUserModeAsAdministrator { get; set; }
+		public bool ForceChangeBlankAdministratorPassword { get; set; }
+		public bool ForceChangeBlankUserPassword { get; set; }
+		/// <summary>
+		/// True when the database holds no administrator password (DBAppSettings "adminpassword"
+		/// missing or blank). Read from the database on every call.
+		/// </summary>
+		public bool IsAdministratorPasswordNull
+		{
+			get{return String.IsNullOrEmpty(new DBAppSettings(gl.ConnectionStringValue).GetSetting("adminpassword", null));}
 		}
 		private void SetLoginParameters(string CurrentUser)
 		{
@@ -196,6 +243,18 @@ namespace Valrovio.VisualFramework.Components
 		}
 		private System.EventHandler LogoutFinishedEvent;
 
+		/// <summary>
+		/// Event is raised when the database could not be reached during Login().
+		/// </summary>
+		[Description("Event is raised when the database could not be reached during the login.")]
+		public event EventHandler ConnectionFailed;
+
+		/// <summary>
+		/// Event is raised when Login() has finished, whatever its result.
+		/// </summary>
+		[Description("Event is raised when the login component finishes.")]
+		public event EventHandler Finished;
+
 		#endregion
 
 		/// <summary>
@@ -301,11 +360,65 @@ namespace Valrovio.VisualFramework.Components
 
 		#region public methods		
 		/// <summary>
+		/// Keeps the Global Configuration Object for Login() and IsAdministratorPasswordNull.
+		/// </summary>
+		public void Initialize(IGlobalConfiguration globalconfiguration)
+		{
+			gl=globalconfiguration;
+		}
+
+		/// <summary>
+		/// Logs in with the configuration given to Initialize. In single user mode (allowed, and
+		/// no administrator password) the administrator is logged in without a dialog; otherwise
+		/// the login dialog runs. A database error raises ConnectionFailed.
+		/// </summary>
+		public void Login()
+		{
+			m_bIsAdminLoggedIn=false;
+			try
+			{
+				if(AllowSingleUserModeAsAdministrator && IsAdministratorPasswordNull)
+				{
+					if(!FireLoginBeforeInitiateEvent())
+					{
+						m_nCurrentUserID=0;
+						m_nCurrentGroupID=AdministratorsGroupID;
+						m_bIsAdminLoggedIn=true;
+						m_strCurrentUser="";
+						FireLoginSucceededEvent();
+						FireLoginFinishedEvent();
+					}
+				}
+				else
+				{
+					Login(gl);
+				}
+			}
+			catch(SqlException)
+			{
+				m_bIsLoggedIn=false;
+				if(ConnectionFailed!=null){ConnectionFailed(this,new EventArgs());}
+			}
+			if(Finished!=null){Finished(this,new EventArgs());}
+		}
+
+		/// <summary>
+		/// Reads the logged in user's id and group, and whether the user is an administrator.
+		/// </summary>
+		private void ReadCurrentUser()
+		{
+			DataTable user = DatabaseLookup.DLookupDataTableWithParameters("user_user_id, user_group_id", "[user]", "user_username = @username", gl.ConnectionStringValue, new SqlParameter("@username", m_strCurrentUser));
+			m_nCurrentUserID=Convert.ToInt32(user.Rows[0]["user_user_id"]);
+			m_nCurrentGroupID=Convert.ToInt32(user.Rows[0]["user_group_id"]);
+			m_bIsAdminLoggedIn=(m_nCurrentGroupID==AdministratorsGroupID);
+		}
+
+		/// <summary>
 		/// Main public method that uses the Global Configuration Object and initiates the login
 		/// process.
 		/// </summary>
 		/// <param name="globalconfiguration">a Valrovio.Framework Global Configuration Object</param>
-		public void Login(Valrovio.Framework.GlobalConfiguration.IGlobalConfiguration globalconfiguration)
+		public void Login(IGlobalConfiguration globalconfiguration)
 		{
 			// A cancelled start returns before gl is stored and before LoginFinished is raised.
 			if(FireLoginBeforeInitiateEvent())
@@ -342,6 +455,7 @@ namespace Valrovio.VisualFramework.Components
 							if (dr == System.Windows.Forms.DialogResult.OK)
 							{
 								m_strCurrentUser = login.CurrentUser;
+								ReadCurrentUser();
 								FireLoginSucceededEvent();
 								break;
 							}
@@ -396,7 +510,7 @@ namespace Valrovio.VisualFramework.Components
 		{
 			// The filter compares against the text 'NULL'. Rows holding that text are not counted,
 			// and rows whose username is SQL NULL also fail the comparison.
-			int i = Lookup.DCount("users"," user_username <> 'NULL'",gl.ConnectionStringValue);	
+			int i = DatabaseLookup.DCount("[user]"," user_username <> 'NULL'",gl.ConnectionStringValue);	
 			// Any count of zero or less is treated as an empty table.
 			if (i>0)
 			{

@@ -155,6 +155,19 @@ namespace Valrovio.VisualFramework.Controls
 
 		public int x;
 
+		/// <summary>
+		/// Raised by Save when the new password is blank. A handler that sets Cancel refuses the
+		/// blank password; otherwise the user is asked to confirm it.
+		/// </summary>
+		[Description("Event is raised when the new password is blank. (Can be cancelled)")]
+		public event CancelEventHandler NewPasswordBlank;
+
+		/// <summary>
+		/// Raised by Save after the new password has been stored.
+		/// </summary>
+		[Description("Event is raised when the administrator password has been saved.")]
+		public event EventHandler PasswordChanged;
+
 		public ctrlAdminPassword()
 		{
 			InitializeComponent();
@@ -184,6 +197,14 @@ namespace Valrovio.VisualFramework.Controls
 
 			if ( txtConfirmPassword.Text == txtNewPassword.Text )
 			{
+				if ( txtNewPassword.Text.Trim() == "" && NewPasswordBlank != null )
+				{
+					CancelEventArgs e = new CancelEventArgs(false);
+					NewPasswordBlank(this, e);
+					if ( e.Cancel )
+						return false;
+				}
+
 				if ( txtNewPassword.Text.Trim() == "" && DevExpress.XtraEditors.XtraMessageBox.Show("The password you entered was blank. Are you sure you would like to set a blank administrator password.", "Blank password", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No )
 				{
 					txtOldPassword.Clear();
@@ -192,6 +213,8 @@ namespace Valrovio.VisualFramework.Controls
 				}
 
 				m_appsettings.SaveSetting("adminpassword", txtNewPassword.Text.Trim());
+				if ( PasswordChanged != null )
+					PasswordChanged(this, new EventArgs());
 			}
 			else
 			{

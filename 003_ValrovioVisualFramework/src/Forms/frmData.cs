@@ -616,6 +616,81 @@ namespace Valrovio.VisualFramework.Forms {
         }
         #endregion
 
+        /// <summary>
+        /// Message shown when adding a record would exceed the licensed record count.
+        /// </summary>
+        public virtual string FreeLimitExceededMessage { get; set; }
+        public virtual string TrialLimitExceededMessage { get; set; }
+        public virtual string PaidLimitExceededMessage { get; set; }
+
+        /// <summary>
+        /// When true, a record can be added only while the table holds fewer than
+        /// LicenseRecordCountLimit records (GetTableRecordCount plus unsaved new rows).
+        /// </summary>
+        public bool IsLicenseRestricted { get; set; }
+        public int LicenseRecordCountLimit { get; set; }
+        /// <summary>
+        /// Page opened when the user chooses to upgrade after reaching the limit.
+        /// </summary>
+        public string PlanUrl { get; set; }
+
+        /// <summary>
+        /// True when the form adds a new record once it is shown.
+        /// </summary>
+        public bool IsAddRecord {
+            get {
+                return m_bAddRecord;
+            }
+            set {
+                m_bAddRecord = value;
+            }
+        }
+
+        // False when shown by ShowDialogWithoutInitializeData: Load then skips RefreshDataCore.
+        private bool m_bInitializeData = true;
+
+        /// <summary>
+        /// Fills the form's data. Called on Load.
+        /// </summary>
+        protected virtual void RefreshDataCore(bool forceRefresh) {
+        }
+
+        /// <summary>
+        /// Number of records that count toward the licence limit.
+        /// </summary>
+        protected virtual int GetTableRecordCount() {
+            return 0;
+        }
+
+        /// <summary>
+        /// Reads the licence limit settings (LicenseRecordCountLimit, PlanUrl).
+        /// </summary>
+        protected virtual void RefreshDataLicensesSettings() {
+        }
+
+        /// <summary>
+        /// Shows the form as a dialog without loading the table (to add a record).
+        /// </summary>
+        public DialogResult ShowDialogWithoutInitializeData(IWin32Window owner) {
+            m_bInitializeData = false;
+            return ShowDialog(owner);
+        }
+
+        /// <summary>
+        /// True (after telling the user) when the licence allows no more records.
+        /// </summary>
+        private bool LicenseLimitReached() {
+            if( !IsLicenseRestricted ) return false;
+            RefreshDataLicensesSettings();
+            DataTable added = FormDataTable.GetChanges( DataRowState.Added );
+            if( GetTableRecordCount() + ( added == null ? 0 : added.Rows.Count ) < LicenseRecordCountLimit ) return false;
+
+            string message = FreeLimitExceededMessage ?? TrialLimitExceededMessage ?? PaidLimitExceededMessage ?? "You have reached the number of records your plan allows. Would you like to upgrade your plan?";
+            if( XtraMessageBox.Show( message, "Limit Exceeded", MessageBoxButtons.YesNo ) == System.Windows.Forms.DialogResult.Yes && !String.IsNullOrEmpty( PlanUrl ) )
+                System.Diagnostics.Process.Start( PlanUrl );
+            return true;
+        }
+
 
         /// <summary>
         /// The form Constructor
@@ -755,6 +830,7 @@ namespace Valrovio.VisualFramework.Forms {
 
 
         private void AddRecord() {
+            if( LicenseLimitReached() ) return;
             if( this.Validate() ) {
                 this.FormBindingSource.AddNew();
                 if( this.NewRecordFocusedRowFieldName != null ) {
@@ -843,6 +919,7 @@ namespace Valrovio.VisualFramework.Forms {
         }
 
         private void frmData_Load( object sender, EventArgs e ) {
+            if( m_bInitializeData ) RefreshDataCore( false );
         }
 
         private void barHelp_ItemClick( object sender, ItemClickEventArgs e ) {
