@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Xml;
-using Valrovio.Framework.Exceptions;
 using System.Net;
 using System.IO;
 using System.Diagnostics;
@@ -259,9 +258,9 @@ namespace Valrovio.Framework.Installation
                     FireUpdateProgress(UpdateProgress.FailedStartingInstaller, "Failed To Start Installer");
                     return;
                 }
-            }
 
-            FireUpdateProgress(UpdateProgress.StartedInstaller, "Installer Started...");
+                FireUpdateProgress(UpdateProgress.StartedInstaller, "Installer Started...");
+            }
         }
 
         /// <summary>

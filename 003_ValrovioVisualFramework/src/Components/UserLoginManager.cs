@@ -30,7 +30,7 @@ namespace Valrovio.VisualFramework.Components
 	/// </summary>
 	public class UserLoginManager : System.ComponentModel.Component
 	{
-		private IGlobalConfiguration gl;
+		private Valrovio.Framework.Configuration.IGlobalConfiguration gl;
 		/// <summary>
 		/// Defaults to three attempts. With zero or a negative value the attempt loop never runs,
 		/// so no dialog is shown and only LoginFinished is raised.
@@ -418,7 +418,7 @@ namespace Valrovio.VisualFramework.Components
 		/// process.
 		/// </summary>
 		/// <param name="globalconfiguration">a Valrovio.Framework Global Configuration Object</param>
-		public void Login(IGlobalConfiguration globalconfiguration)
+		public void Login(Valrovio.Framework.Configuration.IGlobalConfiguration globalconfiguration)
 		{
 			// A cancelled start returns before gl is stored and before LoginFinished is raised.
 			if(FireLoginBeforeInitiateEvent())
