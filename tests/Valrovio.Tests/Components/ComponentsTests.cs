@@ -7,19 +7,21 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using Valrovio.Framework.Configuration;
 using Valrovio.Framework.Licensing;
+using Valrovio.Tests.Database;
 using Valrovio.VisualFramework.Components;
 using Valrovio.VisualFramework.Forms;
 using Xunit;
 
 namespace Valrovio.Tests.Components
 {
-    public class ComponentsTests : IClassFixture<ScheduFlowServer>
+    [Collection("SqlServer")]
+    public class ComponentsTests
     {
-        private readonly ScheduFlowServer gl;
+        private readonly ComponentsConfiguration gl;
 
-        public ComponentsTests(ScheduFlowServer server)
+        public ComponentsTests(SqlServerFixture sql)
         {
-            gl = server;
+            gl = new ComponentsConfiguration(sql);
         }
 
         /// <summary>
@@ -92,7 +94,7 @@ namespace Valrovio.Tests.Components
             Assert.Equal(gl.ConnectionStringValue, connectionManager.ConnectionString);
 
             result = null;
-            connectionManager.Port = ScheduFlowServer.FreePort().ToString();
+            connectionManager.Port = ComponentsConfiguration.FreePort().ToString();
             connectionManager.Connect(gl, false);
             Pump(() => result != null);
             Assert.Equal("failed:ConnectionFailure", result);
