@@ -44,7 +44,7 @@ namespace Valrovio.VisualFramework.Forms
 
         private bool CheckLogin()
         {
-            int count = DatabaseLookup.DCountWithParameter("users", "user_username = @username AND user_password = @password", gl.ConnectionStringValue,
+            int count = DatabaseLookup.DCountWithParameter("[user]", "user_username = @username AND user_password = @password", gl.ConnectionStringValue,
                 new SqlParameter("@username", txtUser.Text), new SqlParameter("@password", txtPassword.Text));
             if (count > 0)
                 m_strCurrentUser = txtUser.Text;
