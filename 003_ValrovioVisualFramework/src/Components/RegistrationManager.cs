@@ -55,6 +55,15 @@ namespace Valrovio.VisualFramework.Components
 		/// </summary>
 		public bool AlwaysShowLicenseManagerForm { get { return m_bAlwaysShowLicenseManagerForm; } }
 
+		private Valrovio.Framework.Licensing.LicenseManager m_LicenseManagerUsers = null;
+		// Set by VerifyWithUsers for the Verify it runs.
+		private bool m_bRegisterLocalUser = false;
+
+		/// <summary>
+		/// License Manager of the users' licence (keys and registered users), set by VerifyWithUsers.
+		/// </summary>
+		public Valrovio.Framework.Licensing.LicenseManager LicenseManagerUsers { get { return m_LicenseManagerUsers; } }
+
 		/// <summary>
 		/// Switch for online registration, set by the forms that host this component.
 		/// </summary>
@@ -194,10 +203,40 @@ namespace Valrovio.VisualFramework.Components
 			else
 				FireValidLicenseEvent();
 
-			if ( m_LicenseManager.RegisterDevice(Device.GenerateLocalDevice()) )
+			if ( m_LicenseManager.RegisterDevice(Device.GenerateLocalDevice()) && RegisterLocalUser() )
 				FireDeviceSuccessfullyRegistered();
 			else 
 				FireDeviceFailedToRegister();
+		}
+
+		/// <summary>
+		/// Verify the device licence as Verify does, and the users' licence under the same rules:
+		/// its keys (decoded with REGISTRATION.USERSKEY) must hold a valid licence, and when
+		/// RegisterLocalUser is set the local user (Windows account) takes one of its licences,
+		/// or keeps the one it has. The device counts as registered only when both succeed.
+		/// </summary>
+		public void VerifyWithUsers(IGlobalConfiguration globalconfiguration, string Devices, string Users, string RegistrationKey, string UsersRegistrationKey, bool AlwaysShowLicenseManagerForm, bool RegisterLocalUser)
+		{
+			m_LicenseManagerUsers = new Valrovio.Framework.Licensing.LicenseManager(Users, UsersRegistrationKey, (byte[])globalconfiguration.Value["REGISTRATION.USERSKEY"]);
+			m_bRegisterLocalUser = RegisterLocalUser;
+			try
+			{
+				Verify(globalconfiguration, Devices, RegistrationKey, AlwaysShowLicenseManagerForm);
+			}
+			finally
+			{
+				m_bRegisterLocalUser = false;
+			}
+		}
+
+		/// <summary>
+		/// With VerifyWithUsers' RegisterLocalUser: registers the local user in the users' licence.
+		/// </summary>
+		private bool RegisterLocalUser()
+		{
+			if ( !m_bRegisterLocalUser )
+				return true;
+			return m_LicenseManagerUsers.ValidLicense() && m_LicenseManagerUsers.RegisterDevice(new Device(Environment.UserName, Environment.UserDomainName + "\\" + Environment.UserName));
 		}
 
 		/// <summary>
