@@ -65,7 +65,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>A bar item holding an editor: a combo box for combo and lookup repository items, else a text box.</summary>
+    /// <summary>A bar item holding an editor: a combo box for a combo repository item, else a text box.</summary>
     public class BarEditItem : BarItem
     {
         object editValue;
