@@ -26,6 +26,12 @@ namespace Valrovio.VisualFramework.Forms
         private IGlobalConfiguration gl;
         private DBAppSettings dbappsettings;
 
+        /// <summary>
+        /// The registration site; the configuration's "REGISTRATION.SITE" (scheme://host:port) points the
+        /// wizard at another one.
+        /// </summary>
+        private Uri RegistrationSite => new Uri(gl["REGISTRATION.SITE"] ?? "https://www.valrovio.example");
+
         public frmUserRegistrationWizard(IGlobalConfiguration globalconfiguration)
         {
             InitializeComponent();
@@ -259,7 +265,7 @@ namespace Valrovio.VisualFramework.Forms
         {
             try
             {
-                TcpClient client = new TcpClient("www.valrovio.example", 80);
+                TcpClient client = new TcpClient(RegistrationSite.Host, RegistrationSite.IsDefaultPort ? 80 : RegistrationSite.Port);
                 client.Close();
                 return true;
             }
@@ -309,7 +315,7 @@ namespace Valrovio.VisualFramework.Forms
                     nvc.Add("Application", gl["APP.NAME"]);
                 }
                 WebClient webClient = new WebClient();
-                byte[] responsebytes = webClient.UploadValues("https://www.valrovio.example/registration/userregistration.aspx", "POST", nvc);
+                byte[] responsebytes = webClient.UploadValues(new Uri(RegistrationSite, "/registration/userregistration.aspx"), "POST", nvc);
                 // The password is kept only after a successful post, so SubmitLicenseKeys later
                 // sends the same credentials that were used to create the account.
                 m_Password = txtPassword.Text;
@@ -388,7 +394,7 @@ namespace Valrovio.VisualFramework.Forms
                     nvc.Add("RegistrationKeys", dbappsettings.GetSetting("RegistrationKey", ""));
                     nvc.Add("Password", Password);
                     WebClient webClient = new WebClient();
-                    byte[] responsebytes = webClient.UploadValues("https://www.valrovio.example/registration/submitkeys.aspx", "POST", nvc);
+                    byte[] responsebytes = webClient.UploadValues(new Uri(RegistrationSite, "/registration/submitkeys.aspx"), "POST", nvc);
                     Valrovio.Framework.Diagnostics.Logger.PostToEventLog(EventLogEntryType.Information, "Registration information successfully sent.");
                 }
             }
@@ -418,7 +424,7 @@ namespace Valrovio.VisualFramework.Forms
                     nvc.Add("username", username);
                     nvc.Add("password", password);
                     WebClient webClient = new WebClient();
-                    byte[] responsebytes = webClient.UploadValues("https://www.valrovio.example/registration/userlogin.aspx", "POST", nvc);
+                    byte[] responsebytes = webClient.UploadValues(new Uri(RegistrationSite, "/registration/userlogin.aspx"), "POST", nvc);
                     // The server signals success by answering with a GUID, which becomes the
                     // customer id. Any other body counts as a failed login and clears
                     // m_CustomerId.

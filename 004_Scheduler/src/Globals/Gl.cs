@@ -95,9 +95,9 @@ namespace Globals {
       me.Value["DB.TRUSTSERVERCERTIFICATE"]  = true;
 
       // Error logging urls
-      me.Value["LOGGER.WEBURI"] = "http://www.vendor.example/registration/errorlogger.aspx";
+      me.Value["LOGGER.WEBURI"] = System.Configuration.ConfigurationManager.AppSettings["LOGGER.WEBURI"] ?? "http://www.vendor.example/registration/errorlogger.aspx";
       me.Value["REPORT.INSTALLATIONREPORTINGURI"]       = "http://www.vendor.example/registration/installation.aspx";
-      me.Value["REPORT.ERRORLOGGER"]                    = "http://www.vendor.example/registration/errorlogger.aspx";
+      me.Value["REPORT.ERRORLOGGER"]                    = System.Configuration.ConfigurationManager.AppSettings["REPORT.ERRORLOGGER"] ?? "http://www.vendor.example/registration/errorlogger.aspx";
       me.Value["ERRORLOGGER.SMTPSERVER"]                = "smtp.vendor.example";
       me.Value["ERRORLOGGER.REPORTTOEMAIL"]             = "contact@vendor.example";
       me.Value["ERRORLOGGER.REPORTFROMEMAIL"]           = "contact@vendor.example";
@@ -116,6 +116,8 @@ namespace Globals {
       me.Value["REGISTRATION.KEY"]                      = System.Convert.FromBase64String(GlobalSet.GlobalSet.K);
       me.Value["REGISTRATION.USERSKEY"]                 = System.Convert.FromBase64String(GlobalSet.GlobalSet.UK);
       me.Value["UPGRADE.CLIENTUPGRADEURL"] = "http://www.vendor.example/upgrade_";
+      // Read by frmUserRegistrationWizard; without it the wizard uses the vendor's registration site.
+      me.Value["REGISTRATION.SITE"] = System.Configuration.ConfigurationManager.AppSettings["REGISTRATION.SITE"];
 
       // GUI
       me.Value["GUI.RIBBONCONTROLICON"] = Scheduler.Properties.Resources.ScheduFlow24;
@@ -158,7 +160,7 @@ namespace Globals {
                 "like to upgrade your trial? \n\nYou will not be billed or charged unless you decide to sign up after the trial expires.";
             me.Value["PRICING.PAIDLIMITEXCEEDEDMESSAGE"] = "You have exceeded the limit would you like to upgrade the plan by creating a ticket.";
 
-            me.Value["HOSTED.ACCOUNTURL"] = @"https://apps1.vendor.example/account/Accounts.asmx";
+            me.Value["HOSTED.ACCOUNTURL"] = System.Configuration.ConfigurationManager.AppSettings["HOSTED.ACCOUNTURL"] ?? @"https://apps1.vendor.example/account/Accounts.asmx";
             #endregion
         }
     #endregion
