@@ -6,6 +6,45 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
+    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
+    public enum GroupElementLocation { Default, BeforeText, AfterText }
+    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+
+    public class ToolTipControllerShowEventArgs : EventArgs
+    {
+        public object SelectedObject { get; set; }
+        public string Title { get; set; }
+        public string ToolTip { get; set; }
+        public ToolTipIconType IconType { get; set; }
+    }
+    public delegate void ToolTipControllerBeforeShowEventHandler(object sender, ToolTipControllerShowEventArgs e);
+
+    /// <summary>Shows tool tips for the controls it serves; before each one BeforeShow may fill in its title and text.
+    /// ActiveObject is what the tip is about (set by the control that asks for it).</summary>
+    public class ToolTipController : System.ComponentModel.Component
+    {
+        readonly ToolTip tip = new ToolTip();
+        public ToolTipController() { }
+        public ToolTipController(System.ComponentModel.IContainer container) : this() { container?.Add(this); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
+        public int AutoPopDelay { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
+        public int InitialDelay { get { return tip.InitialDelay; } set { tip.InitialDelay = value; } }
+        public bool Rounded { get; set; }
+        public object ActiveObject { get; private set; }
+        public event ToolTipControllerBeforeShowEventHandler BeforeShow;
+        /// <summary>Shows the tip about an object over a control, after BeforeShow has had its say.</summary>
+        public void ShowHint(Control control, object activeObject, string text, Point location)
+        {
+            ActiveObject = activeObject;
+            var e = new ToolTipControllerShowEventArgs { SelectedObject = activeObject, ToolTip = text };
+            BeforeShow?.Invoke(this, e);
+            tip.ToolTipTitle = e.Title ?? "";
+            if (!string.IsNullOrEmpty(e.ToolTip)) tip.Show(e.ToolTip, control, location); else tip.Hide(control);
+        }
+    }
+
     public enum DefaultBoolean { Default, True, False }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum Locations { Default, Top, Bottom, Left, Right }
@@ -28,10 +67,12 @@ namespace DevExpress.Utils
     {
         public WordWrap WordWrap { get; set; }
         public VertAlignment VAlignment { get; set; }
+        public HorzAlignment HAlignment { get; set; }
     }
 
     public class AppearanceObject
     {
+        public Color BackColor2 { get; set; }
         public Color BackColor { get; set; }
         public Color ForeColor { get; set; }
         public Font Font { get; set; }
@@ -46,12 +87,15 @@ namespace DevExpress.Utils
         }
     }
 
+    public class SerializableAppearanceObject : AppearanceObject { }
+
     public class AppearanceOptions
     {
         public bool UseBackColor { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseFont { get; set; }
         public bool UseTextOptions { get; set; }
+        public bool UseImage { get; set; }
     }
 
     public class BaseToolTipItem { }
@@ -73,6 +117,7 @@ namespace DevExpress.Utils
 
     public class SuperToolTip
     {
+        public DefaultBoolean AllowHtmlText { get; set; }
         public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
         // the plain text of the tip, shown by the stand-in's ToolTip
         public override string ToString()
@@ -86,5 +131,73 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Drawing
 {
+    public class GraphicsCache
+    {
+        public GraphicsCache(Graphics graphics) { Graphics = graphics; }
+        public Graphics Graphics { get; }
+    }
+
+    public class StyleObjectInfoArgs
+    {
+        public StyleObjectInfoArgs(GraphicsCache cache) { Cache = cache; }
+        public GraphicsCache Cache { get; }
+        public Rectangle Bounds { get; set; }
+    }
+
+    /// <summary>Draws one kind of element of a skin into the bounds it is given.</summary>
+    public class ObjectPainter
+    {
+        readonly Action<Graphics, Rectangle> draw;
+        public ObjectPainter(Action<Graphics, Rectangle> draw) { this.draw = draw; }
+        public void DrawObject(StyleObjectInfoArgs info) { draw(info.Cache.Graphics, info.Bounds); }
+    }
+
     public enum ImageLayoutMode { Default, Stretch, ZoomInside, Squeeze, MiddleCenter }
+}
+
+namespace DevExpress.Utils.Menu
+{
+    /// <summary>A menu entry; a click calls its handler.</summary>
+    public class DXMenuItem
+    {
+        public DXMenuItem() { }
+        public DXMenuItem(string caption) { Caption = caption; }
+        public DXMenuItem(string caption, EventHandler click) : this(caption) { if (click != null) Click += click; }
+        public DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { Image = image; }
+        public string Caption { get; set; }
+        public Image Image { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public bool BeginGroup { get; set; }
+        public object Tag { get; set; }
+        public event EventHandler Click;
+        public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
+        /// <summary>The WinForms entry that shows this item.</summary>
+        public virtual ToolStripItem CreateToolStripItem()
+        {
+            var mi = new ToolStripMenuItem(Caption, Image) { Enabled = Enabled, Visible = Visible, Tag = this };
+            mi.Click += (s, e) => PerformClick();
+            return mi;
+        }
+    }
+
+    public class DXMenuItemCollection : List<DXMenuItem> { }
+
+    /// <summary>A menu of items; Show puts it on screen as a context menu.</summary>
+    public class DXPopupMenu : DXMenuItem
+    {
+        public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
+        public override ToolStripItem CreateToolStripItem()
+        {
+            var mi = new ToolStripMenuItem(Caption, Image) { Enabled = Enabled, Visible = Visible, Tag = this };
+            foreach (var item in Items) mi.DropDownItems.Add(item.CreateToolStripItem());
+            return mi;
+        }
+        public void Show(Control control, Point location)
+        {
+            var menu = new ContextMenuStrip();
+            foreach (var item in Items) { if (item.BeginGroup && menu.Items.Count > 0) menu.Items.Add(new ToolStripSeparator()); menu.Items.Add(item.CreateToolStripItem()); }
+            menu.Show(control, location);
+        }
+    }
 }

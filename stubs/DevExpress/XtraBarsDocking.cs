@@ -19,6 +19,34 @@ namespace DevExpress.XtraBars.Docking
         public bool AllowFloating { get; set; } = true;
     }
 
+    /// <summary>A caption button of a dock panel; a click raises the panel's CustomButtonClick.</summary>
+    public class CustomHeaderButton : DevExpress.XtraBars.Docking2010.IButton
+    {
+        public CustomHeaderButton(string caption, Image image, int imageIndex, DevExpress.XtraBars.Docking2010.HorizontalImageLocation imageLocation, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, bool isChecked, int groupIndex, bool enabled, DevExpress.Utils.SuperToolTip superTip, bool visible, bool useCaption, bool useImage, DevExpress.Utils.AppearanceObject appearance, object imageUri, object tag, int visibleIndex)
+        {
+            Properties = new DevExpress.XtraBars.Docking2010.ButtonProperties { Caption = caption, Image = image, ToolTip = toolTip, Tag = tag, Enabled = enabled, Visible = visible };
+        }
+        public DevExpress.XtraBars.Docking2010.ButtonProperties Properties { get; }
+        public int Index { get; internal set; }
+    }
+
+    public class CustomHeaderButtonCollection : List<DevExpress.XtraBars.Docking2010.IButton>
+    {
+        readonly Action changed;
+        internal CustomHeaderButtonCollection(Action changed) { this.changed = changed; }
+        public void AddRange(DevExpress.XtraBars.Docking2010.IButton[] buttons) { base.AddRange(buttons); changed(); }
+    }
+
+    public class ActivePanelChangedEventArgs : EventArgs
+    {
+        public ActivePanelChangedEventArgs(DockPanel panel, DockPanel oldPanel) { Panel = panel; OldPanel = oldPanel; }
+        public DockPanel Panel { get; }
+        public DockPanel OldPanel { get; }
+    }
+    public delegate void ActivePanelChangedEventHandler(object sender, ActivePanelChangedEventArgs e);
+
+    public class AutoHideContainer : Panel { }
+
     public class ControlContainer : Panel
     {
         public ControlContainer() { Dock = DockStyle.Fill; }
@@ -35,8 +63,35 @@ namespace DevExpress.XtraBars.Docking
         {
             base.Dock = DockStyle.Left;
             Controls.Add(caption);
+            caption.Controls.Add(headerButtons);
+            CustomHeaderButtons = new CustomHeaderButtonCollection(ShowHeaderButtons);
         }
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != caption) e.Control.BringToFront(); }
+        readonly FlowLayoutPanel headerButtons = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false, Margin = new Padding(0), Padding = new Padding(0) };
+        public CustomHeaderButtonCollection CustomHeaderButtons { get; }
+        public event DevExpress.XtraBars.Docking2010.ButtonEventHandler CustomButtonClick;
+        public string Hint { get; set; }
+        public string TabText { get; set; }
+        public bool TabsScroll { get; set; }
+        public Size OriginalSize { get; set; }
+        public Size FloatSize { get; set; }
+        public DockingStyle SavedDock { get; set; }
+        /// <summary>The child dock panel shown in a tab container; null for a panel that holds no dock panels.</summary>
+        public DockPanel ActiveChild { get { foreach (Control c in Controls) if (c is DockPanel p && p.Visible) return p; return null; } }
+        void ShowHeaderButtons()
+        {
+            headerButtons.Controls.Clear();
+            int i = 0;
+            foreach (var button in CustomHeaderButtons)
+            {
+                var b = button;
+                if (b is CustomHeaderButton chb) chb.Index = i++;
+                var c = new Button { Text = b.Properties.Caption, Image = b.Properties.Image, AutoSize = true, Height = 18, FlatStyle = FlatStyle.Flat, Margin = new Padding(0), Enabled = b.Properties.Enabled, Visible = b.Properties.Visible };
+                if (!string.IsNullOrEmpty(b.Properties.ToolTip)) new ToolTip().SetToolTip(c, b.Properties.ToolTip);
+                c.Click += (s, e) => CustomButtonClick?.Invoke(this, new DevExpress.XtraBars.Docking2010.ButtonEventArgs(b));
+                headerButtons.Controls.Add(c);
+            }
+        }
         public Guid ID { get; set; }
         public int SavedIndex { get; set; }
         public Point FloatLocation { get; set; }
@@ -97,13 +152,50 @@ namespace DevExpress.XtraBars.Docking
     {
         readonly DockManager manager;
         internal DockPanelCollection(DockManager manager) { this.manager = manager; }
-        public void AddRange(DockPanel[] panels) { foreach (var p in panels) { p.Manager = manager; Add(p); } }
+        public void AddRange(DockPanel[] panels) { foreach (var p in panels) { p.Manager = manager; p.Enter += (s, e) => manager.OnPanelEntered(p); Add(p); } }
     }
 
     public class DockManager : Component, ISupportInitialize
     {
         public DockManager() { HiddenPanels = new DockPanelCollection(this); RootPanels = new DockPanelCollection(this); }
         public DockManager(IContainer container) : this() { container?.Add(this); }
+        public List<AutoHideContainer> AutoHideContainers { get; } = new List<AutoHideContainer>();
+        public event ActivePanelChangedEventHandler ActivePanelChanged;
+        DockPanel activePanel;
+        internal void OnPanelEntered(DockPanel panel) { if (panel == activePanel) return; var old = activePanel; activePanel = panel; ActivePanelChanged?.Invoke(this, new ActivePanelChangedEventArgs(panel, old)); }
+        public void ForceInitialize() { }
+        IEnumerable<DockPanel> AllPanels()
+        {
+            var seen = new List<DockPanel>();
+            Action<Control> walk = null;
+            walk = c => { foreach (Control child in c.Controls) { if (child is DockPanel p && !seen.Contains(p)) seen.Add(p); walk(child); } };
+            foreach (var p in RootPanels) { if (!seen.Contains(p)) seen.Add(p); walk(p); }
+            foreach (var p in HiddenPanels) { if (!seen.Contains(p)) seen.Add(p); walk(p); }
+            foreach (var h in AutoHideContainers) walk(h);
+            if (Form != null) walk(Form);
+            return seen;
+        }
+        /// <summary>Writes each panel's name, dock side, visibility and size.</summary>
+        public void SaveLayoutToXml(string path)
+        {
+            var root = new System.Xml.Linq.XElement("DockLayout");
+            foreach (var p in AllPanels())
+                root.Add(new System.Xml.Linq.XElement("Panel", new System.Xml.Linq.XAttribute("Name", p.Name ?? ""), new System.Xml.Linq.XAttribute("Dock", p.Dock), new System.Xml.Linq.XAttribute("Visibility", p.Visibility), new System.Xml.Linq.XAttribute("Width", p.Width), new System.Xml.Linq.XAttribute("Height", p.Height)));
+            root.Save(path);
+        }
+        /// <summary>Puts back what SaveLayoutToXml wrote for the panels that still exist.</summary>
+        public void RestoreLayoutFromXml(string path)
+        {
+            var panels = new List<DockPanel>(AllPanels());
+            foreach (var e in System.Xml.Linq.XElement.Load(path).Elements("Panel"))
+            {
+                var p = panels.Find(x => x.Name == (string)e.Attribute("Name"));
+                if (p == null) continue;
+                p.Size = new Size((int)e.Attribute("Width"), (int)e.Attribute("Height"));
+                p.Dock = (DockingStyle)Enum.Parse(typeof(DockingStyle), (string)e.Attribute("Dock"));
+                p.Visibility = (DockVisibility)Enum.Parse(typeof(DockVisibility), (string)e.Attribute("Visibility"));
+            }
+        }
         public ContainerControl Form { get; set; }
         public DockPanelCollection HiddenPanels { get; }
         public DockPanelCollection RootPanels { get; }
@@ -111,4 +203,32 @@ namespace DevExpress.XtraBars.Docking
         public void BeginInit() { }
         public void EndInit() { foreach (var p in HiddenPanels) if (p.Dock != DockingStyle.Float) p.Visibility = DockVisibility.Hidden; }
     }
+}
+
+namespace DevExpress.XtraBars.Docking2010
+{
+    public enum HorizontalImageLocation { Default, AfterText, BeforeText }
+    public enum ButtonStyle { Default, PushButton, CheckButton }
+
+    public class ButtonProperties
+    {
+        public string Caption { get; set; }
+        public Image Image { get; set; }
+        public string ToolTip { get; set; }
+        public object Tag { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+    }
+
+    public interface IButton
+    {
+        ButtonProperties Properties { get; }
+    }
+
+    public class ButtonEventArgs : EventArgs
+    {
+        public ButtonEventArgs(IButton button) { Button = button; }
+        public IButton Button { get; }
+    }
+    public delegate void ButtonEventHandler(object sender, ButtonEventArgs e);
 }

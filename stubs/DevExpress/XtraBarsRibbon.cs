@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
@@ -12,6 +13,137 @@ namespace DevExpress.XtraBars.Ribbon
 {
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
     public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
+
+    public class GalleryItem
+    {
+        public string Caption { get; set; }
+        public string Description { get; set; }
+        public Image Image { get; set; }
+        public Image HoverImage { get; set; }
+        public object Tag { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+    }
+
+    public class GalleryItemCollection : List<GalleryItem>
+    {
+        public void AddRange(GalleryItem[] items) { base.AddRange(items); }
+    }
+
+    public class GalleryItemGroup
+    {
+        public string Caption { get; set; }
+        public GalleryItemCollection Items { get; } = new GalleryItemCollection();
+    }
+
+    public class GalleryItemGroupCollection : List<GalleryItemGroup>
+    {
+        public void AddRange(GalleryItemGroup[] groups) { base.AddRange(groups); }
+    }
+
+    public class GalleryAppearance
+    {
+        public AppearanceObject ItemCaption { get; } = new AppearanceObject();
+        public AppearanceObject ItemDescription { get; } = new AppearanceObject();
+        public StateAppearances ItemCaptionAppearance { get; } = new StateAppearances();
+    }
+
+    public class StateAppearances
+    {
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+    }
+
+    /// <summary>What a gallery shows: groups of items, with sizes and options the ribbon reads.</summary>
+    public class BaseGallery
+    {
+        public GalleryItemGroupCollection Groups { get; } = new GalleryItemGroupCollection();
+        public GalleryAppearance Appearance { get; } = new GalleryAppearance();
+        public Size ImageSize { get; set; }
+        public Locations ItemImageLocation { get; set; }
+        public bool ShowItemText { get; set; }
+        public bool ShowGroupCaption { get; set; }
+        public bool AllowHoverImages { get; set; }
+        public bool FixedHoverImageSize { get; set; }
+        public bool AllowFilter { get; set; }
+        public int ColumnCount { get; set; }
+        public int RowCount { get; set; }
+    }
+
+    public class StandaloneGallery : BaseGallery
+    {
+        /// <summary>Copies the groups and items of another gallery.</summary>
+        public void CreateFrom(BaseGallery gallery)
+        {
+            Groups.Clear();
+            foreach (var g in gallery.Groups)
+            {
+                var copy = new GalleryItemGroup { Caption = g.Caption };
+                foreach (var i in g.Items) copy.Items.Add(new GalleryItem { Caption = i.Caption, Description = i.Description, Image = i.Image, HoverImage = i.HoverImage, Tag = i.Tag, SuperTip = i.SuperTip });
+                Groups.Add(copy);
+            }
+            ImageSize = gallery.ImageSize;
+        }
+    }
+
+    public class InDropDownGallery : StandaloneGallery { }
+
+    public class RibbonGalleryItem : BaseGallery
+    {
+        readonly BarItem owner;
+        internal RibbonGalleryItem(BarItem owner) { this.owner = owner; }
+        public event GalleryItemClickEventHandler ItemClick;
+        public event InplaceGalleryEventHandler InitDropDownGallery;
+        public event GalleryItemCustomDrawEventHandler CustomDrawItemText;
+        internal void OnItemClick(GalleryItemClickEventArgs e) { ItemClick?.Invoke(owner, e); }
+    }
+
+    public class GalleryItemClickEventArgs : EventArgs
+    {
+        public GalleryItemClickEventArgs(GalleryItem item) { Item = item; }
+        public GalleryItem Item { get; }
+    }
+    public delegate void GalleryItemClickEventHandler(object sender, GalleryItemClickEventArgs e);
+
+    public class InplaceGalleryEventArgs : EventArgs
+    {
+        public InplaceGalleryEventArgs(InDropDownGallery gallery) { PopupGallery = gallery; }
+        public InDropDownGallery PopupGallery { get; }
+    }
+    public delegate void InplaceGalleryEventHandler(object sender, InplaceGalleryEventArgs e);
+
+    public class GalleryItemCustomDrawEventArgs : EventArgs
+    {
+        public GalleryItem Item { get; set; }
+        public bool Handled { get; set; }
+    }
+    public delegate void GalleryItemCustomDrawEventHandler(object sender, GalleryItemCustomDrawEventArgs e);
+
+    /// <summary>A coloured category of contextual pages; its pages show only while it is Visible.</summary>
+    public class RibbonPageCategory : Component
+    {
+        bool visible = true;
+        internal RibbonControl Ribbon;
+        public RibbonPageCategory() { Pages = new RibbonPageCollection(null); }
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public Color Color { get; set; }
+        public bool Visible { get { return visible; } set { visible = value; Ribbon?.Relayout(); } }
+        public RibbonPageCollection Pages { get; }
+    }
+
+    public class RibbonPageCategoryCollection : List<RibbonPageCategory>
+    {
+        readonly RibbonControl ribbon;
+        internal RibbonPageCategoryCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
+        public void AddRange(RibbonPageCategory[] categories)
+        {
+            foreach (var c in categories) { c.Ribbon = ribbon; Add(c); }
+        }
+    }
+
+    public class RibbonMiniToolbar : Component
+    {
+        public RibbonMiniToolbar(IContainer container) { container?.Add(this); }
+    }
 
     public class RibbonForm : XtraForm
     {
@@ -29,6 +161,7 @@ namespace DevExpress.XtraBars.Ribbon
         public string KeyTip { get; set; }
         public bool AllowTextClipping { get; set; }
         public bool ShowCaptionButton { get; set; }
+        public bool AllowMinimize { get; set; }
         public bool Visible { get; set; } = true;
         public BarItemLinkCollection ItemLinks { get; }
     }
@@ -57,8 +190,8 @@ namespace DevExpress.XtraBars.Ribbon
     {
         readonly RibbonControl ribbon;
         internal RibbonPageCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
-        public new void Add(RibbonPage page) { page.Ribbon = ribbon; base.Add(page); ribbon.Relayout(); }
-        public void AddRange(RibbonPage[] pages) { foreach (var p in pages) { p.Ribbon = ribbon; base.Add(p); } ribbon.Relayout(); }
+        public new void Add(RibbonPage page) { page.Ribbon = ribbon; base.Add(page); ribbon?.Relayout(); }
+        public void AddRange(RibbonPage[] pages) { foreach (var p in pages) { p.Ribbon = ribbon; base.Add(p); } ribbon?.Relayout(); }
     }
 
     public class RibbonQuickAccessToolbar
@@ -78,10 +211,18 @@ namespace DevExpress.XtraBars.Ribbon
             Height = 118;
             Pages = new RibbonPageCollection(this);
             Toolbar = new RibbonQuickAccessToolbar(Relayout);
+            PageCategories = new RibbonPageCategoryCollection(this);
+            PageHeaderItemLinks = new BarItemLinkCollection(Relayout);
             Controls.Add(tabs);
             tabs.SelectedIndexChanged += (s, e) => { if (tabs.SelectedTab != null) selectedPage = (RibbonPage)tabs.SelectedTab.Tag; };
         }
 
+        public BarButtonItem ExpandCollapseItem { get; } = new BarButtonItem();
+        public List<RibbonMiniToolbar> MiniToolbars { get; } = new List<RibbonMiniToolbar>();
+        public RibbonPageCategoryCollection PageCategories { get; }
+        public BarItemLinkCollection PageHeaderItemLinks { get; }
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+        public void ForceInitialize() { CreateControl(); }
         public BarItems Items { get; } = new BarItems();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public RibbonPageCollection Pages { get; }
@@ -110,7 +251,9 @@ namespace DevExpress.XtraBars.Ribbon
             ((System.Collections.ICollection)tabs.TabPages).CopyTo(old, 0);
             tabs.TabPages.Clear();
             foreach (var t in old) t.Dispose();
-            foreach (var page in Pages)
+            var pages = new List<RibbonPage>(Pages);
+            foreach (var c in PageCategories) if (c.Visible) pages.AddRange(c.Pages);
+            foreach (var page in pages)
             {
                 if (!page.Visible) continue;
                 var tab = new TabPage(page.Text) { Tag = page };

@@ -16,10 +16,39 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButton
     {
         public EditorButton() { }
-        public EditorButton(ButtonPredefines kind) { }
+        public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, DevExpress.XtraEditors.ImageLocation imageLocation, Image image, DevExpress.Utils.KeyShortcut shortcut, DevExpress.Utils.AppearanceObject appearance, string toolTip, object tag, DevExpress.Utils.SuperToolTip superTip, bool enableImageTransparency)
+            : this(kind) { Caption = caption; Enabled = enabled; Visible = visible; Image = image; ToolTip = toolTip; Tag = tag; }
+        public ButtonPredefines Kind { get; set; }
+        public string Caption { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public Image Image { get; set; }
+        public string ToolTip { get; set; }
+        public object Tag { get; set; }
+        /// <summary>Position of the button in its editor's Buttons.</summary>
+        public int Index { get; internal set; }
     }
 
-    public class EditorButtonCollection : List<EditorButton> { }
+    public class EditorButtonCollection : List<EditorButton>
+    {
+        public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) { b.Index = Count; Add(b); } }
+    }
+
+    public class ButtonPressedEventArgs : EventArgs
+    {
+        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
+        public EditorButton Button { get; }
+    }
+    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
+
+    public class ItemCheckEventArgs : EventArgs
+    {
+        public ItemCheckEventArgs(int index, CheckState state) { Index = index; State = state; }
+        public int Index { get; }
+        public CheckState State { get; }
+    }
+    public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
 
     /// <summary>A list that tells its owner when it changes.</summary>
     public class NotifyingList<T> : System.Collections.ObjectModel.Collection<T>
@@ -57,6 +86,7 @@ namespace DevExpress.XtraEditors.Controls
     public class CheckedListBoxItem
     {
         public CheckedListBoxItem() { }
+        public CheckedListBoxItem(object value) { Value = value; }
         public CheckedListBoxItem(object value, string description, CheckState state) { Value = value; Description = description; CheckState = state; }
         public object Value { get; set; }
         public string Description { get; set; }

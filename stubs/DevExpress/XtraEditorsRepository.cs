@@ -48,6 +48,8 @@ namespace DevExpress.XtraEditors.Repository
         public int MaxLength { get { return maxLength; } set { maxLength = value; OnChanged(); } }
         public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnChanged(); } }
         public string NullValuePrompt { get; set; }
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public FormatInfo EditFormat { get; } = new FormatInfo();
         public Mask.MaskProperties Mask { get; } = new Mask.MaskProperties();
     }
 
@@ -91,10 +93,62 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; }
     }
 
-    public class RepositoryItemGridLookUpEdit : RepositoryItemButtonEdit
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
+
+    public class RepositoryItemProgressBar : RepositoryItem
+    {
+        public int Step { get; set; } = 10;
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+        public int LinesCount { get; set; }
+    }
+
+    public class LookUpColumnInfo
+    {
+        public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType, string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment) { FieldName = fieldName; Caption = caption; Width = width; Visible = visible; }
+        public string FieldName { get; }
+        public string Caption { get; }
+        public int Width { get; }
+        public bool Visible { get; }
+    }
+
+    public class LookUpColumnInfoCollection : List<LookUpColumnInfo>
+    {
+        public void AddRange(LookUpColumnInfo[] columns) { base.AddRange(columns); }
+    }
+
+    /// <summary>Settings of a drop-down that picks a row of DataSource: shows DisplayMember, its value is ValueMember.</summary>
+    public class RepositoryItemLookUpEditBase : RepositoryItemButtonEdit
+    {
+        object dataSource;
+        public object DataSource { get { return dataSource; } set { dataSource = value; OnChanged(); } }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+        public System.Drawing.Size PopupFormMinSize { get; set; }
+        public bool ValidateOnEnterKey { get; set; }
+        public bool ImmediatePopup { get; set; }
+        public event EventHandler Popup;
+        public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
+        internal void OnPopup() { Popup?.Invoke(this, EventArgs.Empty); }
+        internal void OnButton(EditorButton button) { var e = new ButtonPressedEventArgs(button); ButtonPressed?.Invoke(this, e); ButtonClick?.Invoke(this, e); }
+    }
+
+    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
+    {
+        public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
+        public int PopupWidth { get; set; }
+    }
+
+    public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
     {
         public XtraGrid.Views.Grid.GridView View { get; set; } = new XtraGrid.Views.Grid.GridView();
     }
 
-    public class RepositoryItemCollection : List<RepositoryItem> { }
+    public class RepositoryItemCollection : List<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items) { base.AddRange(items); }
+    }
 }

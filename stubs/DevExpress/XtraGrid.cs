@@ -15,6 +15,52 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
+    public enum ColumnGroupInterval { Default, Value, Date, DateMonth, DateYear, DateRange, Alphabetical, DisplayText }
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
+    public class GridSummaryItem
+    {
+        public GridSummaryItem() { }
+        public GridSummaryItem(DevExpress.Data.SummaryItemType summaryType, string fieldName, string displayFormat) { SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat; }
+        public DevExpress.Data.SummaryItemType SummaryType { get; set; }
+        public string FieldName { get; set; }
+        public string DisplayFormat { get; set; }
+    }
+
+    public class GridGroupSummaryItem : GridSummaryItem
+    {
+        public GridGroupSummaryItem(DevExpress.Data.SummaryItemType summaryType, string fieldName, GridColumn showInColumn, string displayFormat) : base(summaryType, fieldName, displayFormat) { }
+    }
+
+    public class GridSummaryItemCollection : List<GridSummaryItem>
+    {
+        public void AddRange(GridSummaryItem[] items) { base.AddRange(items); }
+    }
+
+    public class NavigatorButtonOptions
+    {
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+    }
+
+    public class NavigatorButtons
+    {
+        public NavigatorButtonOptions Append { get; } = new NavigatorButtonOptions();
+        public NavigatorButtonOptions CancelEdit { get; } = new NavigatorButtonOptions();
+        public NavigatorButtonOptions Edit { get; } = new NavigatorButtonOptions();
+        public NavigatorButtonOptions EndEdit { get; } = new NavigatorButtonOptions();
+        public NavigatorButtonOptions NextPage { get; } = new NavigatorButtonOptions();
+        public NavigatorButtonOptions PrevPage { get; } = new NavigatorButtonOptions();
+        public NavigatorButtonOptions Remove { get; } = new NavigatorButtonOptions();
+    }
+
+    public class GridControlNavigator
+    {
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+        public Padding Margin { get; set; }
+        public string TextStringFormat { get; set; }
+    }
+
     public class GridControl : UserControl, ISupportInitialize
     {
         public const int NewItemRowHandle = -2147483647;
@@ -30,6 +76,10 @@ namespace DevExpress.XtraGrid
         public GridControl() { Controls.Add(Grid); }
 
         public ViewRepositoryCollection Views { get; } = new ViewRepositoryCollection();
+        public ViewRepositoryCollection ViewCollection { get { return Views; } }
+        public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
+        public bool UseEmbeddedNavigator { get; set; }
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
 
         public BaseView MainView
         {
@@ -85,11 +135,41 @@ namespace DevExpress.XtraGrid.Columns
     {
         bool readOnly;
         internal GridColumn Column;
+        public DefaultBoolean AllowSort { get; set; }
+        public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; Column?.View?.Refit(); } }
+    }
+
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn column, DevExpress.Data.ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
+        public GridColumn Column { get; }
+        public DevExpress.Data.ColumnSortOrder SortOrder { get; }
+    }
+
+    public class GridColumnSortInfoCollection : List<GridColumnSortInfo>
+    {
+        public void AddRange(GridColumnSortInfo[] infos) { base.AddRange(infos); }
+    }
+
+    public class LayoutViewColumn : GridColumn
+    {
+        public DevExpress.XtraGrid.Views.Layout.LayoutViewField LayoutViewField { get; set; }
     }
 
     public class GridColumn
     {
+        public string Name { get; set; }
+        public int Width { get; set; }
+        public int MinWidth { get; set; }
+        public int VisibleIndex { get { return Visible ? 0 : -1; } set { Visible = value >= 0; } }
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
+        public ColumnGroupInterval GroupInterval { get; set; }
+        public ColumnSortMode SortMode { get; set; }
+        public GridSummaryItemCollection Summary { get; } = new GridSummaryItemCollection();
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         string caption;
         public string FieldName { get; set; }
         public string Caption { get { return caption ?? FieldName; } set { caption = value; View?.Refit(); } }

@@ -76,8 +76,48 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+
+    public class GridOptionsView
+    {
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowColumnHeaders { get; set; } = true;
+        public bool ShowAutoFilterRow { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
+    }
+
+    public class GridOptionsBehavior
+    {
+        public bool AllowIncrementalSearch { get; set; }
+        public bool AutoExpandAllGroups { get; set; }
+        public bool Editable { get; set; } = true;
+        public EditorShowMode EditorShowMode { get; set; }
+    }
+
+    public class GridOptionsCustomization
+    {
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+    }
+
+    public class GridOptionsDetail
+    {
+        public bool EnableDetailToolTip { get; set; }
+    }
+
+    public class GridOptionsSelection
+    {
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+    }
+
     public class GridViewAppearances
     {
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
     }
 
@@ -89,6 +129,44 @@ namespace DevExpress.XtraGrid.Views.Grid
         bool rowDirty, reverting;
 
         public GridView() { Columns = new GridColumnCollection(this); }
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
+        public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
+        public DevExpress.XtraGrid.GridSummaryItemCollection GroupSummary { get; } = new DevExpress.XtraGrid.GridSummaryItemCollection();
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public Rectangle CustomizationFormBounds { get; set; }
+        public int GroupCount { get; set; }
+        public int LevelIndent { get; set; }
+        public event EventHandler Click;
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseMove;
+        public void BestFitColumns() { Grid?.AutoResizeColumns(); }
+        public void RefreshData() { grid?.RefreshDataSource(); }
+        public DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as DataRowView)?.Row; }
+        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
+        /// <summary>Handles of the rows with a selected cell (the focused row when nothing is selected).</summary>
+        public int[] GetSelectedRows()
+        {
+            var rows = new List<int>();
+            if (Grid != null) foreach (DataGridViewCell c in Grid.SelectedCells) if (!rows.Contains(c.RowIndex)) rows.Add(c.RowIndex);
+            if (rows.Count == 0 && IndexOf(focusedRow) >= 0) rows.Add(focusedRow);
+            rows.Sort();
+            return rows.ToArray();
+        }
+        public ViewInfo.GridHitInfo CalcHitInfo(Point pt)
+        {
+            var h = Grid?.HitTest(pt.X, pt.Y);
+            var info = new ViewInfo.GridHitInfo { HitPoint = pt, RowHandle = GridControl.InvalidRowHandle };
+            if (h == null) return info;
+            info.InRow = h.RowIndex >= 0;
+            if (info.InRow) info.RowHandle = h.RowIndex;
+            info.HitTest = h.Type == DataGridViewHitTestType.RowHeader ? ViewInfo.GridHitTest.RowIndicator : h.Type == DataGridViewHitTestType.Cell ? ViewInfo.GridHitTest.RowCell : ViewInfo.GridHitTest.None;
+            return info;
+        }
         public GridColumnCollection Columns { get; }
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
@@ -115,6 +193,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var g = Grid;
                 if (g == null) return;
                 g.CurrentCellChanged += OnCurrentCellChanged;
+                g.Click += (s, e) => Click?.Invoke(this, e);
+                g.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
+                g.MouseMove += (s, e) => MouseMove?.Invoke(this, e);
                 g.EditingControlShowing += (s, e) =>
                 {
                     e.Control.TextChanged -= OnEditorTextChanged;
@@ -343,5 +424,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (g == null) return;
             foreach (DataGridViewRow r in g.Rows) { r.ErrorText = ""; foreach (DataGridViewCell c in r.Cells) c.ErrorText = ""; }
         }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public enum GridHitTest { None, RowIndicator, RowCell, Row }
+
+    public class GridHitInfo
+    {
+        public Point HitPoint { get; set; }
+        public bool InRow { get; set; }
+        public int RowHandle { get; set; }
+        public GridHitTest HitTest { get; set; }
     }
 }

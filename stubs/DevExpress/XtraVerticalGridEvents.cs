@@ -6,6 +6,8 @@ using DevExpress.XtraVerticalGrid.Rows;
 namespace DevExpress.Data
 {
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+    public enum ColumnSortOrder { None, Ascending, Descending }
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
 }
 
 namespace DevExpress.XtraVerticalGrid.Events

@@ -7,55 +7,27 @@ using System.Data;
 using System.Windows.Forms;
 
 //Foundation framework specifc
-using NETDataAccess;
 
 //DevExpress Scheduler specific
 using DevExpress.Utils;
-using DevExpress.Utils.Design;
 using DevExpress.Utils.Menu;
 using DevExpress.LookAndFeel;
-using DevExpress.LookAndFeel.Design;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraPivotGrid;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraScheduler;
 
-using ScreenProgressIndicator;
-using Newtonsoft.Json;
-using DevExpress.XtraCharts;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 using DevExpress.Xpo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraScheduler.Printing;
-using DevExpress.XtraReports.Parameters;
-using ScheduFlow.Backup;
-using ScheduFlow;
-using ScheduFlow.Backup.Windows;
-using ScheduFlow.Backup.XPO;
-using ScheduFlow.Forms;
 using System.Runtime.CompilerServices;
-using Scheduler.Reports;
-using Scheduler.Forms;
 
 namespace Scheduler
 {
-	/// <summary>
-	/// Adds only pass-through constructors, so it behaves as a plain SchedulerStorage; the form
-	/// builds it with the container overload so it is disposed with the form's components.
-	/// </summary>
-	public class SchedulerStorageEnhanced : SchedulerStorage
-	{
-		public SchedulerStorageEnhanced(System.ComponentModel.IContainer container) : base(container) { }
-		public SchedulerStorageEnhanced(DevExpress.XtraScheduler.SchedulerControl control) : base(control) { }
-		public SchedulerStorageEnhanced() : base() { }
-	}
 
 	public partial class frmMain : RibbonForm
 	{
@@ -391,7 +363,7 @@ namespace Scheduler
             this.clientTableAdapter = new Scheduler.SchedulerDataSetTableAdapters.clientTableAdapter();
             this.timerProgress = new System.Windows.Forms.Timer(this.components);
             this.barEditItem1 = new DevExpress.XtraBars.BarEditItem();
-            this.c = new System.Windows.Forms.HelpProvider();
+            this.helpProvider = new System.Windows.Forms.HelpProvider();
             this.dragdropappointmentsTableAdapter = new Scheduler.dsDragDropAppointmentsTableAdapters.dragdropappointmentsTableAdapter();
             this.labelBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.labelTableAdapter = new Scheduler.SchedulerDataSetTableAdapters.labelTableAdapter();

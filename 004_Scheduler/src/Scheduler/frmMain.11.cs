@@ -14,13 +14,8 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Xml;
 using DevExpress.XtraVerticalGrid;
-using Scheduler.Commands;
-using Scheduler.Questions;
-using PsychoCare.Domain;
 using DevExpress.XtraScheduler.UI;
-using Valrovio.Framework.Account;
 using Valrovio.Framework.Security;
 using Valrovio.Domain;
 

@@ -5,11 +5,9 @@ using System.Drawing;
 using System.Data;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using Newtonsoft.Json;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.Skins;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -26,7 +24,6 @@ using DevExpress.Utils.Menu;
 using Valrovio.VisualFramework;
 using Valrovio.VisualFramework.Components;
 using Valrovio.Framework.Core;
-using Valrovio.Framework.AppCore;
 using Globals;
 
 namespace Scheduler
@@ -325,9 +322,9 @@ namespace Scheduler
             this.barEditItem1.Id = 47;
             this.barEditItem1.Name = "barEditItem1";
             // 
-            // helpProvider1
+            // helpProvider
             // 
-            this.helpProvider1.HelpNamespace = "AppointmentScheduler.chm";
+            this.helpProvider.HelpNamespace = "AppointmentScheduler.chm";
             // 
             // dragdropappointmentsTableAdapter
             // 

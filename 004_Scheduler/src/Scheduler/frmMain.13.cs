@@ -9,15 +9,5 @@ namespace Scheduler
         /// key permission name.
         /// </summary>
         private static Dictionary<int, Dictionary<string, bool>> dictBuiltinGroupPrivileges = new Dictionary<int, Dictionary<string, bool>>();
-
-        /// <summary>
-        /// Explicit int values let the status be stored or compared as a number.
-        /// </summary>
-        private enum DataLoadingStatus : int
-        {
-            NoDataUpdatesFound = 0,
-            DataLoaded = 1,
-            DataFailedToLoad = 2,
-        }
     }
 }

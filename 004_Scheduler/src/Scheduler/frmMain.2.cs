@@ -8,7 +8,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Threading;
 
-using RunGuard;
 
 using DevExpress.Data;
 using System.Diagnostics;
@@ -19,35 +18,21 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
-using DevExpress.XtraPivotGrid;
-using DevExpress.XtraCharts;
 
-using Valrovio.VisualFramework.Configuration;
-using Valrovio.VisualFramework.Connection;
-using Valrovio.VisualFramework.Reporting;
-using Valrovio.VisualFramework.Registration;
-using Valrovio.VisualFramework.UserManagement;
-using DevExpress.XtraGrid.Background;
 using Valrovio.VisualFramework;
 using DevExpress.Skins;
 using Gl = Globals.Gl;
+using Valrovio.VisualFramework.Configuration;
 using SS = SchedulerStorageNamespace;
 using System.Linq;
 using Microsoft.Win32;
 
 using DevExpress.XtraGrid;
 
-using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraLayout;
 using System.Drawing.Drawing2D;
-using DevExpress.XtraScheduler.Holidays;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraVerticalGrid.Rows;
-using Valrovio.Domain.UserManagement;
-using Valrovio.Domain.Pages;
-using Newtonsoft.Json.Linq;
 using System.Net.NetworkInformation;
-using DevExpress.XtraReports.UI;
 using System.Drawing.Text;
 
 #endregion

@@ -18,22 +18,13 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Services;
-using DevExpress.XtraScheduler.Localization;
 using DevExpress.XtraScheduler.Drawing;
-using DevExpress.XtraScheduler.Extensions;
-using DevExpress.XtraScheduler.Tools;
-using DevExpress.XtraScheduler.iCalendar.Components;
 
 using Valrovio.Framework.Configuration;
 using Valrovio.Framework.Diagnostics;
 using Valrovio.Framework.Helper;
 using Valrovio.VisualFramework.Controls;
-using Scheduler.Controls;
-using Scheduler.Preferences;
-using Scheduler.Forms;
-using Scheduler.Reports;
 using Scheduler.Properties;
-using Scheduler.DataLayer;
 
 namespace Scheduler
 {

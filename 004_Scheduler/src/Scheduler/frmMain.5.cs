@@ -4,44 +4,30 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraLayout.Controls;
-using DevExpress.XtraPivotGrid;
-using DevExpress.XtraPivotGrid.PropertyGridInternal;
-using DevExpress.XtraPrinting.Implementation;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Commands;
 using DevExpress.XtraScheduler.Drawing;
 using DevExpress.XtraScheduler.UI;
 using Valrovio.Framework;
 using Valrovio.Framework.Configuration;
 using Valrovio.Framework.Diagnostics;
 using Valrovio.Framework.Helper;
-using Valrovio.Framework.Proxies;
-using Valrovio.VisualFramework.Configuration;
-using Valrovio.VisualFramework.Proxies;
-using Newtonsoft.Json;
 using Scheduler.Properties;
-using Scheduler.Reporting;
-using Scheduler.Appointments;
 using System.Data;
 using System.Data.SqlClient;
 using System.Media;
 using System.Diagnostics;
 using System.IO;
-using static Scheduler.frmUserRoles;
 
 namespace Scheduler
 {
+using Valrovio.VisualFramework.Configuration;
     public partial class frmMain : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         #region gridViewSearchResults Events

@@ -8,16 +8,13 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Data.SqlClient;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Reporting;
 using DevExpress.XtraBars;
 using Globals;
 using Valrovio.VisualFramework.Controls;
-using Scheduler.Tools;
 
 
 using Valrovio.VisualFramework.Components;
@@ -772,7 +769,7 @@ namespace Scheduler
 
         private void openStartUpWizard()
         {
-            frmStartUpWizard frmStartUpWizardView = new frmStartUpWizard(Globals.Gl.GetConfiguration());
+            frmStartupWizard frmStartUpWizardView = new frmStartupWizard();
             frmStartUpWizardView.ShowDialog();
         }
 

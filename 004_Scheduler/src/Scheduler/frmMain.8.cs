@@ -12,23 +12,15 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Layout.Events;
 using System.Drawing;
-using DevExpress.XtraGrid.Localization;
-using DevExpress.XtraGrid.Views.Card;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.Gallery;
 // Scheduleflow Class Library
 using Globals;
 using Scheduler.Properties;
-using DevExpress.XtraCharts;
 using System.Collections.Generic;
 using System.Data;
-using Valrovio.Framework.Convert;
 using Valrovio.Framework.Database;
 using Valrovio.Framework.Diagnostics;
-using Valrovio.Framework.Embedded;
 using Valrovio.Framework.Encryption;
-using Valrovio.Framework.IO;
 using Valrovio.VisualFramework;
 using Valrovio.VisualFramework.Components;
 

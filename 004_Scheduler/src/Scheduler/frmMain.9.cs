@@ -10,15 +10,8 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.Skins;
 using Valrovio.Framework.Diagnostics;
 using Valrovio.VisualFramework.Components;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using Valrovio.Framework.Configuration;
-using Valrovio.Domain.Objects;
-using Valrovio.Framework.Extensions;
 using DevExpress.XtraScheduler;
-using Valrovio.Framework.Auditing;
-using Valrovio.VisualFramework.Forms.UserDialogs.Reports;
-using Valrovio.VisualFramework.Reports;
 using System.Diagnostics;
 
 namespace Scheduler

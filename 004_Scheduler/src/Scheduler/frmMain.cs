@@ -18,25 +18,18 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraVerticalGrid.Rows;
-using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Alerter;
 using Valrovio.Framework.Diagnostics;
 
-using DevExpress.XtraPivotGrid;
-using Valrovio.VisualFramework.Configuration;
-using Valrovio.VisualFramework.Utility;
-using Valrovio.Framework.Configuration.Exceptions;
-using Valrovio.Domain.Security;
 
 
 namespace Scheduler
 {
+using Valrovio.VisualFramework.Configuration;
     public partial class frmMain : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         #region Fields.Globals.

@@ -21,19 +21,12 @@ namespace Scheduler {
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraLayout.Utils;
-    using DevExpress.XtraPivotGrid;
-    using DevExpress.XtraReports.UI;
     using DevExpress.XtraScheduler;
-    using DevExpress.XtraScheduler.Exceptions;
-    using DevExpress.XtraScheduler.Native;
     using DevExpress.XtraWizard;
 
     using Valrovio.Framework;
     using Valrovio.Framework.Configuration;
     using Valrovio.Framework.Diagnostics;
-    using Valrovio.Framework.Hash;
-    using Valrovio.Framework.String;
-    using Valrovio.Framework.Variant;
     using Valrovio.VisualFramework.Components;
     using Valrovio.VisualFramework.Forms;
 
