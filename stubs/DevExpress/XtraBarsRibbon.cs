@@ -83,6 +83,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public BarItems Items { get; } = new BarItems();
+        public BarButtonItem ExpandCollapseItem { get; } = new BarButtonItem();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public RibbonPageCollection Pages { get; }
         public RibbonQuickAccessToolbar Toolbar { get; }

@@ -60,7 +60,9 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem(object value, string description, CheckState state) { Value = value; Description = description; CheckState = state; }
         public object Value { get; set; }
         public string Description { get; set; }
-        public CheckState CheckState { get; set; }
+        CheckState checkState;
+        internal Action<CheckState> CheckStateSet; // a list control's row this item shows
+        public CheckState CheckState { get { return checkState; } set { checkState = value; CheckStateSet?.Invoke(value); } }
         public override string ToString() { return Description ?? Convert.ToString(Value); }
     }
 

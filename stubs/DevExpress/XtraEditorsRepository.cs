@@ -94,7 +94,13 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemGridLookUpEdit : RepositoryItemButtonEdit
     {
         public XtraGrid.Views.Grid.GridView View { get; set; } = new XtraGrid.Views.Grid.GridView();
+        public object DataSource { get; set; }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+        public System.Drawing.Size PopupFormMinSize { get; set; }
     }
+
+    public class RepositoryItemColorEdit : RepositoryItemButtonEdit { }
 
     public class RepositoryItemCollection : List<RepositoryItem> { }
 }

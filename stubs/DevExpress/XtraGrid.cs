@@ -28,6 +28,9 @@ namespace DevExpress.XtraGrid
         BaseView mainView;
 
         public GridControl() { Controls.Add(Grid); }
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        public ViewRepositoryCollection ViewCollection => Views;
 
         public ViewRepositoryCollection Views { get; } = new ViewRepositoryCollection();
 
@@ -73,6 +76,14 @@ namespace DevExpress.XtraGrid
         public void EndInit() { Bind(); }
     }
 
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
+    /// <summary>The grid's record navigator; the grid shows none.</summary>
+    public class ControlNavigator
+    {
+        public Padding Margin { get; set; }
+    }
+
     public class ViewRepositoryCollection : List<BaseView>
     {
         public void AddRange(BaseView[] views) { base.AddRange(views); }
@@ -92,6 +103,9 @@ namespace DevExpress.XtraGrid.Columns
     {
         string caption;
         public string FieldName { get; set; }
+        public string Name { get; set; }
+        public int VisibleIndex { get { return Visible ? 0 : -1; } set { Visible = value >= 0; } }
+        public int Width { get; set; } = 75;
         public string Caption { get { return caption ?? FieldName; } set { caption = value; View?.Refit(); } }
         public GridColumn() { OptionsColumn = new OptionsColumn { Column = this }; }
         public bool Visible { get; set; } // a column made in code shows once made visible

@@ -54,6 +54,8 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
 
+    public enum ScrollVisibility { Auto, Always, Never }
+
     public class BaseView : Component, ISupportInitialize
     {
         public string Name { get; set; }
@@ -76,6 +78,22 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus }
+
+    public class GridOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; }
+    }
+
+    public class GridOptionsView
+    {
+        public bool ColumnAutoWidth { get; set; }
+        public bool ShowDetailButtons { get; set; }
+        public bool ShowGroupPanel { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+    }
+
     public class GridViewAppearances
     {
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
@@ -89,6 +107,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         bool rowDirty, reverting;
 
         public GridView() { Columns = new GridColumnCollection(this); }
+        public ScrollVisibility HorzScrollVisibility { get; set; }
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridColumnCollection Columns { get; }
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 

@@ -50,7 +50,7 @@ namespace DevExpress.XtraVerticalGrid
         public TreeButtonStyle TreeButtonStyle { get; set; }
         public VGridOptionsBehavior OptionsBehavior { get; } = new VGridOptionsBehavior();
         public VGridAppearanceCollection Appearance { get; } = new VGridAppearanceCollection();
-        const int RowHeaderWidth = 100;
+        public int RowHeaderWidth { get; set; } = 100;
 
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event ValidateRecordEventHandler ValidateRecord;
@@ -176,7 +176,7 @@ namespace DevExpress.XtraVerticalGrid
         #endregion
 
         #region rows
-        IEnumerable<BaseRow> AllRows() { return Rows; }
+        IEnumerable<BaseRow> AllRows() { return Rows.Flatten(); }
         public BaseRow GetFirst() { foreach (var r in AllRows()) return r; return null; }
         public BaseRow GetNext(BaseRow row)
         {
@@ -260,6 +260,12 @@ namespace DevExpress.XtraVerticalGrid
             int y = 0, h = 21;
             foreach (var row in AllRows())
             {
+                if (row is CategoryRow)
+                {
+                    Controls.Add(new Label { Text = row.Properties.Caption, Location = new Point(0, y), Size = new Size(ClientSize.Width, h), Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right, TextAlign = ContentAlignment.MiddleLeft, Font = new Font(Font, FontStyle.Bold), BackColor = SystemColors.ControlDark });
+                    y += h + 1;
+                    continue;
+                }
                 Controls.Add(new Label { Text = row.Properties.Caption, Location = new Point(0, y), Size = new Size(RowHeaderWidth, h), TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.Control });
                 var ed = CreateEditor(row);
                 ed.Location = new Point(RowHeaderWidth + 1, y);
@@ -376,8 +382,14 @@ namespace DevExpress.XtraVerticalGrid.Rows
 
     public class BaseRow
     {
+        public string Name { get; set; }
+        public int Height { get; set; }
+        public VGridRows ChildRows { get; } = new VGridRows(() => { });
         public RowProperties Properties { get; } = new RowProperties();
     }
+
+    /// <summary>A caption over its child rows.</summary>
+    public class CategoryRow : BaseRow { }
 
     public class EditorRow : BaseRow
     {
@@ -392,7 +404,8 @@ namespace DevExpress.XtraVerticalGrid.Rows
         internal VGridRows(Action changed) { this.changed = changed; }
         public void Add(BaseRow row) { list.Add(row); changed(); }
         public void AddRange(BaseRow[] rows) { list.AddRange(rows); changed(); }
-        public BaseRow GetRowByFieldName(string fieldName, bool recursive) { return list.Find(r => r.Properties.FieldName == fieldName); }
+        public BaseRow GetRowByFieldName(string fieldName, bool recursive) { foreach (var r in recursive ? Flatten() : list) if (r.Properties.FieldName == fieldName) return r; return null; }
+        internal IEnumerable<BaseRow> Flatten() { foreach (var r in list) { yield return r; foreach (var c in r.ChildRows.Flatten()) yield return c; } }
         public IEnumerator<BaseRow> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }

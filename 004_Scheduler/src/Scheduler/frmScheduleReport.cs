@@ -8,7 +8,6 @@ using DevExpress.XtraBars;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;
 using Valrovio.VisualFramework.Controls;
-using Valrovio.VisualFramework.Utilities;
 using System.Drawing;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;

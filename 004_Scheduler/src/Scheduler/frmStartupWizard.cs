@@ -10,7 +10,6 @@ namespace Scheduler
     using Valrovio.Framework.Network;
     using Valrovio.Framework.Diagnostics;
     using Valrovio.Framework.Database;
-    using Valrovio.Framework.Data;
     using Valrovio.VisualFramework.Forms;
 
     #endregion

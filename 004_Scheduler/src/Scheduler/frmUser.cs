@@ -7,22 +7,13 @@ using Valrovio.Framework;
 using Valrovio.Framework.Helper;
 using Valrovio.Framework.Database;
 using Valrovio.Domain.Models;
-using Valrovio.VisualFramework.Helper;
 using Valrovio.Domain.Collections;
 using Valrovio.Framework.Configuration;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using Valrovio.VisualFramework.Helper.Integration.DevExpress.Settings.Saved.Controls;
-using Valrovio.Framework.IO;
-using Valrovio.Framework.Util.AppUpdateManager.Core;
-using Valrovio.Framework.Exceptions;
-using Valrovio.VisualFramework.Exceptions.Mapping;
-using Valrovio.VisualFramework.Components.Exceptions;
 using Valrovio.VisualFramework.Components;
 using Valrovio.VisualFramework.Forms;
-using Valrovio.Framework.Exceptions.Server;
-using Valrovio.Framework.Exceptions.Licensing;
 using Valrovio.Framework.Licensing;
 
 namespace Scheduler
