@@ -7,6 +7,7 @@ using System.Windows.Forms;
 namespace DevExpress.Utils
 {
     public enum DefaultBoolean { Default, True, False }
+    public enum HorzAlignment { Default, Near, Center, Far }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum Locations { Default, Top, Bottom, Left, Right }
     public enum VertAlignment { Default, Top, Center, Bottom }
@@ -45,6 +46,8 @@ namespace DevExpress.Utils
             if (!BackColor.IsEmpty) try { c.BackColor = BackColor; } catch (ArgumentException) { }
         }
     }
+
+    public class SerializableAppearanceObject : AppearanceObject { }
 
     public class AppearanceOptions
     {

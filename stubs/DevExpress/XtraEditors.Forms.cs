@@ -52,3 +52,54 @@ namespace DevExpress.XtraEditors
         public DateTime Time { get { return Value; } set { Value = value < MinDate ? MinDate.Date + value.TimeOfDay : value; } }
     }
 }
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum BestFitMode { None, BestFit, BestFitResizePopup }
+
+    public class ButtonPressedEventArgs : EventArgs
+    {
+        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
+        public EditorButton Button { get; }
+    }
+    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
+
+    /// <summary>A column of a lookup's drop-down list.</summary>
+    public class LookUpColumnInfo
+    {
+        public LookUpColumnInfo(string fieldName, int width, string caption) { FieldName = fieldName; Width = width; Caption = caption; }
+        public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType, string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment)
+        {
+            FieldName = fieldName; Caption = caption; Width = width; Visible = visible;
+        }
+        public string FieldName { get; set; }
+        public string Caption { get; set; }
+        public int Width { get; set; }
+        public bool Visible { get; set; } = true;
+    }
+
+    public class LookUpColumnInfoCollection : System.Collections.Generic.List<LookUpColumnInfo>
+    {
+        public new void AddRange(System.Collections.Generic.IEnumerable<LookUpColumnInfo> columns) { base.AddRange(columns); }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    using DevExpress.XtraEditors.Controls;
+
+    /// <summary>A lookup: shows DisplayMember of the DataSource row whose ValueMember is the value.</summary>
+    public class RepositoryItemLookUpEdit : RepositoryItemButtonEdit
+    {
+        public RepositoryItemLookUpEdit Properties => this;
+        public object DataSource { get; set; }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+        public int PopupWidth { get; set; }
+        public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
+        public event ButtonPressedEventHandler ButtonPressed;
+        public event EventHandler EditValueChanged;
+        internal void RaiseButtonPressed(object sender, EditorButton button) { ButtonPressed?.Invoke(sender, new ButtonPressedEventArgs(button)); }
+        internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
+    }
+}

@@ -15,11 +15,19 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButton
     {
+        public int Index { get; internal set; }
         public EditorButton() { }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, DevExpress.XtraEditors.ImageLocation imageLocation, System.Drawing.Image image, DevExpress.Utils.KeyShortcut shortcut, DevExpress.Utils.SerializableAppearanceObject appearance, string toolTip, object tag, DevExpress.Utils.SuperToolTip superTip, bool enableImageTransparency) { Kind = kind; Caption = caption; Visible = visible; }
+        public ButtonPredefines Kind { get; set; }
+        public string Caption { get; set; }
+        public bool Visible { get; set; } = true;
         public EditorButton(ButtonPredefines kind) { }
     }
 
-    public class EditorButtonCollection : List<EditorButton> { }
+    public class EditorButtonCollection : List<EditorButton>
+    {
+        public new void AddRange(IEnumerable<EditorButton> buttons) { foreach (var b in buttons) { b.Index = Count; Add(b); } }
+    }
 
     /// <summary>A list that tells its owner when it changes.</summary>
     public class NotifyingList<T> : System.Collections.ObjectModel.Collection<T>

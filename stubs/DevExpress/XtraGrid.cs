@@ -106,6 +106,7 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; }
         public int VisibleIndex { get { return Visible ? 0 : -1; } set { Visible = value >= 0; } }
         public int Width { get; set; } = 75;
+        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public string Caption { get { return caption ?? FieldName; } set { caption = value; View?.Refit(); } }
         public GridColumn() { OptionsColumn = new OptionsColumn { Column = this }; }
         public bool Visible { get; set; } // a column made in code shows once made visible

@@ -108,6 +108,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridView() { Columns = new GridColumnCollection(this); }
         public ScrollVisibility HorzScrollVisibility { get; set; }
+        public void PostEditor() { Grid?.EndEdit(); }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();

@@ -51,6 +51,9 @@ namespace DevExpress.XtraVerticalGrid
         public VGridOptionsBehavior OptionsBehavior { get; } = new VGridOptionsBehavior();
         public VGridAppearanceCollection Appearance { get; } = new VGridAppearanceCollection();
         public int RowHeaderWidth { get; set; } = 100;
+        public int RecordWidth { get; set; }
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        public void CloseEditor() { if (focusedRow != null && editors.TryGetValue(focusedRow, out var ed)) Post(focusedRow, ed); }
 
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event ValidateRecordEventHandler ValidateRecord;
@@ -376,6 +379,7 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public string Caption { get; set; }
         public string FieldName { get; set; }
         public bool ReadOnly { get; set; }
+        public DevExpress.XtraEditors.Repository.RepositoryItem RowEdit { get; set; }
         public UnboundColumnType UnboundType { get; set; }
         public FormatInfo Format { get; } = new FormatInfo();
     }
