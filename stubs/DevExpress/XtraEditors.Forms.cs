@@ -72,6 +72,8 @@ namespace DevExpress.XtraEditors.Controls
         {
             FieldName = fieldName; Caption = caption; Width = width; Visible = visible;
         }
+        public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType, string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
+            : this(fieldName, caption, width, formatType, formatString, visible, alignment) { }
         public string FieldName { get; set; }
         public string Caption { get; set; }
         public int Width { get; set; }

@@ -24,6 +24,7 @@ namespace DevExpress.XtraEditors
     {
         public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton); }
+        public static DialogResult Show(string text) { return MessageBox.Show(text); }
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
@@ -242,6 +243,7 @@ namespace DevExpress.XtraEditors
     public class NavigatorButton
     {
         public NavigatorButton(NavigatorButtonType type) { ButtonType = type; }
+        public bool Visible { get; set; } = true;
         public NavigatorButtonType ButtonType { get; }
     }
 

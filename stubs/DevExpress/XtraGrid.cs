@@ -31,6 +31,49 @@ namespace DevExpress.XtraGrid
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public ViewRepositoryCollection ViewCollection => Views;
+        public GridLevelTree LevelTree { get; } = new GridLevelTree();
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public bool UseEmbeddedNavigator { get; set; }
+        /// <summary>The view whose grid has the focus: a detail level's, else the main view.</summary>
+        public BaseView FocusedView
+        {
+            get { foreach (var n in LevelTree.Nodes) if (n.Grid != null && n.Grid.ContainsFocus) return n.LevelTemplate; return mainView; }
+        }
+        TabControl details;
+        /// <summary>Shows the detail levels of the focused master row below it, while the main view lets it expand.</summary>
+        void BindDetails(GridView master)
+        {
+            if (LevelTree.Nodes.Count == 0) return;
+            if (details == null)
+            {
+                details = new TabControl { Dock = DockStyle.Bottom, Height = Math.Max(120, Height / 2) };
+                Controls.Add(details);
+                Grid.BringToFront();
+                master.FocusedRowChanged += (s, e) => details.Enabled = master.ExpandMasterRow(e.FocusedRowHandle);
+            }
+            foreach (var node in LevelTree.Nodes)
+            {
+                var view = node.LevelTemplate as GridView;
+                if (view == null) continue;
+                if (node.Grid == null)
+                {
+                    node.Grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, BackgroundColor = SystemColors.Window, RowHeadersWidth = 24 };
+                    var page = new TabPage(view.ViewCaption ?? node.RelationName);
+                    page.Controls.Add(node.Grid);
+                    details.TabPages.Add(page);
+                    view.detailGrid = node.Grid;
+                    view.Wire(node.Grid);
+                }
+                node.Grid.DataSource = null;
+                node.Grid.Columns.Clear();
+                var rows = new BindingSource(dataSource, node.RelationName);
+                if (view.Columns.Count == 0) view.PopulateColumns(rows);
+                foreach (GridColumn c in view.Columns) if (c.Visible) node.Grid.Columns.Add(c.CreateGridColumn());
+                node.Grid.AllowUserToAddRows = view.OptionsView.NewItemRowPosition != NewItemRowPosition.None;
+                node.Grid.DataSource = rows;
+                view.Attach();
+            }
+        }
 
         public ViewRepositoryCollection Views { get; } = new ViewRepositoryCollection();
 
@@ -56,14 +99,17 @@ namespace DevExpress.XtraGrid
         {
             var view = mainView as GridView;
             if (view == null) return;
+            view.Wire(Grid);
             Grid.DataSource = null;
             Grid.Columns.Clear();
             if (dataSource == null) return;
             if (view.Columns.Count == 0) view.PopulateColumns(dataSource);
             foreach (GridColumn c in view.Columns) if (c.Visible) Grid.Columns.Add(c.CreateGridColumn());
             Grid.AllowUserToAddRows = false; // a GridView has no new item row unless asked for one
+            Grid.AllowUserToAddRows = view.OptionsView.NewItemRowPosition != NewItemRowPosition.None;
             Grid.DataSource = dataSource;
             view.Attach();
+            BindDetails(view);
         }
 
         protected override void OnValidating(CancelEventArgs e)
@@ -81,7 +127,14 @@ namespace DevExpress.XtraGrid
     /// <summary>The grid's record navigator; the grid shows none.</summary>
     public class ControlNavigator
     {
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
         public Padding Margin { get; set; }
+    }
+
+    public class NavigatorButtons
+    {
+        public XtraEditors.NavigatorButton Append { get; } = new XtraEditors.NavigatorButton(XtraEditors.NavigatorButtonType.Append);
+        public XtraEditors.NavigatorButton Remove { get; } = new XtraEditors.NavigatorButton(XtraEditors.NavigatorButtonType.Remove);
     }
 
     public class ViewRepositoryCollection : List<BaseView>
@@ -97,6 +150,7 @@ namespace DevExpress.XtraGrid.Columns
         bool readOnly;
         internal GridColumn Column;
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; Column?.View?.Refit(); } }
+        public bool AllowEdit { get { return !ReadOnly; } set { ReadOnly = !value; } }
     }
 
     public class GridColumn
@@ -106,6 +160,8 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; }
         public int VisibleIndex { get { return Visible ? 0 : -1; } set { Visible = value >= 0; } }
         public int Width { get; set; } = 75;
+        public string ToolTip { get; set; }
+        public ColumnSortMode SortMode { get; set; }
         public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public string Caption { get { return caption ?? FieldName; } set { caption = value; View?.Refit(); } }
         public GridColumn() { OptionsColumn = new OptionsColumn { Column = this }; }

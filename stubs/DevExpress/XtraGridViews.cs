@@ -30,6 +30,9 @@ namespace DevExpress.XtraGrid.Views.Base
     public class CellValueChangedEventArgs : EventArgs
     {
         public CellValueChangedEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public GridColumn Column { get; }
+        public object Value { get; }
         public int RowHandle { get; }
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
@@ -55,16 +58,22 @@ namespace DevExpress.XtraGrid.Views.Base
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
 
     public enum ScrollVisibility { Auto, Always, Never }
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
 
     public class BaseView : Component, ISupportInitialize
     {
+        public event EventHandler GotFocus;
+        protected void OnGotFocus() { GotFocus?.Invoke(this, EventArgs.Empty); }
         public string Name { get; set; }
         public virtual GridControl GridControl { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
 
-    public class ColumnView : BaseView { }
+    public class ColumnView : BaseView
+    {
+        public void DeleteSelectedRows() { (this as Grid.GridView)?.DeleteSelected(); }
+    }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -79,6 +88,40 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus }
+    public enum NewItemRowPosition { None, Top, Bottom }
+
+    public class MasterRowCanExpandEventArgs : EventArgs
+    {
+        public MasterRowCanExpandEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+        public bool Allow { get; set; } = true;
+    }
+    public delegate void MasterRowCanExpandEventHandler(object sender, MasterRowCanExpandEventArgs e);
+
+    public class CustomMasterRowEventArgs : EventArgs
+    {
+        public CustomMasterRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+    public delegate void CustomMasterRowEventHandler(object sender, CustomMasterRowEventArgs e);
+
+    public class GridOptionsDetail
+    {
+        public bool AllowExpandEmptyDetails { get; set; }
+        public bool AllowOnlyOneMasterRowExpanded { get; set; }
+        public bool ShowDetailTabs { get; set; }
+    }
+
+    public class GridOptionsNavigation
+    {
+        public bool AutoFocusNewRow { get; set; }
+    }
+
+    public class GridOptionsBehavior
+    {
+        public bool AutoHorzWidth { get; set; }
+        public bool Editable { get; set; } = true;
+    }
 
     public class GridOptionsSelection
     {
@@ -92,6 +135,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowDetailButtons { get; set; }
         public bool ShowGroupPanel { get; set; }
         public bool ShowAutoFilterRow { get; set; }
+        public NewItemRowPosition NewItemRowPosition { get; set; }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public bool ShowCardCaption { get; set; }
+        public bool ShowCardExpandButton { get; set; }
+        public bool ShowHorzScrollBar { get; set; }
+        public bool ShowQuickCustomizeButton { get; set; }
     }
 
     public class GridViewAppearances
@@ -108,6 +157,33 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridView() { Columns = new GridColumnCollection(this); }
         public ScrollVisibility HorzScrollVisibility { get; set; }
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+        public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public string NewItemRowText { get; set; }
+        public string ViewCaption { get; set; }
+        public ScrollVisibility VertScrollVisibility { get; set; }
+        public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
+        public event MasterRowCanExpandEventHandler MasterRowExpanding;
+        public event CustomMasterRowEventHandler MasterRowExpanded;
+        /// <summary>Asks whether the detail of a master row may show; when it may, says it shows.</summary>
+        internal bool ExpandMasterRow(int rowHandle)
+        {
+            var e = new MasterRowCanExpandEventArgs(rowHandle);
+            MasterRowExpanding?.Invoke(this, e);
+            if (e.Allow) MasterRowExpanded?.Invoke(this, new CustomMasterRowEventArgs(rowHandle));
+            return e.Allow;
+        }
+        internal void DeleteSelected()
+        {
+            var g = Grid;
+            if (g == null) return;
+            var handles = new List<int>();
+            foreach (DataGridViewCell c in g.SelectedCells) if (!handles.Contains(c.RowIndex)) handles.Add(c.RowIndex);
+            if (handles.Count == 0 && g.CurrentCell != null) handles.Add(g.CurrentCell.RowIndex);
+            handles.Sort();
+            for (int i = handles.Count - 1; i >= 0; i--) DeleteRow(handles[i]);
+        }
         public void PostEditor() { Grid?.EndEdit(); }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
@@ -126,18 +202,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event EventHandler ShownEditor;
         public event EventHandler HiddenEditor;
 
-        DataGridView Grid => grid?.Grid;
+        DataGridView Grid => detailGrid ?? grid?.Grid;
 
-        public override GridControl GridControl
+        public override GridControl GridControl { get { return grid; } set { grid = value; } }
+
+        internal DataGridView detailGrid; // the grid of a detail level (LevelTree) this view shows
+        DataGridView wired;
+        /// <summary>Hooks this view to the DataGridView that shows it (the GridControl's, or a detail level's).</summary>
+        internal void Wire(DataGridView g)
         {
-            get { return grid; }
-            set
             {
-                if (grid == value) return;
-                grid = value;
-                var g = Grid;
-                if (g == null) return;
+                if (g == null || wired == g) return;
+                wired = g;
                 g.CurrentCellChanged += OnCurrentCellChanged;
+                g.Enter += (s, e) => OnGotFocus();
                 g.EditingControlShowing += (s, e) =>
                 {
                     e.Control.TextChanged -= OnEditorTextChanged;
@@ -149,7 +227,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     if (e.RowIndex < 0 || e.ColumnIndex < 0 || reverting) return;
                     rowDirty = true;
-                    CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(HandleOf(e.RowIndex)));
+                    CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(HandleOf(e.RowIndex), ColumnOf(e.ColumnIndex), g[e.ColumnIndex, e.RowIndex].Value));
                 };
                 g.CellValidating += (s, e) =>
                 {
@@ -184,7 +262,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         void OnEditorTextChanged(object sender, EventArgs e)
         {
             var c = Grid?.CurrentCell;
-            if (c != null) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(HandleOf(c.RowIndex)));
+            if (c != null) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(HandleOf(c.RowIndex), ColumnOf(c.ColumnIndex), Grid.EditingControl is CheckBox cb ? (object)cb.Checked : Grid.EditingControl?.Text));
         }
 
         void OnCurrentCellChanged(object sender, EventArgs e)
@@ -326,7 +404,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (index >= 0)
                 foreach (DataGridViewColumn c in Grid.Columns) // the grid's cell too, or it writes its old value back
                     if (c.DataPropertyName == fieldName) { reverting = true; try { Grid[c.Index, index].Value = value; } finally { reverting = false; } }
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle));
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns.ColumnByFieldName(fieldName), value));
         }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
 
