@@ -103,5 +103,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemColorEdit : RepositoryItemButtonEdit { }
 
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
+
     public class RepositoryItemCollection : List<RepositoryItem> { }
 }
