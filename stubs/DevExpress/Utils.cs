@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum HorzAlignment { Default, Near, Center, Far }
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
     public enum GroupElementLocation { Default, BeforeText, AfterText }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
@@ -46,6 +45,7 @@ namespace DevExpress.Utils
     }
 
     public enum DefaultBoolean { Default, True, False }
+    public enum HorzAlignment { Default, Near, Center, Far }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum Locations { Default, Top, Bottom, Left, Right }
     public enum VertAlignment { Default, Top, Center, Bottom }

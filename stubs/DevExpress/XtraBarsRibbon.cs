@@ -217,13 +217,13 @@ namespace DevExpress.XtraBars.Ribbon
             tabs.SelectedIndexChanged += (s, e) => { if (tabs.SelectedTab != null) selectedPage = (RibbonPage)tabs.SelectedTab.Tag; };
         }
 
-        public BarButtonItem ExpandCollapseItem { get; } = new BarButtonItem();
         public List<RibbonMiniToolbar> MiniToolbars { get; } = new List<RibbonMiniToolbar>();
         public RibbonPageCategoryCollection PageCategories { get; }
         public BarItemLinkCollection PageHeaderItemLinks { get; }
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public void ForceInitialize() { CreateControl(); }
         public BarItems Items { get; } = new BarItems();
+        public BarButtonItem ExpandCollapseItem { get; } = new BarButtonItem();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public RibbonPageCollection Pages { get; }
         public RibbonQuickAccessToolbar Toolbar { get; }

@@ -13,20 +13,6 @@ namespace DevExpress.XtraEditors
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum NavigatorButtonType { Custom, First, PrevPage, Prev, Next, NextPage, Last, Append, Remove, Edit, EndEdit, CancelEdit }
 
-    /// <summary>A checked list; ItemCheck is raised after an item's check state has changed.</summary>
-    public class CheckedListBoxControl : CheckedListBox
-    {
-        public new event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
-        protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice)
-        {
-            base.OnItemCheck(ice);
-            var e = new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(ice.Index, ice.NewValue);
-            if (IsHandleCreated) BeginInvoke((Action)(() => ItemCheck?.Invoke(this, e)));
-        }
-        public void CheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, true); }
-        public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, false); }
-    }
-
     public class XtraForm : Form
     {
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -42,6 +28,7 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
         public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton); }
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
@@ -262,6 +249,7 @@ namespace DevExpress.XtraEditors
     public class NavigatorButton
     {
         public NavigatorButton(NavigatorButtonType type) { ButtonType = type; }
+        public bool Visible { get; set; } = true;
         public NavigatorButtonType ButtonType { get; }
     }
 

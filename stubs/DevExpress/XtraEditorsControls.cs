@@ -15,6 +15,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButton
     {
+        public int Index { get; internal set; }
         public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, DevExpress.XtraEditors.ImageLocation imageLocation, Image image, DevExpress.Utils.KeyShortcut shortcut, DevExpress.Utils.AppearanceObject appearance, string toolTip, object tag, DevExpress.Utils.SuperToolTip superTip, bool enableImageTransparency)
@@ -26,21 +27,12 @@ namespace DevExpress.XtraEditors.Controls
         public Image Image { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
-        /// <summary>Position of the button in its editor's Buttons.</summary>
-        public int Index { get; internal set; }
     }
 
     public class EditorButtonCollection : List<EditorButton>
     {
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) { b.Index = Count; Add(b); } }
     }
-
-    public class ButtonPressedEventArgs : EventArgs
-    {
-        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
-        public EditorButton Button { get; }
-    }
-    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
     public class ItemCheckEventArgs : EventArgs
     {
@@ -90,7 +82,9 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem(object value, string description, CheckState state) { Value = value; Description = description; CheckState = state; }
         public object Value { get; set; }
         public string Description { get; set; }
-        public CheckState CheckState { get; set; }
+        CheckState checkState;
+        internal Action<CheckState> CheckStateSet; // a list control's row this item shows
+        public CheckState CheckState { get { return checkState; } set { checkState = value; CheckStateSet?.Invoke(value); } }
         public override string ToString() { return Description ?? Convert.ToString(Value); }
     }
 

@@ -105,20 +105,6 @@ namespace DevExpress.XtraEditors.Repository
         public int LinesCount { get; set; }
     }
 
-    public class LookUpColumnInfo
-    {
-        public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType, string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment) { FieldName = fieldName; Caption = caption; Width = width; Visible = visible; }
-        public string FieldName { get; }
-        public string Caption { get; }
-        public int Width { get; }
-        public bool Visible { get; }
-    }
-
-    public class LookUpColumnInfoCollection : List<LookUpColumnInfo>
-    {
-        public void AddRange(LookUpColumnInfo[] columns) { base.AddRange(columns); }
-    }
-
     /// <summary>Settings of a drop-down that picks a row of DataSource: shows DisplayMember, its value is ValueMember.</summary>
     public class RepositoryItemLookUpEditBase : RepositoryItemButtonEdit
     {
@@ -136,19 +122,19 @@ namespace DevExpress.XtraEditors.Repository
         internal void OnButton(EditorButton button) { var e = new ButtonPressedEventArgs(button); ButtonPressed?.Invoke(this, e); ButtonClick?.Invoke(this, e); }
     }
 
-    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
-    {
-        public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
-        public int PopupWidth { get; set; }
-    }
-
     public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
     {
         public XtraGrid.Views.Grid.GridView View { get; set; } = new XtraGrid.Views.Grid.GridView();
+        public object DataSource { get; set; }
+        public void EndUpdate() { OnChanged(); }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+        public System.Drawing.Size PopupFormMinSize { get; set; }
     }
 
     public class RepositoryItemCollection : List<RepositoryItem>
     {
         public void AddRange(RepositoryItem[] items) { base.AddRange(items); }
     }
+    public class RepositoryItemColorEdit : RepositoryItemButtonEdit { }
 }

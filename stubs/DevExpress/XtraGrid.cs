@@ -54,13 +54,6 @@ namespace DevExpress.XtraGrid
         public NavigatorButtonOptions Remove { get; } = new NavigatorButtonOptions();
     }
 
-    public class GridControlNavigator
-    {
-        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
-        public Padding Margin { get; set; }
-        public string TextStringFormat { get; set; }
-    }
-
     public class GridControl : UserControl, ISupportInitialize
     {
         public const int NewItemRowHandle = -2147483647;
@@ -74,12 +67,54 @@ namespace DevExpress.XtraGrid
         BaseView mainView;
 
         public GridControl() { Controls.Add(Grid); }
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        public ViewRepositoryCollection ViewCollection => Views;
+        public GridLevelTree LevelTree { get; } = new GridLevelTree();
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public bool UseEmbeddedNavigator { get; set; }
+        /// <summary>The view whose grid has the focus: a detail level's, else the main view.</summary>
+        public BaseView FocusedView
+        {
+            get { foreach (var n in LevelTree.Nodes) if (n.Grid != null && n.Grid.ContainsFocus) return n.LevelTemplate; return mainView; }
+        }
+        TabControl details;
+        /// <summary>Shows the detail levels of the focused master row below it, while the main view lets it expand.</summary>
+        void BindDetails(GridView master)
+        {
+            if (LevelTree.Nodes.Count == 0) return;
+            if (details == null)
+            {
+                details = new TabControl { Dock = DockStyle.Bottom, Height = Math.Max(120, Height / 2) };
+                Controls.Add(details);
+                Grid.BringToFront();
+                master.FocusedRowChanged += (s, e) => details.Enabled = master.ExpandMasterRow(e.FocusedRowHandle);
+            }
+            foreach (var node in LevelTree.Nodes)
+            {
+                var view = node.LevelTemplate as GridView;
+                if (view == null) continue;
+                if (node.Grid == null)
+                {
+                    node.Grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, BackgroundColor = SystemColors.Window, RowHeadersWidth = 24 };
+                    var page = new TabPage(view.ViewCaption ?? node.RelationName);
+                    page.Controls.Add(node.Grid);
+                    details.TabPages.Add(page);
+                    view.detailGrid = node.Grid;
+                    view.Wire(node.Grid);
+                }
+                node.Grid.DataSource = null;
+                node.Grid.Columns.Clear();
+                var rows = new BindingSource(dataSource, node.RelationName);
+                if (view.Columns.Count == 0) view.PopulateColumns(rows);
+                foreach (GridColumn c in view.Columns) if (c.Visible) node.Grid.Columns.Add(c.CreateGridColumn());
+                node.Grid.AllowUserToAddRows = view.OptionsView.NewItemRowPosition != NewItemRowPosition.None;
+                node.Grid.DataSource = rows;
+                view.Attach();
+            }
+        }
 
         public ViewRepositoryCollection Views { get; } = new ViewRepositoryCollection();
-        public ViewRepositoryCollection ViewCollection { get { return Views; } }
-        public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
-        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
 
         public BaseView MainView
         {
@@ -103,14 +138,17 @@ namespace DevExpress.XtraGrid
         {
             var view = mainView as GridView;
             if (view == null) return;
+            view.Wire(Grid);
             Grid.DataSource = null;
             Grid.Columns.Clear();
             if (dataSource == null) return;
             if (view.Columns.Count == 0) view.PopulateColumns(dataSource);
             foreach (GridColumn c in view.Columns) if (c.Visible) Grid.Columns.Add(c.CreateGridColumn());
             Grid.AllowUserToAddRows = false; // a GridView has no new item row unless asked for one
+            Grid.AllowUserToAddRows = view.OptionsView.NewItemRowPosition != NewItemRowPosition.None;
             Grid.DataSource = dataSource;
             view.Attach();
+            BindDetails(view);
         }
 
         protected override void OnValidating(CancelEventArgs e)
@@ -121,6 +159,14 @@ namespace DevExpress.XtraGrid
 
         public void BeginInit() { }
         public void EndInit() { Bind(); }
+    }
+
+    /// <summary>The grid's record navigator; the grid shows none.</summary>
+    public class ControlNavigator
+    {
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+        public Padding Margin { get; set; }
+        public string TextStringFormat { get; set; }
     }
 
     public class ViewRepositoryCollection : List<BaseView>
@@ -136,20 +182,8 @@ namespace DevExpress.XtraGrid.Columns
         bool readOnly;
         internal GridColumn Column;
         public DefaultBoolean AllowSort { get; set; }
-        public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; Column?.View?.Refit(); } }
-    }
-
-    public class GridColumnSortInfo
-    {
-        public GridColumnSortInfo(GridColumn column, DevExpress.Data.ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
-        public GridColumn Column { get; }
-        public DevExpress.Data.ColumnSortOrder SortOrder { get; }
-    }
-
-    public class GridColumnSortInfoCollection : List<GridColumnSortInfo>
-    {
-        public void AddRange(GridColumnSortInfo[] infos) { base.AddRange(infos); }
+        public bool AllowEdit { get { return !ReadOnly; } set { ReadOnly = !value; } }
     }
 
     public class LayoutViewColumn : GridColumn
@@ -159,19 +193,20 @@ namespace DevExpress.XtraGrid.Columns
 
     public class GridColumn
     {
-        public string Name { get; set; }
-        public int Width { get; set; }
         public int MinWidth { get; set; }
-        public int VisibleIndex { get { return Visible ? 0 : -1; } set { Visible = value >= 0; } }
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public ColumnGroupInterval GroupInterval { get; set; }
-        public ColumnSortMode SortMode { get; set; }
         public GridSummaryItemCollection Summary { get; } = new GridSummaryItemCollection();
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         string caption;
         public string FieldName { get; set; }
+        public string Name { get; set; }
+        public int VisibleIndex { get { return Visible ? 0 : -1; } set { Visible = value >= 0; } }
+        public int Width { get; set; } = 75;
+        public string ToolTip { get; set; }
+        public ColumnSortMode SortMode { get; set; }
+        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public string Caption { get { return caption ?? FieldName; } set { caption = value; View?.Refit(); } }
         public GridColumn() { OptionsColumn = new OptionsColumn { Column = this }; }
         public bool Visible { get; set; } // a column made in code shows once made visible
