@@ -91,7 +91,9 @@ namespace DevExpress.Xpo
                             var member = ObjectClassInfo.FindMember(t.Groups["m"].Value) ?? throw new ArgumentException("No member " + t.Groups["m"].Value);
                             var p = "@p" + where.Count;
                             where.Add("[" + member.MappingField + "] = " + p);
-                            cmd.Parameters.AddWithValue(p, t.Groups["v"].Value.Trim().Trim('\''));
+                            var v = t.Groups["v"].Value.Trim();
+                            long number;
+                            cmd.Parameters.AddWithValue(p, long.TryParse(v, out number) ? (object)number : v.Trim('\''));
                         }
                     cmd.CommandText = "SELECT " + string.Join(", ", cols) + " FROM [" + ObjectClassInfo.TableName + "]" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "");
                     bool close = conn.State != ConnectionState.Open;

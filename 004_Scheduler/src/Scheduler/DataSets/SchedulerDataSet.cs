@@ -174,12 +174,14 @@ namespace Scheduler.SchedulerDataSetTableAdapters
     {
         public labelTableAdapter() : base("label", DbColumns.Label, "label_id", true) { }
         public int Fill(SchedulerDataSet.labelDataTable dataTable) => FillTable(dataTable);
+        public int Update(SchedulerDataSet.labelDataTable dataTable) => UpdateTable(dataTable);
     }
 
     public class statusTableAdapter : TableAdapterBase
     {
         public statusTableAdapter() : base("status", DbColumns.Status, "status_id", true) { }
         public int Fill(SchedulerDataSet.statusDataTable dataTable) => FillTable(dataTable);
+        public int Update(SchedulerDataSet.statusDataTable dataTable) => UpdateTable(dataTable);
     }
 
     public class groupTableAdapter : TableAdapterBase
