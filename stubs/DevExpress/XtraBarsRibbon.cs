@@ -1,9 +1,11 @@
 // Stand-in for DevExpress (DevExpress.XtraBars.Ribbon): the ribbon is a tab strip of pages whose groups
-// show their item links as buttons, labels and combo boxes; the status bar shows its links in a row.
+// show their item links as buttons, labels and combo boxes; the status bar shows its links in a row. An MDI
+// parent's ribbon (MdiMergeStyle Always) shows the active child's pages too and hides the child's ribbon.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -12,11 +14,37 @@ namespace DevExpress.XtraBars.Ribbon
 {
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
     public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
+    public enum RibbonMdiMergeStyle { Default, OnlyWhenMaximized, Always, Never }
+
+    public class RibbonMergeEventArgs : EventArgs
+    {
+        public RibbonMergeEventArgs(RibbonControl mergedChild) { MergedChild = mergedChild; }
+        public RibbonControl MergedChild { get; }
+    }
+    public delegate void RibbonMergeEventHandler(object sender, RibbonMergeEventArgs e);
 
     public class RibbonForm : XtraForm
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
+
+        protected override void OnMdiChildActivate(EventArgs e)
+        {
+            base.OnMdiChildActivate(e);
+            if (Ribbon == null || Ribbon.MdiMergeStyle != RibbonMdiMergeStyle.Always) return;
+            var child = ActiveMdiChild as RibbonForm;
+            if (child != null && child.Ribbon == Ribbon.MergedRibbon) return;
+            Ribbon.UnMergeRibbon();
+            if (child?.Ribbon == null) return;
+            child.FormClosed -= MergedChildClosed;
+            child.FormClosed += MergedChildClosed;
+            Ribbon.MergeRibbon(child.Ribbon);
+        }
+
+        void MergedChildClosed(object sender, FormClosedEventArgs e)
+        {
+            if (((RibbonForm)sender).Ribbon == Ribbon.MergedRibbon) Ribbon.UnMergeRibbon();
+        }
     }
 
     public class RibbonPageGroup : Component
@@ -93,6 +121,31 @@ namespace DevExpress.XtraBars.Ribbon
         public string ApplicationCaption { get; set; }
         public string ApplicationDocumentCaption { get; set; }
         public int MaxItemId { get; set; }
+        public RibbonMdiMergeStyle MdiMergeStyle { get; set; }
+        public RibbonControl MergedRibbon { get; private set; }
+        public event RibbonMergeEventHandler Merge;
+        public event RibbonMergeEventHandler UnMerge;
+
+        public void MergeRibbon(RibbonControl child)
+        {
+            UnMergeRibbon();
+            MergedRibbon = child;
+            child.Visible = false;
+            selectedPage = child.SelectedPage ?? child.Pages.FirstOrDefault();
+            Relayout();
+            Merge?.Invoke(this, new RibbonMergeEventArgs(child));
+        }
+
+        public void UnMergeRibbon()
+        {
+            var child = MergedRibbon;
+            if (child == null) return;
+            MergedRibbon = null;
+            if (!child.IsDisposed) child.Visible = true;
+            selectedPage = Pages.FirstOrDefault();
+            Relayout();
+            UnMerge?.Invoke(this, new RibbonMergeEventArgs(child));
+        }
         public RibbonPage SelectedPage
         {
             get { return selectedPage; }
@@ -110,7 +163,7 @@ namespace DevExpress.XtraBars.Ribbon
             ((System.Collections.ICollection)tabs.TabPages).CopyTo(old, 0);
             tabs.TabPages.Clear();
             foreach (var t in old) t.Dispose();
-            foreach (var page in Pages)
+            foreach (var page in MergedRibbon == null ? Pages : Pages.Concat(MergedRibbon.Pages))
             {
                 if (!page.Visible) continue;
                 var tab = new TabPage(page.Text) { Tag = page };
@@ -146,6 +199,19 @@ namespace DevExpress.XtraBars.Ribbon
         }
         public BarItemLinkCollection ItemLinks { get; }
         public RibbonControl Ribbon { get; set; }
+        RibbonStatusBar merged;
+        public void MergeStatusBar(RibbonStatusBar child)
+        {
+            merged = child;
+            if (child != null) child.Visible = false;
+            if (IsHandleCreated) Build();
+        }
+        public void UnMergeStatusBar()
+        {
+            if (merged != null && !merged.IsDisposed) merged.Visible = true;
+            merged = null;
+            if (IsHandleCreated) Build();
+        }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Build(); }
         void Build()
         {
@@ -153,7 +219,7 @@ namespace DevExpress.XtraBars.Ribbon
             Controls.CopyTo(old, 0);
             Controls.Clear();
             foreach (var c in old) c.Dispose();
-            foreach (var link in ItemLinks) Controls.Add(link.Item.CreateControl());
+            foreach (var link in merged == null ? ItemLinks : ItemLinks.Concat(merged.ItemLinks)) Controls.Add(link.Item.CreateControl());
         }
     }
 }
