@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Valrovio.Framework.GlobalConfiguration;
+using Valrovio.Framework.Configuration;
 using Valrovio.VisualFramework;
 using Valrovio.VisualFramework.Forms;
 using System.Collections.Specialized;
