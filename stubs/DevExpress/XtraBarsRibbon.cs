@@ -141,7 +141,8 @@ namespace DevExpress.XtraBars.Ribbon
             var child = MergedRibbon;
             if (child == null) return;
             MergedRibbon = null;
-            if (!child.IsDisposed) child.Visible = true;
+            // an MDI child's ribbon stays hidden: the parent shows the next active child's instead
+            if (!child.IsDisposed && child.FindForm()?.IsMdiChild != true) child.Visible = true;
             selectedPage = Pages.FirstOrDefault();
             Relayout();
             UnMerge?.Invoke(this, new RibbonMergeEventArgs(child));
@@ -208,7 +209,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
         public void UnMergeStatusBar()
         {
-            if (merged != null && !merged.IsDisposed) merged.Visible = true;
+            if (merged != null && !merged.IsDisposed && merged.FindForm()?.IsMdiChild != true) merged.Visible = true;
             merged = null;
             if (IsHandleCreated) Build();
         }
