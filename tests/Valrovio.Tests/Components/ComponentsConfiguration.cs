@@ -1,47 +1,34 @@
 using System;
 using System.Collections;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 using System.Windows.Forms;
 using Valrovio.Framework.Configuration;
 using Valrovio.Framework.Database;
+using Valrovio.Tests.Database;
 
 namespace Valrovio.Tests.Components
 {
     /// <summary>
-    /// The SQL Server stand-in on a free port with a new ScheduFlow database made by 004's script,
-    /// and the configuration the components are given (in place of 004's Gl) pointing at it.
+    /// The configuration the components are given (in place of 004's Gl): a new ScheduFlow
+    /// database, made by 004's script on the SQL Server stand-in.
     /// </summary>
-    public sealed class ScheduFlowServer : IDisposable, IGlobalConfiguration
+    internal sealed class ComponentsConfiguration : IGlobalConfiguration
     {
-        private readonly Process m_server;
-        private readonly string m_data;
         private readonly Hashtable m_Value = new Hashtable();
         public int Port { get; private set; }
 
-        public ScheduFlowServer()
+        public ComponentsConfiguration(SqlServerFixture sql)
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "Valrovio.sln"))) root = Path.GetDirectoryName(root);
-            m_data = Path.Combine(Path.GetTempPath(), "comp-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_data);
-            Port = FreePort();
-            m_server = Process.Start(new ProcessStartInfo("dotnet",
-                "run --project \"" + Path.Combine(root, "stubs", "SqlServer") + "\" -- --port " + Port + " --data \"" + m_data + "\" --init ScheduFlow \"" + Path.Combine(root, "004_Scheduler", "Database", "ScheduFlow.sql") + "\"")
-                { UseShellExecute = false });
-            for (int i = 0; ; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", Port)) break; }
-                catch (SocketException) when (i < 600) { Thread.Sleep(200); }
-            }
             m_Value["APP.NAME"] = "ScheduFlow Test";
             m_Value["APP.TITLE"] = "ScheduFlow Test";
-            m_Value["DB.DATABASE"] = "ScheduFlow";
+            m_Value["DB.DATABASE"] = "ScheduFlow" + Guid.NewGuid().ToString("N");
+            Port = sql.Port;
             ServerValue = "127.0.0.1";
-            ConnectionStringValue = SqlConnection(ServerValue, Port.ToString());
+            ConnectionStringValue = sql.NewDatabase(this["DB.DATABASE"], File.ReadAllText(Path.Combine(root, "004_Scheduler", "Database", "ScheduFlow.sql")));
         }
 
         public static int FreePort()
@@ -63,14 +50,7 @@ namespace Valrovio.Tests.Components
         public string SqlConnection(string ServerName) { return SqlConnection(ServerName, "0"); }
         public string SqlConnection(string ServerName, string Port)
         {
-            return ConnectionStringHelper.SqlConnectionString(ServerName, Port, 5, "", "ScheduFlow", "sa", "", "DBMSSOCN", true, true);
-        }
-
-        public void Dispose()
-        {
-            m_server.Kill();
-            m_server.WaitForExit();
-            Directory.Delete(m_data, true);
+            return ConnectionStringHelper.SqlConnectionString(ServerName, Port, 15, SqlServerFixture.Instance, this["DB.DATABASE"], "sa", "pw");
         }
     }
 }
