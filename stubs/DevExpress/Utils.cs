@@ -72,6 +72,7 @@ namespace DevExpress.Utils
 
     public class AppearanceObject
     {
+        public Image Image { get; set; }
         public Color BackColor2 { get; set; }
         public Color BackColor { get; set; }
         public Color ForeColor { get; set; }
@@ -115,10 +116,16 @@ namespace DevExpress.Utils
         internal static void Set(Control c, SuperToolTip t) { tip.SetToolTip(c, t?.ToString()); }
     }
 
+    public class ToolTipItemCollection : List<BaseToolTipItem>
+    {
+        public ToolTipTitleItem AddTitle(string text) { var t = new ToolTipTitleItem { Text = text }; Add(t); return t; }
+        public ToolTipItem Add(string text) { var t = new ToolTipItem { Text = text }; Add(t); return t; }
+    }
+
     public class SuperToolTip
     {
         public DefaultBoolean AllowHtmlText { get; set; }
-        public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
+        public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
         // the plain text of the tip, shown by the stand-in's ToolTip
         public override string ToString()
         {

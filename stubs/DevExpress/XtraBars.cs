@@ -123,10 +123,15 @@ namespace DevExpress.XtraBars
         }
     }
 
+    public class BarListStrings : List<string>
+    {
+        public void AddRange(object[] items) { foreach (var i in items) Add(Convert.ToString(i)); }
+    }
+
     /// <summary>A list of strings shown as a menu; a click on one sets ItemIndex and raises ItemClick.</summary>
     public class BarListItem : BarItem
     {
-        public System.Collections.Specialized.StringCollection Strings { get; } = new System.Collections.Specialized.StringCollection();
+        public BarListStrings Strings { get; } = new BarListStrings();
         public int ItemIndex { get; set; } = -1;
         public int DataIndex { get; set; } = -1;
         public bool ShowChecks { get; set; }
@@ -211,6 +216,7 @@ namespace DevExpress.XtraBars
     public class BarStaticItem : BarItem
     {
         public StringAlignment TextAlignment { get; set; }
+        public int RightIndent { get; set; }
         internal override Control CreateControl()
         {
             var l = new Label { AutoSize = true, Margin = new Padding(4) };
@@ -333,6 +339,7 @@ namespace DevExpress.XtraBars
 
     public class BarItems : List<BarItem>
     {
+        public BarCheckItem CreateCheckItem(string caption, bool check) { var item = new BarCheckItem { Caption = caption, Checked = check }; Add(item); return item; }
         public void AddRange(BarItem[] items) { base.AddRange(items); }
     }
 

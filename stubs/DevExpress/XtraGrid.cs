@@ -27,6 +27,11 @@ namespace DevExpress.XtraGrid
         public string DisplayFormat { get; set; }
     }
 
+    public class GridColumnSummaryItem : GridSummaryItem
+    {
+        public GridColumnSummaryItem(DevExpress.Data.SummaryItemType summaryType, string fieldName, string displayFormat) : base(summaryType, fieldName, displayFormat) { }
+    }
+
     public class GridGroupSummaryItem : GridSummaryItem
     {
         public GridGroupSummaryItem(DevExpress.Data.SummaryItemType summaryType, string fieldName, GridColumn showInColumn, string displayFormat) : base(summaryType, fieldName, displayFormat) { }
@@ -57,6 +62,7 @@ namespace DevExpress.XtraGrid
     public class GridControl : UserControl, ISupportInitialize
     {
         public const int NewItemRowHandle = -2147483647;
+        public const int AutoFilterRowHandle = -2147483646;
         public const int InvalidRowHandle = -2147483648;
         internal readonly DataGridView Grid = new DataGridView
         {

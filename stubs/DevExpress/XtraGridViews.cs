@@ -184,6 +184,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseMove;
         public void BestFitColumns() { Grid?.AutoResizeColumns(); }
+        /// <summary>Shows every row again (clears the filter of a bound DataView).</summary>
+        public void ClearColumnsFilter() { if (grid?.DataSource is DataView v) v.RowFilter = ""; else if (grid?.DataSource is BindingSource b) b.RemoveFilter(); }
         public void RefreshData() { grid?.RefreshDataSource(); }
         public DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as DataRowView)?.Row; }
         public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }

@@ -12,6 +12,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraLayout;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.UI;
+using DevExpress.XtraScheduler.Native;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using Valrovio.Framework.Configuration;
@@ -114,7 +115,7 @@ namespace Scheduler
                 e.Handled = true;
                 // The four client permissions are checked once here and handed to the edit form.
                 frmCustomAppointment frmScheduleEdit = new frmCustomAppointment(
-                    (SchedulerControl)sender, a, isNewAppointment, this.CheckUserSystemPrivileges("systempermission_createclients"), this.CheckUserSystemPrivileges("systempermission_editclients"), this.CheckUserSystemPrivileges("systempermission_deleteclients"), this.CheckUserSystemPrivileges("systempermission_viewclients"), this);
+                    (SchedulerControl)sender, a, isNewAppointment, CheckUserSystemPrivileges("systempermission_createclients"), CheckUserSystemPrivileges("systempermission_editclients"), CheckUserSystemPrivileges("systempermission_deleteclients"), CheckUserSystemPrivileges("systempermission_viewclients"), this);
 
                 frmScheduleEdit.LookAndFeel.ParentLookAndFeel = defaultLookAndFeel1.LookAndFeel;
 
