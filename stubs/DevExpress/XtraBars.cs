@@ -195,7 +195,7 @@ namespace DevExpress.XtraBars
         public SuperToolTip SuperTip { get; set; }
         public Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public event ItemClickEventHandler ItemClick;
-        internal void PerformClick() { if (ButtonStyle == BarButtonStyle.Check) Down = !Down; ItemClick?.Invoke(this, new ItemClickEventArgs(this, null)); }
+        public void PerformClick() { if (ButtonStyle == BarButtonStyle.Check) Down = !Down; ItemClick?.Invoke(this, new ItemClickEventArgs(this, null)); }
 
         /// <summary>The WinForms control that shows this item in a ribbon group, status bar or toolbar.</summary>
         internal virtual Control CreateControl()

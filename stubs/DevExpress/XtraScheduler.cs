@@ -476,9 +476,10 @@ namespace DevExpress.XtraScheduler
             get { return dataSource; }
             set
             {
-                if (dataSource is IBindingList old) old.ListChanged -= SourceChanged;
+                if ((dataSource as IBindingList ?? SchedulerStorage.ListOf(dataSource)) is IBindingList old) old.ListChanged -= SourceChanged;
                 dataSource = value;
-                if (SchedulerStorage.ListOf(value) is IBindingList list) list.ListChanged += SourceChanged;
+                // A BindingSource itself: it passes on its list's changes, also once it is bound later.
+                if ((value as IBindingList ?? SchedulerStorage.ListOf(value)) is IBindingList list) list.ListChanged += SourceChanged;
                 storage.LoadAppointments(true);
             }
         }
@@ -510,7 +511,7 @@ namespace DevExpress.XtraScheduler
             set
             {
                 dataSource = value;
-                if (SchedulerStorage.ListOf(value) is IBindingList list) list.ListChanged += (s, e) => Load();
+                if ((value as IBindingList ?? SchedulerStorage.ListOf(value)) is IBindingList list) list.ListChanged += (s, e) => Load();
                 Load();
             }
         }

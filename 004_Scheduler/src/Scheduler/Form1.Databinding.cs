@@ -508,7 +508,7 @@ namespace Scheduler
                     XpoDefault.DataLayer = new SimpleDataLayer(new MSSqlConnectionProvider(sqlconn, AutoCreateOption.SchemaAlreadyExists));
                     Session session = new Session();
 
-                    XPClassInfo ci = session.GetClassInfo(typeof(SchedulerDataSet.clientDataTable));
+                    XPClassInfo ci = session.GetClassInfo(typeof(ClientSearchItem));
                     xpServerCollectionSourceClients = new XPServerCollectionSource(session, ci);
                     xpServerCollectionSourceClients.FixedFilterString = "[Inactive] = 0";
                     // Server errors raised by the lookup source while the user browses clients go

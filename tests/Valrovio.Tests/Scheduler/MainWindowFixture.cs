@@ -1,0 +1,126 @@
+using System;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Scheduler;
+using Valrovio.Framework.Configuration;
+using Valrovio.Framework.Licensing;
+using Xunit;
+
+namespace Valrovio.Tests.Scheduler
+{
+    /// <summary>Runs alone: frmMain sets Globals.Gl's connection, which the other Scheduler tests share.</summary>
+    [CollectionDefinition("Scheduler main window", DisableParallelization = true)]
+    public class MainWindowCollection : ICollectionFixture<MainWindowFixture> { }
+
+    /// <summary>
+    /// The Scheduler as Program.Main starts it (frmMain in Application.Run on its own UI thread),
+    /// connected through its server settings to a new ScheduFlow database on the SQL Server
+    /// stand-in, with a licence key (made here, saved through DBAppSettings as the program saves
+    /// it) and one calendar, one client and two appointments today.
+    /// </summary>
+    public sealed class MainWindowFixture : IDisposable
+    {
+        public readonly ScheduFlowDatabase Database;
+        public readonly string Connection;
+        public readonly frmMain Form;
+        public readonly int ResourceId, ClientId;
+        private readonly Thread m_ui;
+
+        public MainWindowFixture()
+        {
+            // The UI thread touches WinForms first: Mono posts every later BeginInvoke (and so the
+            // connection worker's completion) to the thread that made the first control.
+            frmMain form = null;
+            ManualResetEventSlim ready = new ManualResetEventSlim(), go = new ManualResetEventSlim();
+            m_ui = new Thread(() => { new Control().Dispose(); ready.Set(); go.Wait(); form = new frmMain(); Application.Run(form); });
+            m_ui.SetApartmentState(ApartmentState.STA);
+            m_ui.Start();
+            ready.Wait();
+
+            Database = new ScheduFlowDatabase();
+            Connection = Globals.Gl.ConnectionString;
+            DBAppSettings settings = new DBAppSettings(Connection);
+            settings.SaveSetting("RegistrationKey", new Registration((byte[])Globals.Gl.GetObject("REGISTRATION.KEY")).CreateKey(DateTime.Today.AddDays(30), 5));
+            settings.SaveSetting("UsersRegistrationKey", new Registration((byte[])Globals.Gl.GetObject("REGISTRATION.USERSKEY")).CreateKey(DateTime.Today.AddDays(30), 5));
+            ResourceId = Convert.ToInt32(Sql("INSERT INTO resource (resource_name, resource_color) VALUES ('Room A', -16776961); SELECT SCOPE_IDENTITY()"));
+            ClientId = Convert.ToInt32(Sql("INSERT INTO client (client_name, client_firstname, client_lastname) VALUES ('Ada Lovelace', 'Ada', 'Lovelace'); SELECT SCOPE_IDENTITY()"));
+            AddAppointment("Checkup", DateTime.Today.AddHours(10), 1, ClientId);
+            AddAppointment("Staff meeting", DateTime.Today.AddHours(14), 2, 0);
+
+            var builder = new SqlConnectionStringBuilder(Connection);
+            var serverSettings = (System.Configuration.ApplicationSettingsBase)typeof(frmMain).Assembly.GetType("Scheduler.Properties.Settings").GetProperty("Default").GetValue(null);
+            serverSettings["ServerName"] = "127.0.0.1";
+            serverSettings["ServerPort"] = builder.DataSource.Substring(builder.DataSource.LastIndexOf(',') + 1);
+
+            go.Set();
+            Wait(() => form != null && form.IsHandleCreated, "the main window to open");
+            Form = form;
+            // A first start shows no calendar: the user checks the one to see.
+            var calendars = Field<DevExpress.XtraScheduler.UI.ResourcesCheckedListBoxControl>("resourcesCheckedListBox");
+            Wait(() => Ui(() => calendars.Items.Count) == 1, "the calendars to load");
+            Ui(() => calendars.SetItemChecked(0, true));
+            try { Wait(() => Ui(() => Storage.Appointments.Count) >= 2, "the appointments to load"); }
+            catch (TimeoutException e) { throw new TimeoutException(e.Message + " DEBUG " + Ui(() => "ds.appt=" + Field<SchedulerDataSet>("schedulerDataSet").appointment.Rows.Count + " cache=" + Field<SchedulerDataSet>("_cachedAppointmentsDataSet").appointment.Rows.Count + " st.res=" + Storage.Resources.Count + " checked=" + calendars.CheckedItems.Count + " interval=" + Field<DevExpress.XtraScheduler.TimeInterval>("_cachedinterval")?.Start + "-" + Field<DevExpress.XtraScheduler.TimeInterval>("_cachedinterval")?.End)); }
+        }
+
+        public object Sql(string sql, params object[] values)
+        {
+            using (SqlConnection connection = new SqlConnection(Connection))
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        public void AddAppointment(string subject, DateTime start, int label, int clientId)
+        {
+            Sql("INSERT INTO appointment (appointment_guid, appointment_type, appointment_starttime, appointment_endtime, appointment_subject, appointment_label_id, appointment_status_id, appointment_resource_id, appointment_client_id, appointment_created_tm, appointment_modified_tm) VALUES (@p0, 0, @p1, @p2, @p3, @p4, 0, @p5, @p6, getdate(), getdate())",
+                Guid.NewGuid(), start, start.AddHours(1), subject, label, ResourceId, clientId);
+        }
+
+        /// <summary>A private field of the main window (its designer components).</summary>
+        public T Field<T>(string name)
+        {
+            return (T)typeof(frmMain).GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        /// <summary>Calls a private method of the main window on its UI thread.</summary>
+        public object Call(string name, params object[] args)
+        {
+            return Ui(() => typeof(frmMain).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args));
+        }
+
+        public DevExpress.XtraScheduler.SchedulerStorage Storage { get { return Field<SchedulerStorageEnhanced>("schedulerStorage"); } }
+
+        public T Ui<T>(Func<T> f)
+        {
+            return (T)Form.Invoke(f);
+        }
+
+        public void Ui(Action a)
+        {
+            Form.Invoke(a);
+        }
+
+        public static void Wait(Func<bool> done, string what)
+        {
+            DateTime until = DateTime.Now.AddSeconds(60);
+            while (!done())
+            {
+                if (DateTime.Now > until) throw new TimeoutException("Waited in vain for " + what);
+                Thread.Sleep(100);
+            }
+        }
+
+        public void Dispose()
+        {
+            if (Form != null) Ui(() => Form.Close());
+            m_ui.Join(10000);
+            Database.Dispose();
+        }
+    }
+}
