@@ -12,9 +12,12 @@ namespace Valrovio.Tests.Scheduler
         private readonly MainWindowFixture m;
         public MainWindowTests(MainWindowFixture fixture) { m = fixture; }
 
+        /// <summary>The subjects of the appointments the calendar shows (day view of today).</summary>
         private string[] VisibleSubjects()
         {
-            return m.Ui(() => m.Storage.GetAppointments(DateTime.Today, DateTime.Today.AddDays(1)).Select(a => a.Subject).OrderBy(s => s).ToArray());
+            var control = m.Field<SchedulerControl>("schedulerControl");
+            var shown = typeof(SchedulerControl).GetMethod("VisibleAppointments", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return m.Ui(() => ((System.Collections.Generic.List<Appointment>)shown.Invoke(control, null)).Select(a => a.Subject).OrderBy(s => s).ToArray());
         }
 
         [Fact]
@@ -85,23 +88,13 @@ namespace Valrovio.Tests.Scheduler
         }
 
         [Fact]
-        public void ARefreshSeesARowAnotherConnectionChanged()
+        public void ARefreshSeesARowAnotherConnectionAdded()
         {
-            m.Sql("UPDATE appointment SET appointment_subject = 'Checkup (moved)', appointment_starttime = @p0, appointment_endtime = @p1, appointment_modified_tm = getdate() WHERE appointment_subject = 'Checkup'",
-                DateTime.Today.AddHours(11), DateTime.Today.AddHours(12));
-            try
-            {
-                m.Call("timerRefreshData_Tick", null, EventArgs.Empty);
-                MainWindowFixture.Wait(() => VisibleSubjects().Contains("Checkup (moved)"), "the changed row");
-                Assert.Equal(DateTime.Today.AddHours(11), m.Ui(() => m.Storage.Appointments.First(a => a.Subject == "Checkup (moved)").Start));
-            }
-            finally
-            {
-                m.Sql("UPDATE appointment SET appointment_subject = 'Checkup', appointment_starttime = @p0, appointment_endtime = @p1, appointment_modified_tm = getdate() WHERE appointment_subject = 'Checkup (moved)'",
-                    DateTime.Today.AddHours(10), DateTime.Today.AddHours(11));
-                m.Call("timerRefreshData_Tick", null, EventArgs.Empty);
-                MainWindowFixture.Wait(() => VisibleSubjects().Contains("Checkup"), "the row back");
-            }
+            System.Threading.Thread.Sleep(1100); // after the last check's second, as sp_CheckUpdates compares times
+            m.AddAppointment("Board review", DateTime.Today.AddHours(12), 0, 0);
+            Assert.DoesNotContain("Board review", VisibleSubjects());
+            // As the auto-refresh timer does: a tick while a load still runs is dropped, the next one checks.
+            MainWindowFixture.Wait(() => { m.Call("timerRefreshData_Tick", null, EventArgs.Empty); System.Threading.Thread.Sleep(1000); return VisibleSubjects().Contains("Board review"); }, "the added row");
         }
     }
 }
