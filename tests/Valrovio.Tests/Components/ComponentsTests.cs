@@ -25,19 +25,6 @@ namespace Valrovio.Tests.Components
         }
 
         /// <summary>
-        /// Runs the message loop until done() holds (the components report back through it).
-        /// </summary>
-        private static void Pump(Func<bool> done)
-        {
-            for (int i = 0; !done(); i++)
-            {
-                Assert.True(i < 600, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-        }
-
-        /// <summary>
         /// Answers the next modal dialog of type T once it is shown.
         /// </summary>
         private static void Answer<T>(Action<T> answer) where T : Form
@@ -85,20 +72,37 @@ namespace Valrovio.Tests.Components
             connectionManager.ConnectionSucceeded += (s, e) => result = "succeeded";
             connectionManager.ConnectionFailed += (s, e) => result = "failed:" + e.ConnectionResult;
             connectionManager.Server = "127.0.0.1";
+            // The check's result is posted to the thread pool (no message loop here).
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+            try
+            {
+                connectionManager.Port = gl.Port.ToString();
+                Assert.Equal("succeeded", Connect(connectionManager, () => result));
+                Assert.True(connectionManager.IsConnected);
+                Assert.Equal(gl.ConnectionStringValue, connectionManager.ConnectionString);
 
-            connectionManager.Port = gl.Port.ToString();
-            connectionManager.Connect(gl, false);
-            Pump(() => result != null);
-            Assert.Equal("succeeded", result);
-            Assert.True(connectionManager.IsConnected);
-            Assert.Equal(gl.ConnectionStringValue, connectionManager.ConnectionString);
+                connectionManager.Port = ComponentsConfiguration.FreePort().ToString();
+                Assert.Equal("failed:ConnectionFailure", Connect(connectionManager, () => result));
+                Assert.False(connectionManager.IsConnected);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
 
-            result = null;
-            connectionManager.Port = ComponentsConfiguration.FreePort().ToString();
-            connectionManager.Connect(gl, false);
-            Pump(() => result != null);
-            Assert.Equal("failed:ConnectionFailure", result);
-            Assert.False(connectionManager.IsConnected);
+        private string Connect(ConnectionManager connectionManager, Func<string> result)
+        {
+            using (ManualResetEvent finished = new ManualResetEvent(false))
+            {
+                EventHandler done = (s, e) => finished.Set();
+                connectionManager.ConnectionFinished += done;
+                connectionManager.Connect(gl, false);
+                Assert.True(finished.WaitOne(60000), "timed out");
+                connectionManager.ConnectionFinished -= done;
+                return result();
+            }
         }
 
         [Fact]
