@@ -64,6 +64,9 @@ namespace Valrovio.VisualFramework.Components
 		/// </summary>
 		public Valrovio.Framework.Licensing.LicenseManager LicenseManagerUsers { get { return m_LicenseManagerUsers; } }
 
+		/// <summary>
+		/// Switch for online registration, set by the forms that host this component.
+		/// </summary>
 		public bool EnableInternetRegistration { get; set; }
 		
 		/// <summary>
