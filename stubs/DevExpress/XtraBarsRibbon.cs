@@ -118,12 +118,15 @@ namespace DevExpress.XtraBars.Ribbon
                 foreach (var group in page.Groups)
                 {
                     if (!group.Visible) continue;
-                    var box = new GroupBox { Text = group.Text, Margin = new Padding(2, 0, 2, 0) };
-                    var items = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, MaximumSize = new Size(0, Height - 50), Location = new Point(3, 16) };
-                    foreach (var link in group.ItemLinks) items.Controls.Add(link.Item.CreateControl());
-                    box.Controls.Add(items);
-                    var size = items.GetPreferredSize(Size.Empty);
-                    box.Size = new Size(Math.Max(size.Width + 8, TextRenderer.MeasureText(group.Text ?? "", Font).Width + 20), Height - 30);
+                    var box = new GroupBox { Text = group.Text, Margin = new Padding(2, 0, 2, 0), Height = Height - 30 };
+                    EventHandler fit = (s, e) => FitGroup(box);
+                    foreach (var link in group.ItemLinks)
+                    {
+                        var c = link.Item.CreateControl();
+                        box.Controls.Add(c);
+                        c.SizeChanged += fit; // captions set later widen their group
+                    }
+                    FitGroup(box);
                     row.Controls.Add(box);
                 }
                 tab.Controls.Add(row);
@@ -131,6 +134,21 @@ namespace DevExpress.XtraBars.Ribbon
             }
             tabs.ResumeLayout();
             if (selected != null) SelectedPage = selected;
+        }
+
+        /// <summary>Puts a group's items in columns, top to bottom, and sizes the group to them.</summary>
+        static void FitGroup(GroupBox box)
+        {
+            int x = 6, y = 18, column = 0;
+            foreach (Control c in box.Controls)
+            {
+                var size = c.GetPreferredSize(Size.Empty);
+                if (y + size.Height > box.Height - 4 && y > 18) { x += column + 4; y = 18; column = 0; }
+                c.SetBounds(x, y, size.Width, size.Height);
+                y += size.Height + 2;
+                column = Math.Max(column, size.Width);
+            }
+            box.Width = Math.Max(x + column + 6, TextRenderer.MeasureText(box.Text ?? "", box.Font).Width + 20);
         }
 
         public void BeginInit() { }

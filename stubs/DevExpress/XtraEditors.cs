@@ -288,7 +288,7 @@ namespace DevExpress.XtraEditors
         void ShowPosition(object sender, EventArgs e) { var m = Manager; position.Text = m == null ? "" : $"{m.Position + 1} of {m.Count}"; }
         void Add(string text, NavigatorButtonType type)
         {
-            var b = new Button { Text = text, Width = 26, Height = 19, Margin = new Padding(0) };
+            var b = new Button { Text = text, Size = new Size(28, 22), Margin = new Padding(0) };
             b.Click += (s, e) => Press(type);
             Controls.Add(b);
         }

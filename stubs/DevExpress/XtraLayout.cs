@@ -78,20 +78,22 @@ namespace DevExpress.XtraLayout
         {
             base.OnLayout(e);
             if (Root == null) return;
-            Place(Root, Point.Empty);
+            // The items were laid out for the root group's size; they stretch with the control.
+            float sx = Root.Size.Width > 0 ? (float)ClientSize.Width / Root.Size.Width : 1, sy = Root.Size.Height > 0 ? (float)ClientSize.Height / Root.Size.Height : 1;
+            Place(Root, PointF.Empty, sx, sy);
             foreach (var item in HiddenItems) if (item is LayoutControlItem h && h.Control != null) h.Control.Visible = false;
         }
 
-        void Place(LayoutControlGroup group, Point offset)
+        void Place(LayoutControlGroup group, PointF offset, float sx, float sy)
         {
             foreach (var item in group.Items)
             {
-                var at = new Point(offset.X + item.Location.X, offset.Y + item.Location.Y);
-                if (item is LayoutControlGroup g) { Place(g, at); continue; }
+                var at = new PointF(offset.X + item.Location.X * sx, offset.Y + item.Location.Y * sy);
+                if (item is LayoutControlGroup g) { Place(g, at, sx, sy); continue; }
                 var c = (item as LayoutControlItem)?.Control;
                 if (c == null) continue;
-                int left = at.X + item.Padding.Left, top = at.Y + item.Padding.Top;
-                int height = Math.Max(c.Height, item.Size.Height - item.Padding.Top - item.Padding.Bottom);
+                int left = (int)at.X + item.Padding.Left, top = (int)at.Y + item.Padding.Top;
+                int right = (int)(at.X + item.Size.Width * sx) - item.Padding.Right, bottom = (int)(at.Y + item.Size.Height * sy) - item.Padding.Bottom;
                 if (item.TextVisible && !string.IsNullOrEmpty(item.Text))
                 {
                     if (!captions.TryGetValue(item, out var label))
@@ -105,17 +107,16 @@ namespace DevExpress.XtraLayout
                     int textWidth = item.TextSize.Width > 0 ? item.TextSize.Width : TextRenderer.MeasureText(item.Text, Font).Width;
                     if (item.TextLocation == Locations.Top)
                     {
-                        label.Bounds = new Rectangle(left, top, item.Size.Width, 18);
+                        label.Bounds = new Rectangle(left, top, right - left, 18);
                         top += 18;
                     }
                     else
                     {
-                        label.Bounds = new Rectangle(left, top, textWidth, Math.Min(height, c.Height));
+                        label.Bounds = new Rectangle(left, top, textWidth, Math.Min(bottom - top, c.Height));
                         left += textWidth + item.TextToControlDistance;
                     }
                 }
-                int width = at.X + item.Size.Width - item.Padding.Right - left;
-                if (width > 0) c.SetBounds(left, top, width, c.Height);
+                if (right > left && bottom > top) c.SetBounds(left, top, right - left, bottom - top);
             }
         }
 
