@@ -114,14 +114,19 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 if (!page.Visible) continue;
                 var tab = new TabPage(page.Text) { Tag = page };
-                var row = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
+                var row = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
                 foreach (var group in page.Groups)
                 {
                     if (!group.Visible) continue;
-                    var box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Margin = new Padding(2, 0, 2, 0) };
-                    var items = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Dock = DockStyle.Fill };
-                    foreach (var link in group.ItemLinks) items.Controls.Add(link.Item.CreateControl());
-                    box.Controls.Add(items);
+                    var box = new GroupBox { Text = group.Text, Margin = new Padding(2, 0, 2, 0), Height = Height - 30 };
+                    EventHandler fit = (s, e) => FitGroup(box);
+                    foreach (var link in group.ItemLinks)
+                    {
+                        var c = link.Item.CreateControl();
+                        box.Controls.Add(c);
+                        c.SizeChanged += fit; // captions set later widen their group
+                    }
+                    FitGroup(box);
                     row.Controls.Add(box);
                 }
                 tab.Controls.Add(row);
@@ -129,6 +134,21 @@ namespace DevExpress.XtraBars.Ribbon
             }
             tabs.ResumeLayout();
             if (selected != null) SelectedPage = selected;
+        }
+
+        /// <summary>Puts a group's items in columns, top to bottom, and sizes the group to them.</summary>
+        static void FitGroup(GroupBox box)
+        {
+            int x = 6, y = 18, column = 0;
+            foreach (Control c in box.Controls)
+            {
+                var size = c.GetPreferredSize(Size.Empty);
+                if (y + size.Height > box.Height - 4 && y > 18) { x += column + 4; y = 18; column = 0; }
+                c.SetBounds(x, y, size.Width, size.Height);
+                y += size.Height + 2;
+                column = Math.Max(column, size.Width);
+            }
+            box.Width = Math.Max(x + column + 6, TextRenderer.MeasureText(box.Text ?? "", box.Font).Width + 20);
         }
 
         public void BeginInit() { }

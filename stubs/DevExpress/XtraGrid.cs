@@ -29,8 +29,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl() { Controls.Add(Grid); }
 
-        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
-        public ViewRepositoryCollection Views => ViewCollection;
+        public ViewRepositoryCollection Views { get; } = new ViewRepositoryCollection();
 
         public BaseView MainView
         {
@@ -38,19 +37,16 @@ namespace DevExpress.XtraGrid
             set
             {
                 mainView = value;
-                if (value != null) { value.GridControl = this; if (!ViewCollection.Contains(value)) ViewCollection.Add(value); }
+                if (value != null) { value.GridControl = this; if (!Views.Contains(value)) Views.Add(value); }
                 Bind();
             }
         }
-        public BaseView DefaultView => MainView;
         public object DataSource { get { return dataSource; } set { dataSource = value; Bind(); } }
-        public string DataMember { get; set; }
-        public bool UseEmbeddedNavigator { get; set; }
 
         public void RefreshDataSource()
         {
             Grid.Refresh();
-            (BindingContext?[Grid.DataSource ?? new object[0], Grid.DataMember] as CurrencyManager)?.Refresh();
+            if (Grid.DataSource != null) (BindingContext?[Grid.DataSource] as CurrencyManager)?.Refresh();
         }
 
         internal void Bind()
@@ -60,15 +56,17 @@ namespace DevExpress.XtraGrid
             Grid.DataSource = null;
             Grid.Columns.Clear();
             if (dataSource == null) return;
-            if (view.Columns.Count == 0) view.PopulateColumns(dataSource, DataMember);
-            foreach (GridColumn c in view.Columns)
-            {
-                if (!c.Visible) continue;
-                var col = c.CreateGridColumn();
-                Grid.Columns.Add(col);
-            }
-            Grid.DataMember = DataMember ?? "";
+            if (view.Columns.Count == 0) view.PopulateColumns(dataSource);
+            foreach (GridColumn c in view.Columns) if (c.Visible) Grid.Columns.Add(c.CreateGridColumn());
+            Grid.AllowUserToAddRows = false; // a GridView has no new item row unless asked for one
             Grid.DataSource = dataSource;
+            view.Attach();
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            if (!e.Cancel && mainView is GridView v && !v.CloseFocusedRow()) e.Cancel = true;
         }
 
         public void BeginInit() { }
@@ -85,29 +83,25 @@ namespace DevExpress.XtraGrid.Columns
 {
     public class OptionsColumn
     {
-        public bool AllowEdit { get; set; } = true;
-        public bool ReadOnly { get; set; }
-        public bool AllowFocus { get; set; } = true;
+        bool readOnly;
+        internal GridColumn Column;
+        public bool ReadOnly { get { return readOnly; } set { readOnly = value; Column?.View?.Refit(); } }
     }
 
     public class GridColumn
     {
         string caption;
-        public string Name { get; set; }
         public string FieldName { get; set; }
         public string Caption { get { return caption ?? FieldName; } set { caption = value; View?.Refit(); } }
-        public bool Visible { get; set; } = true;
-        public int VisibleIndex { get; set; }
-        public int Width { get; set; } = 75;
-        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public GridColumn() { OptionsColumn = new OptionsColumn { Column = this }; }
+        public bool Visible { get; set; } // a column made in code shows once made visible
+        public OptionsColumn OptionsColumn { get; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
-        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         internal GridView View;
         internal DataGridViewColumn CreateGridColumn()
         {
-            var col = new DataGridViewTextBoxColumn { DataPropertyName = FieldName, HeaderText = Caption, Name = FieldName, Tag = this, Width = Width };
-            col.ReadOnly = !OptionsColumn.AllowEdit || OptionsColumn.ReadOnly;
+            var col = new DataGridViewTextBoxColumn { DataPropertyName = FieldName, HeaderText = Caption, Name = FieldName, Tag = this };
+            col.ReadOnly = OptionsColumn.ReadOnly;
             if (!string.IsNullOrEmpty(DisplayFormat.FormatString)) col.DefaultCellStyle.Format = DisplayFormat.FormatString;
             return col;
         }
@@ -123,7 +117,6 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
         public GridColumn ColumnByFieldName(string fieldName) { return list.Find(c => c.FieldName == fieldName); }
         public GridColumn Add(GridColumn column) { column.View = view; list.Add(column); view.Refit(); return column; }
-        public GridColumn AddField(string fieldName) { return Add(new GridColumn { FieldName = fieldName }); }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) { c.View = view; list.Add(c); } view.Refit(); }
         public void Clear() { list.Clear(); }
         public IEnumerator<GridColumn> GetEnumerator() { return list.GetEnumerator(); }
