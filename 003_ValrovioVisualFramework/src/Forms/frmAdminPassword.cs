@@ -108,7 +108,7 @@ namespace Valrovio.VisualFramework.Forms
         {
             if (!m_bAllowBlankPassword)
             {
-                XtraMessageBox.Show(this, "The administrator password cannot be blank. Please type in a password.", "Blank Password");
+                XtraMessageBox.Show(this, "The administrator password cannot be blank. Please type in a password.", "Blank Password", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 e.Cancel = true;
             }
         }

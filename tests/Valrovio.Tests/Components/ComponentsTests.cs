@@ -46,11 +46,21 @@ namespace Valrovio.Tests.Components
         }
 
         /// <summary>
-        /// Clicks the form's ribbon button with that caption.
+        /// Clicks the button with that caption on the form's ribbon.
         /// </summary>
         private static void Click(Form form, string caption)
         {
-            form.Controls.OfType<RibbonControl>().Single().Items.Single(i => i.Caption == caption).PerformClick();
+            Button button = Buttons(form.Controls.OfType<RibbonControl>().Single()).First(b => b.Text == caption);
+            button.PerformClick();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is Button) yield return (Button)child;
+                foreach (Button button in Buttons(child)) yield return button;
+            }
         }
 
         private int Execute(string sql, params SqlParameter[] parameters)
