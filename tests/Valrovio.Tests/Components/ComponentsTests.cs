@@ -80,20 +80,23 @@ namespace Valrovio.Tests.Components
             ConnectionManager connectionManager = new ConnectionManager();
             string result = null;
             connectionManager.ConnectionSucceeded += (s, e) => result = "succeeded";
+            connectionManager.ConnectionReestablished += (s, e) => result = "reestablished";
             connectionManager.ConnectionFailed += (s, e) => result = "failed:" + e.ConnectionResult;
-            connectionManager.Server = "127.0.0.1";
             // The check's result is posted to the thread pool (no message loop here).
             SynchronizationContext context = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
             try
             {
+                connectionManager.Server = "127.0.0.1";
                 connectionManager.Port = gl.Port.ToString();
-                Assert.Equal("succeeded", Connect(connectionManager, () => result));
+                Assert.Equal("succeeded", Connect(connectionManager, () => result, () => connectionManager.Connect(gl, false)));
                 Assert.True(connectionManager.IsConnected);
                 Assert.Equal(gl.ConnectionStringValue, connectionManager.ConnectionString);
 
+                Assert.Equal("reestablished", Connect(connectionManager, () => result, () => connectionManager.ReestablishConnection(null)));
+
                 connectionManager.Port = ComponentsConfiguration.FreePort().ToString();
-                Assert.Equal("failed:ConnectionFailure", Connect(connectionManager, () => result));
+                Assert.Equal("failed:ConnectionFailure", Connect(connectionManager, () => result, () => connectionManager.Connect(gl, false)));
                 Assert.False(connectionManager.IsConnected);
             }
             finally
@@ -102,13 +105,13 @@ namespace Valrovio.Tests.Components
             }
         }
 
-        private string Connect(ConnectionManager connectionManager, Func<string> result)
+        private static string Connect(ConnectionManager connectionManager, Func<string> result, Action connect)
         {
             using (ManualResetEvent finished = new ManualResetEvent(false))
             {
                 EventHandler done = (s, e) => finished.Set();
                 connectionManager.ConnectionFinished += done;
-                connectionManager.Connect(gl, false);
+                connect();
                 Assert.True(finished.WaitOne(60000), "timed out");
                 connectionManager.ConnectionFinished -= done;
                 return result();
