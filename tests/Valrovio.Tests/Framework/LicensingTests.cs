@@ -95,7 +95,7 @@ namespace Valrovio.Tests.Framework
             byte[] bytes = Convert.FromBase64String(key);
             bytes[bytes.Length - 1] ^= 0x55;
             string tampered = Convert.ToBase64String(bytes);
-            byte[] otherKeycode = Keycode.Reverse().ToArray();
+            byte[] otherKeycode = Enumerable.Reverse(Keycode).ToArray();
 
             Assert.Equal("unit", new Registration(Keycode, key).GetUniqueId());
             Assert.ThrowsAny<Exception>(() => new Registration(Keycode, tampered));

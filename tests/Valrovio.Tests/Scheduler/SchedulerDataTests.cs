@@ -4,12 +4,23 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Scheduler;
+using Valrovio.Tests.Database;
 using Xunit;
 
 namespace Valrovio.Tests.Scheduler
 {
-    public class SchedulerDataTests : IClassFixture<ScheduFlowDatabase>
+    /// <summary>Each test on a new database made by 004's ScheduFlow.sql in the SQL Server stand-in.</summary>
+    [Collection("SqlServer")]
+    public class SchedulerDataTests
     {
+        public SchedulerDataTests(SqlServerFixture server)
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(root, "Valrovio.sln"))) root = System.IO.Path.GetDirectoryName(root);
+            Globals.Gl.ConnectionString = server.NewDatabase("ScheduFlow" + Guid.NewGuid().ToString("N"),
+                System.IO.File.ReadAllText(System.IO.Path.Combine(root, "004_Scheduler", "Database", "ScheduFlow.sql")));
+        }
+
         /// <summary>Runs sp_CheckUpdates the way frmMain.CheckForUpdates does: first the new check time, then counts per table.</summary>
         private static Dictionary<string, int> CheckUpdates(DateTime since, out DateTime lastChecked)
         {
