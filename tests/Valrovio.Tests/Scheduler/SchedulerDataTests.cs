@@ -139,7 +139,7 @@ namespace Valrovio.Tests.Scheduler
         }
 
         [Fact]
-        public void BuiltInGroupsLabelsStatusesAndTemplatesAreServed()
+        public void BuiltInRowsAndTemplatesAreServed()
         {
             SchedulerDataSet data = new SchedulerDataSet();
             var groups = new global::Scheduler.SchedulerDataSetTableAdapters.groupTableAdapter();
@@ -158,6 +158,7 @@ namespace Valrovio.Tests.Scheduler
             Assert.Equal("(None)", data.label.Single(l => (int)l["label_id"] == 0).label_displayname);
             Assert.Equal(System.Drawing.Color.Lime.ToArgb(), data.label.Single(l => (int)l["label_id"] == 1).label_color);
             Assert.Equal(4, data.status.Count);
+            Assert.Equal("16.1", new Valrovio.Framework.Configuration.DBAppSettings(Globals.Gl.ConnectionString).GetSetting("DB.VERSION", "0.0"));
 
             dsDragDropAppointments templates = new dsDragDropAppointments();
             DataRow template = templates.dragdropappointments.NewRow();
