@@ -22,7 +22,7 @@ namespace Valrovio.Tests.Scheduler
     /// </summary>
     public sealed class MainWindowFixture : IDisposable
     {
-        public readonly ScheduFlowDatabase Database;
+        public readonly Valrovio.Tests.Database.SqlServerFixture Server;
         public readonly string Connection;
         public readonly frmMain Form;
         public readonly int ResourceId, ClientId;
@@ -39,8 +39,11 @@ namespace Valrovio.Tests.Scheduler
             m_ui.Start();
             ready.Wait();
 
-            Database = new ScheduFlowDatabase();
-            Connection = Globals.Gl.ConnectionString;
+            // The database the program's settings name (DB.DATABASE), on a stand-in of its own.
+            Server = new Valrovio.Tests.Database.SqlServerFixture();
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(root, "Valrovio.sln"))) root = System.IO.Path.GetDirectoryName(root);
+            Connection = Globals.Gl.ConnectionString = Server.NewDatabase(Globals.Gl.Get("DB.DATABASE"), System.IO.File.ReadAllText(System.IO.Path.Combine(root, "004_Scheduler", "Database", "ScheduFlow.sql")));
             DBAppSettings settings = new DBAppSettings(Connection);
             settings.SaveSetting("RegistrationKey", new Registration((byte[])Globals.Gl.GetObject("REGISTRATION.KEY")).CreateKey(DateTime.Today.AddDays(30), 5));
             settings.SaveSetting("UsersRegistrationKey", new Registration((byte[])Globals.Gl.GetObject("REGISTRATION.USERSKEY")).CreateKey(DateTime.Today.AddDays(30), 5));
@@ -120,7 +123,7 @@ namespace Valrovio.Tests.Scheduler
         {
             if (Form != null) Ui(() => Form.Close());
             m_ui.Join(10000);
-            Database.Dispose();
+            Server.Dispose();
         }
     }
 }
