@@ -320,6 +320,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>A DataView also reports ItemAdded when a new row is committed; only a new one counts.</summary>
+        /// <summary>No value (null) for a DataTable's auto-numbered column leaves the number the table gave the row.</summary>
+        internal static bool KeepsOwnNumber(object row, string fieldName, object value)
+        {
+            return value == null && row is DataRowView drv && drv.Row.Table.Columns[fieldName]?.AutoIncrement == true;
+        }
+
         internal static bool IsNewItem(CurrencyManager m, int index)
         {
             return index < 0 || index >= m.Count || !(m.List[index] is DataRowView drv) || drv.IsNew;
@@ -397,7 +403,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var row = GetRow(rowHandle);
             var p = Property(fieldName);
-            if (row == null || p == null) return;
+            if (row == null || p == null || KeepsOwnNumber(row, fieldName, value)) return;
             p.SetValue(row, value ?? DBNull.Value);
             rowDirty = true;
             int index = IndexOf(rowHandle);

@@ -155,7 +155,7 @@ namespace DevExpress.XtraVerticalGrid
             if (p != null)
             {
                 var rec = GetRecordObject(recordIndex);
-                if (rec == null) return;
+                if (rec == null || XtraGrid.Views.Grid.GridView.KeepsOwnNumber(rec, p.Name, value)) return;
                 if (rec is IEditableObject ed) ed.BeginEdit();
                 p.SetValue(rec, value ?? (p.PropertyType.IsValueType && Nullable.GetUnderlyingType(p.PropertyType) == null ? (object)DBNull.Value : null));
             }
