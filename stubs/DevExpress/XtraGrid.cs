@@ -49,30 +49,38 @@ namespace DevExpress.XtraGrid
                 details = new TabControl { Dock = DockStyle.Bottom, Height = Math.Max(120, Height / 2) };
                 Controls.Add(details);
                 Grid.BringToFront();
-                master.FocusedRowChanged += (s, e) => details.Enabled = master.ExpandMasterRow(e.FocusedRowHandle);
-            }
-            foreach (var node in LevelTree.Nodes)
-            {
-                var view = node.LevelTemplate as GridView;
-                if (view == null) continue;
-                if (node.Grid == null)
+                master.FocusedRowChanged += (s, e) =>
                 {
-                    node.Grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, BackgroundColor = SystemColors.Window, RowHeadersWidth = 24 };
-                    var page = new TabPage(view.ViewCaption ?? node.RelationName);
-                    page.Controls.Add(node.Grid);
-                    details.TabPages.Add(page);
-                    view.detailGrid = node.Grid;
-                    view.Wire(node.Grid);
-                }
-                node.Grid.DataSource = null;
-                node.Grid.Columns.Clear();
-                var rows = new BindingSource(dataSource, node.RelationName);
-                if (view.Columns.Count == 0) view.PopulateColumns(rows);
-                foreach (GridColumn c in view.Columns) if (c.Visible) node.Grid.Columns.Add(c.CreateGridColumn());
-                node.Grid.AllowUserToAddRows = view.OptionsView.NewItemRowPosition != NewItemRowPosition.None;
-                node.Grid.DataSource = rows;
-                view.Attach();
+                    foreach (var n in LevelTree.Nodes) if (n.Grid == null || n.Grid.DataSource == null) BindNode(n);
+                    details.Enabled = master.ExpandMasterRow(e.FocusedRowHandle);
+                };
             }
+            foreach (var node in LevelTree.Nodes) BindNode(node);
+        }
+
+        void BindNode(GridLevelNode node)
+        {
+            var view = node.LevelTemplate as GridView;
+            if (view == null) return;
+            if (node.Grid == null)
+            {
+                node.Grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, BackgroundColor = SystemColors.Window, RowHeadersWidth = 24, AllowUserToAddRows = false };
+                var page = new TabPage();
+                page.Controls.Add(node.Grid);
+                details.TabPages.Add(page);
+                view.detailGrid = node.Grid;
+                view.Wire(node.Grid);
+            }
+            node.Grid.Parent.Text = view.ViewCaption ?? node.RelationName;
+            node.Grid.DataSource = null;
+            node.Grid.Columns.Clear();
+            BindingSource rows;
+            try { rows = new BindingSource(dataSource, node.RelationName); }
+            catch (ArgumentException) { return; } // the master's source is not set up yet (InitializeComponent); bound when a master row gets the focus
+            if (view.Columns.Count == 0) view.PopulateColumns(rows);
+            foreach (GridColumn c in view.Columns) if (c.Visible) node.Grid.Columns.Add(c.CreateGridColumn());
+            node.Grid.DataSource = rows; // rows are added by AddNewRow, as in the main view
+            view.Attach();
         }
 
         public ViewRepositoryCollection Views { get; } = new ViewRepositoryCollection();
@@ -106,7 +114,6 @@ namespace DevExpress.XtraGrid
             if (view.Columns.Count == 0) view.PopulateColumns(dataSource);
             foreach (GridColumn c in view.Columns) if (c.Visible) Grid.Columns.Add(c.CreateGridColumn());
             Grid.AllowUserToAddRows = false; // a GridView has no new item row unless asked for one
-            Grid.AllowUserToAddRows = view.OptionsView.NewItemRowPosition != NewItemRowPosition.None;
             Grid.DataSource = dataSource;
             view.Attach();
             BindDetails(view);

@@ -65,7 +65,7 @@ namespace Valrovio.VisualFramework.Controls
 				View.SetRowCellValue(e.RowHandle, View.Columns.ColumnByFieldName(s), Fields[s].Default);
 
 			if ( InitiateNewRow != null )
-				InitiateNewRow(this, e);
+				InitiateNewRow(sender, e); // the view, as frmUser reads it
 		}
 
 		private void View_ValidateRow(object sender, ValidateRowEventArgs e)
