@@ -550,7 +550,7 @@ namespace DevExpress.XtraScheduler
                 : days.SelectMany(d => res.Select(r => new KeyValuePair<DateTime, Resource>(d, r))).ToList();
         }
 
-        static bool InGroup(Appointment a, Resource r) { return r is Native.EmptyResource || Equals(a.ResourceId, r.Id); }
+        static bool InGroup(Appointment a, Resource r) { return r is Native.EmptyResource || Resource.IsEmptyId(a.ResourceId) || Equals(a.ResourceId, r.Id); }
 
         Color LabelColor(Appointment a)
         {
@@ -626,9 +626,9 @@ namespace DevExpress.XtraScheduler
                 // Appointments of the column, side by side where they overlap.
                 var mine = apts.Where(a => !allDay.Contains(a) && a.Start < day.AddDays(1) && a.End > day && InGroup(a, res)).OrderBy(a => a.Start).ToList();
                 var lanes = Lanes(mine);
-                int laneCount = lanes.Count == 0 ? 1 : lanes.Values.Max() + 1;
                 foreach (var a in mine)
                 {
+                    int laneCount = LaneCount(a, mine, lanes);
                     double y1 = ((a.Start < day ? day : a.Start) - day - from).Ticks / (double)step.Ticks - scrollSlots;
                     double y2 = ((a.End > day.AddDays(1) ? day.AddDays(1) : a.End) - day - from).Ticks / (double)step.Ticks - scrollSlots;
                     float w = (colWidth - 8) / laneCount;
@@ -708,14 +708,15 @@ namespace DevExpress.XtraScheduler
                     cells.Add(cell);
                     DrawSelection(g, cell);
                 }
-                var mine = apts.Where(a => InGroup(a, res)).ToList();
-                var lanes = Lanes(mine);
-                double span = (visible.End - visible.Start).Ticks;
-                foreach (var a in mine)
+                // Each appointment covers the whole cells its time falls in; lanes keep those spans apart.
+                var ends = new List<int>();
+                foreach (var a in apts.Where(a => InGroup(a, res)))
                 {
-                    float x1 = left + (float)(((a.Start < visible.Start ? visible.Start : a.Start) - visible.Start).Ticks / span * (Width - left));
-                    float x2 = left + (float)(((a.End > visible.End ? visible.End : a.End) - visible.Start).Ticks / span * (Width - left));
-                    DrawAppointment(g, Rectangle.Round(new RectangleF(x1, HeaderHeight + r * h + 4 + lanes[a] * LineHeight, Math.Max(6, x2 - x1), LineHeight - 1)), a, false);
+                    int c1 = Math.Max(0, starts.FindLastIndex(d => d <= a.Start)), c2 = Math.Max(c1, starts.FindLastIndex(d => d < a.End));
+                    int lane = ends.FindIndex(e => e < c1);
+                    if (lane < 0) { lane = ends.Count; ends.Add(c2); } else ends[lane] = c2;
+                    float x1 = left + c1 * w, x2 = left + (c2 + 1) * w;
+                    DrawAppointment(g, Rectangle.Round(new RectangleF(x1, HeaderHeight + r * h + 4 + lane * LineHeight, Math.Max(6, x2 - x1), LineHeight - 1)), a, false);
                 }
             }
         }
@@ -732,6 +733,19 @@ namespace DevExpress.XtraScheduler
                 lanes[a] = i;
             }
             return lanes;
+        }
+
+        /// <summary>How many lanes the appointment's group of (transitively) overlapping appointments takes.</summary>
+        static int LaneCount(Appointment a, List<Appointment> all, Dictionary<Appointment, int> lanes)
+        {
+            var group = new HashSet<Appointment> { a };
+            for (bool grew = true; grew;)
+            {
+                grew = false;
+                foreach (var x in all)
+                    if (!group.Contains(x) && group.Any(y => x.Start < y.End && x.End > y.Start)) grew = group.Add(x);
+            }
+            return group.Max(x => lanes[x]) + 1;
         }
 
         void DrawHeader(Graphics g, Rectangle r, string text, bool today)
