@@ -48,6 +48,8 @@ namespace DevExpress.XtraEditors.Repository
         public int MaxLength { get { return maxLength; } set { maxLength = value; OnChanged(); } }
         public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnChanged(); } }
         public string NullValuePrompt { get; set; }
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public FormatInfo EditFormat { get; } = new FormatInfo();
         public Mask.MaskProperties Mask { get; } = new Mask.MaskProperties();
     }
 
@@ -91,10 +93,48 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; }
     }
 
-    public class RepositoryItemGridLookUpEdit : RepositoryItemButtonEdit
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
+
+    public class RepositoryItemProgressBar : RepositoryItem
     {
-        public XtraGrid.Views.Grid.GridView View { get; set; } = new XtraGrid.Views.Grid.GridView();
+        public int Step { get; set; } = 10;
     }
 
-    public class RepositoryItemCollection : List<RepositoryItem> { }
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+        public int LinesCount { get; set; }
+    }
+
+    /// <summary>Settings of a drop-down that picks a row of DataSource: shows DisplayMember, its value is ValueMember.</summary>
+    public class RepositoryItemLookUpEditBase : RepositoryItemButtonEdit
+    {
+        object dataSource;
+        public object DataSource { get { return dataSource; } set { dataSource = value; OnChanged(); } }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+        public System.Drawing.Size PopupFormMinSize { get; set; }
+        public bool ValidateOnEnterKey { get; set; }
+        public bool ImmediatePopup { get; set; }
+        public event EventHandler Popup;
+        public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
+        internal void OnPopup() { Popup?.Invoke(this, EventArgs.Empty); }
+        internal void OnButton(EditorButton button) { var e = new ButtonPressedEventArgs(button); ButtonPressed?.Invoke(this, e); ButtonClick?.Invoke(this, e); }
+    }
+
+    public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
+    {
+        public XtraGrid.Views.Grid.GridView View { get; set; } = new XtraGrid.Views.Grid.GridView();
+        public object DataSource { get; set; }
+        public void EndUpdate() { OnChanged(); }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+        public System.Drawing.Size PopupFormMinSize { get; set; }
+    }
+
+    public class RepositoryItemCollection : List<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items) { base.AddRange(items); }
+    }
+    public class RepositoryItemColorEdit : RepositoryItemButtonEdit { }
 }

@@ -15,9 +15,54 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
+    public enum ColumnGroupInterval { Default, Value, Date, DateMonth, DateYear, DateRange, Alphabetical, DisplayText }
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
+    public class GridSummaryItem
+    {
+        public GridSummaryItem() { }
+        public GridSummaryItem(DevExpress.Data.SummaryItemType summaryType, string fieldName, string displayFormat) { SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat; }
+        public DevExpress.Data.SummaryItemType SummaryType { get; set; }
+        public string FieldName { get; set; }
+        public string DisplayFormat { get; set; }
+    }
+
+    public class GridColumnSummaryItem : GridSummaryItem
+    {
+        public GridColumnSummaryItem(DevExpress.Data.SummaryItemType summaryType, string fieldName, string displayFormat) : base(summaryType, fieldName, displayFormat) { }
+    }
+
+    public class GridGroupSummaryItem : GridSummaryItem
+    {
+        public GridGroupSummaryItem(DevExpress.Data.SummaryItemType summaryType, string fieldName, GridColumn showInColumn, string displayFormat) : base(summaryType, fieldName, displayFormat) { }
+    }
+
+    public class GridSummaryItemCollection : List<GridSummaryItem>
+    {
+        public void AddRange(GridSummaryItem[] items) { base.AddRange(items); }
+    }
+
+    public class NavigatorButtonOptions
+    {
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+    }
+
+    public class NavigatorButtons
+    {
+        public NavigatorButtonOptions Append { get; } = new NavigatorButtonOptions();
+        public NavigatorButtonOptions CancelEdit { get; } = new NavigatorButtonOptions();
+        public NavigatorButtonOptions Edit { get; } = new NavigatorButtonOptions();
+        public NavigatorButtonOptions EndEdit { get; } = new NavigatorButtonOptions();
+        public NavigatorButtonOptions NextPage { get; } = new NavigatorButtonOptions();
+        public NavigatorButtonOptions PrevPage { get; } = new NavigatorButtonOptions();
+        public NavigatorButtonOptions Remove { get; } = new NavigatorButtonOptions();
+    }
+
     public class GridControl : UserControl, ISupportInitialize
     {
         public const int NewItemRowHandle = -2147483647;
+        public const int AutoFilterRowHandle = -2147483646;
         public const int InvalidRowHandle = -2147483648;
         internal readonly DataGridView Grid = new DataGridView
         {
@@ -28,6 +73,52 @@ namespace DevExpress.XtraGrid
         BaseView mainView;
 
         public GridControl() { Controls.Add(Grid); }
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        public ViewRepositoryCollection ViewCollection => Views;
+        public GridLevelTree LevelTree { get; } = new GridLevelTree();
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public bool UseEmbeddedNavigator { get; set; }
+        /// <summary>The view whose grid has the focus: a detail level's, else the main view.</summary>
+        public BaseView FocusedView
+        {
+            get { foreach (var n in LevelTree.Nodes) if (n.Grid != null && n.Grid.ContainsFocus) return n.LevelTemplate; return mainView; }
+        }
+        TabControl details;
+        /// <summary>Shows the detail levels of the focused master row below it, while the main view lets it expand.</summary>
+        void BindDetails(GridView master)
+        {
+            if (LevelTree.Nodes.Count == 0) return;
+            if (details == null)
+            {
+                details = new TabControl { Dock = DockStyle.Bottom, Height = Math.Max(120, Height / 2) };
+                Controls.Add(details);
+                Grid.BringToFront();
+                master.FocusedRowChanged += (s, e) => details.Enabled = master.ExpandMasterRow(e.FocusedRowHandle);
+            }
+            foreach (var node in LevelTree.Nodes)
+            {
+                var view = node.LevelTemplate as GridView;
+                if (view == null) continue;
+                if (node.Grid == null)
+                {
+                    node.Grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, BackgroundColor = SystemColors.Window, RowHeadersWidth = 24 };
+                    var page = new TabPage(view.ViewCaption ?? node.RelationName);
+                    page.Controls.Add(node.Grid);
+                    details.TabPages.Add(page);
+                    view.detailGrid = node.Grid;
+                    view.Wire(node.Grid);
+                }
+                node.Grid.DataSource = null;
+                node.Grid.Columns.Clear();
+                var rows = new BindingSource(dataSource, node.RelationName);
+                if (view.Columns.Count == 0) view.PopulateColumns(rows);
+                foreach (GridColumn c in view.Columns) if (c.Visible) node.Grid.Columns.Add(c.CreateGridColumn());
+                node.Grid.AllowUserToAddRows = view.OptionsView.NewItemRowPosition != NewItemRowPosition.None;
+                node.Grid.DataSource = rows;
+                view.Attach();
+            }
+        }
 
         public ViewRepositoryCollection Views { get; } = new ViewRepositoryCollection();
 
@@ -53,14 +144,17 @@ namespace DevExpress.XtraGrid
         {
             var view = mainView as GridView;
             if (view == null) return;
+            view.Wire(Grid);
             Grid.DataSource = null;
             Grid.Columns.Clear();
             if (dataSource == null) return;
             if (view.Columns.Count == 0) view.PopulateColumns(dataSource);
             foreach (GridColumn c in view.Columns) if (c.Visible) Grid.Columns.Add(c.CreateGridColumn());
             Grid.AllowUserToAddRows = false; // a GridView has no new item row unless asked for one
+            Grid.AllowUserToAddRows = view.OptionsView.NewItemRowPosition != NewItemRowPosition.None;
             Grid.DataSource = dataSource;
             view.Attach();
+            BindDetails(view);
         }
 
         protected override void OnValidating(CancelEventArgs e)
@@ -71,6 +165,14 @@ namespace DevExpress.XtraGrid
 
         public void BeginInit() { }
         public void EndInit() { Bind(); }
+    }
+
+    /// <summary>The grid's record navigator; the grid shows none.</summary>
+    public class ControlNavigator
+    {
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+        public Padding Margin { get; set; }
+        public string TextStringFormat { get; set; }
     }
 
     public class ViewRepositoryCollection : List<BaseView>
@@ -85,13 +187,32 @@ namespace DevExpress.XtraGrid.Columns
     {
         bool readOnly;
         internal GridColumn Column;
+        public DefaultBoolean AllowSort { get; set; }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; Column?.View?.Refit(); } }
+        public bool AllowEdit { get { return !ReadOnly; } set { ReadOnly = !value; } }
+    }
+
+    public class LayoutViewColumn : GridColumn
+    {
+        public DevExpress.XtraGrid.Views.Layout.LayoutViewField LayoutViewField { get; set; }
     }
 
     public class GridColumn
     {
+        public int MinWidth { get; set; }
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public ColumnGroupInterval GroupInterval { get; set; }
+        public GridSummaryItemCollection Summary { get; } = new GridSummaryItemCollection();
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         string caption;
         public string FieldName { get; set; }
+        public string Name { get; set; }
+        public int VisibleIndex { get { return Visible ? 0 : -1; } set { Visible = value >= 0; } }
+        public int Width { get; set; } = 75;
+        public string ToolTip { get; set; }
+        public ColumnSortMode SortMode { get; set; }
+        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public string Caption { get { return caption ?? FieldName; } set { caption = value; View?.Refit(); } }
         public GridColumn() { OptionsColumn = new OptionsColumn { Column = this }; }
         public bool Visible { get; set; } // a column made in code shows once made visible

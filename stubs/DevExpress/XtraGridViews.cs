@@ -30,6 +30,9 @@ namespace DevExpress.XtraGrid.Views.Base
     public class CellValueChangedEventArgs : EventArgs
     {
         public CellValueChangedEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public GridColumn Column { get; }
+        public object Value { get; }
         public int RowHandle { get; }
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
@@ -54,15 +57,23 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
 
+    public enum ScrollVisibility { Auto, Always, Never }
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+
     public class BaseView : Component, ISupportInitialize
     {
+        public event EventHandler GotFocus;
+        protected void OnGotFocus() { GotFocus?.Invoke(this, EventArgs.Empty); }
         public string Name { get; set; }
         public virtual GridControl GridControl { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
 
-    public class ColumnView : BaseView { }
+    public class ColumnView : BaseView
+    {
+        public void DeleteSelectedRows() { (this as Grid.GridView)?.DeleteSelected(); }
+    }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -76,8 +87,82 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum NewItemRowPosition { None, Top, Bottom }
+
+    public class MasterRowCanExpandEventArgs : EventArgs
+    {
+        public MasterRowCanExpandEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+        public bool Allow { get; set; } = true;
+    }
+    public delegate void MasterRowCanExpandEventHandler(object sender, MasterRowCanExpandEventArgs e);
+
+    public class CustomMasterRowEventArgs : EventArgs
+    {
+        public CustomMasterRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+    public delegate void CustomMasterRowEventHandler(object sender, CustomMasterRowEventArgs e);
+
+    public class GridOptionsCustomization
+    {
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+    }
+
+    public class GridOptionsDetail
+    {
+        public bool EnableDetailToolTip { get; set; }
+        public bool AllowExpandEmptyDetails { get; set; }
+        public bool AllowOnlyOneMasterRowExpanded { get; set; }
+        public bool ShowDetailTabs { get; set; }
+    }
+
+    public class GridOptionsNavigation
+    {
+        public bool AutoFocusNewRow { get; set; }
+    }
+
+    public class GridOptionsBehavior
+    {
+        public bool AllowIncrementalSearch { get; set; }
+        public bool AutoExpandAllGroups { get; set; }
+        public EditorShowMode EditorShowMode { get; set; }
+        public bool AutoHorzWidth { get; set; }
+        public bool Editable { get; set; } = true;
+    }
+
+    public class GridOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+    }
+
+    public class GridOptionsView
+    {
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowColumnHeaders { get; set; } = true;
+        public bool EnableAppearanceEvenRow { get; set; }
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
+        public bool ColumnAutoWidth { get; set; }
+        public bool ShowDetailButtons { get; set; }
+        public bool ShowGroupPanel { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public NewItemRowPosition NewItemRowPosition { get; set; }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public bool ShowCardCaption { get; set; }
+        public bool ShowCardExpandButton { get; set; }
+        public bool ShowHorzScrollBar { get; set; }
+        public bool ShowQuickCustomizeButton { get; set; }
+    }
+
     public class GridViewAppearances
     {
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
     }
 
@@ -89,6 +174,72 @@ namespace DevExpress.XtraGrid.Views.Grid
         bool rowDirty, reverting;
 
         public GridView() { Columns = new GridColumnCollection(this); }
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
+        public DevExpress.XtraGrid.GridSummaryItemCollection GroupSummary { get; } = new DevExpress.XtraGrid.GridSummaryItemCollection();
+        public Rectangle CustomizationFormBounds { get; set; }
+        public int GroupCount { get; set; }
+        public int LevelIndent { get; set; }
+        public event EventHandler Click;
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseMove;
+        public void BestFitColumns() { Grid?.AutoResizeColumns(); }
+        /// <summary>Shows every row again (clears the filter of a bound DataView).</summary>
+        public void ClearColumnsFilter() { if (grid?.DataSource is DataView v) v.RowFilter = ""; else if (grid?.DataSource is BindingSource b) b.RemoveFilter(); }
+        public void RefreshData() { grid?.RefreshDataSource(); }
+        public DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as DataRowView)?.Row; }
+        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
+        /// <summary>Handles of the rows with a selected cell (the focused row when nothing is selected).</summary>
+        public int[] GetSelectedRows()
+        {
+            var rows = new List<int>();
+            if (Grid != null) foreach (DataGridViewCell c in Grid.SelectedCells) if (!rows.Contains(c.RowIndex)) rows.Add(c.RowIndex);
+            if (rows.Count == 0 && IndexOf(focusedRow) >= 0) rows.Add(focusedRow);
+            rows.Sort();
+            return rows.ToArray();
+        }
+        public ViewInfo.GridHitInfo CalcHitInfo(Point pt)
+        {
+            var h = Grid?.HitTest(pt.X, pt.Y);
+            var info = new ViewInfo.GridHitInfo { HitPoint = pt, RowHandle = GridControl.InvalidRowHandle };
+            if (h == null) return info;
+            info.InRow = h.RowIndex >= 0;
+            if (info.InRow) info.RowHandle = h.RowIndex;
+            info.HitTest = h.Type == DataGridViewHitTestType.RowHeader ? ViewInfo.GridHitTest.RowIndicator : h.Type == DataGridViewHitTestType.Cell ? ViewInfo.GridHitTest.RowCell : ViewInfo.GridHitTest.None;
+            return info;
+        }
+        public ScrollVisibility HorzScrollVisibility { get; set; }
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+        public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public string NewItemRowText { get; set; }
+        public string ViewCaption { get; set; }
+        public ScrollVisibility VertScrollVisibility { get; set; }
+        public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
+        public event MasterRowCanExpandEventHandler MasterRowExpanding;
+        public event CustomMasterRowEventHandler MasterRowExpanded;
+        /// <summary>Asks whether the detail of a master row may show; when it may, says it shows.</summary>
+        internal bool ExpandMasterRow(int rowHandle)
+        {
+            var e = new MasterRowCanExpandEventArgs(rowHandle);
+            MasterRowExpanding?.Invoke(this, e);
+            if (e.Allow) MasterRowExpanded?.Invoke(this, new CustomMasterRowEventArgs(rowHandle));
+            return e.Allow;
+        }
+        internal void DeleteSelected()
+        {
+            var g = Grid;
+            if (g == null) return;
+            var handles = new List<int>();
+            foreach (DataGridViewCell c in g.SelectedCells) if (!handles.Contains(c.RowIndex)) handles.Add(c.RowIndex);
+            if (handles.Count == 0 && g.CurrentCell != null) handles.Add(g.CurrentCell.RowIndex);
+            handles.Sort();
+            for (int i = handles.Count - 1; i >= 0; i--) DeleteRow(handles[i]);
+        }
+        public void PostEditor() { Grid?.EndEdit(); }
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridColumnCollection Columns { get; }
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
@@ -103,18 +254,23 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event EventHandler ShownEditor;
         public event EventHandler HiddenEditor;
 
-        DataGridView Grid => grid?.Grid;
+        DataGridView Grid => detailGrid ?? grid?.Grid;
 
-        public override GridControl GridControl
+        public override GridControl GridControl { get { return grid; } set { grid = value; } }
+
+        internal DataGridView detailGrid; // the grid of a detail level (LevelTree) this view shows
+        DataGridView wired;
+        /// <summary>Hooks this view to the DataGridView that shows it (the GridControl's, or a detail level's).</summary>
+        internal void Wire(DataGridView g)
         {
-            get { return grid; }
-            set
             {
-                if (grid == value) return;
-                grid = value;
-                var g = Grid;
-                if (g == null) return;
+                if (g == null || wired == g) return;
+                wired = g;
                 g.CurrentCellChanged += OnCurrentCellChanged;
+                g.Click += (s, e) => Click?.Invoke(this, e);
+                g.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
+                g.MouseMove += (s, e) => MouseMove?.Invoke(this, e);
+                g.Enter += (s, e) => OnGotFocus();
                 g.EditingControlShowing += (s, e) =>
                 {
                     e.Control.TextChanged -= OnEditorTextChanged;
@@ -126,7 +282,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     if (e.RowIndex < 0 || e.ColumnIndex < 0 || reverting) return;
                     rowDirty = true;
-                    CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(HandleOf(e.RowIndex)));
+                    CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(HandleOf(e.RowIndex), ColumnOf(e.ColumnIndex), g[e.ColumnIndex, e.RowIndex].Value));
                 };
                 g.CellValidating += (s, e) =>
                 {
@@ -161,7 +317,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         void OnEditorTextChanged(object sender, EventArgs e)
         {
             var c = Grid?.CurrentCell;
-            if (c != null) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(HandleOf(c.RowIndex)));
+            if (c != null) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(HandleOf(c.RowIndex), ColumnOf(c.ColumnIndex), Grid.EditingControl is CheckBox cb ? (object)cb.Checked : Grid.EditingControl?.Text));
         }
 
         void OnCurrentCellChanged(object sender, EventArgs e)
@@ -303,7 +459,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (index >= 0)
                 foreach (DataGridViewColumn c in Grid.Columns) // the grid's cell too, or it writes its old value back
                     if (c.DataPropertyName == fieldName) { reverting = true; try { Grid[c.Index, index].Value = value; } finally { reverting = false; } }
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle));
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns.ColumnByFieldName(fieldName), value));
         }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
 
@@ -343,5 +499,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (g == null) return;
             foreach (DataGridViewRow r in g.Rows) { r.ErrorText = ""; foreach (DataGridViewCell c in r.Cells) c.ErrorText = ""; }
         }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public enum GridHitTest { None, RowIndicator, RowCell, Row }
+
+    public class GridHitInfo
+    {
+        public Point HitPoint { get; set; }
+        public bool InRow { get; set; }
+        public int RowHandle { get; set; }
+        public GridHitTest HitTest { get; set; }
     }
 }

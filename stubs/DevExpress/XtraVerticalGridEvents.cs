@@ -6,6 +6,7 @@ using DevExpress.XtraVerticalGrid.Rows;
 namespace DevExpress.Data
 {
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
 }
 
 namespace DevExpress.XtraVerticalGrid.Events
