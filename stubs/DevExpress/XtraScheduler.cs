@@ -476,9 +476,9 @@ namespace DevExpress.XtraScheduler
             get { return dataSource; }
             set
             {
-                if (dataSource is IBindingList old) old.ListChanged -= SourceChanged;
+                if (SchedulerStorage.Notifier(dataSource) is IBindingList old) old.ListChanged -= SourceChanged;
                 dataSource = value;
-                if (SchedulerStorage.ListOf(value) is IBindingList list) list.ListChanged += SourceChanged;
+                if (SchedulerStorage.Notifier(value) is IBindingList list) list.ListChanged += SourceChanged;
                 storage.LoadAppointments(true);
             }
         }
@@ -509,8 +509,9 @@ namespace DevExpress.XtraScheduler
             get { return dataSource; }
             set
             {
+                if (SchedulerStorage.Notifier(dataSource) is IBindingList old) old.ListChanged -= SourceChanged;
                 dataSource = value;
-                if (SchedulerStorage.ListOf(value) is IBindingList list) list.ListChanged += (s, e) => Load();
+                if (SchedulerStorage.Notifier(value) is IBindingList list) list.ListChanged += SourceChanged;
                 Load();
             }
         }
@@ -524,6 +525,8 @@ namespace DevExpress.XtraScheduler
         }
         public IEnumerator<Resource> GetEnumerator() { return items.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+
+        void SourceChanged(object sender, ListChangedEventArgs e) { Load(); }
 
         /// <summary>Rereads the resources from the data source, keeping each one's Visible flag by Id.</summary>
         internal void Load()
@@ -798,6 +801,9 @@ namespace DevExpress.XtraScheduler
             }
             if (due.Count > 0) ReminderAlert?.Invoke(due);
         }
+
+        /// <summary>What tells of the data source's changes: a binding source itself (it follows its DataMember), else its list.</summary>
+        internal static IBindingList Notifier(object source) { return source as BindingSource ?? ListOf(source) as IBindingList; }
 
         internal static IList ListOf(object source)
         {

@@ -401,7 +401,7 @@ namespace DevExpress.XtraScheduler
         public SchedulerOptionsRangeControl OptionsRangeControl { get; } = new SchedulerOptionsRangeControl();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public object MenuManager { get; set; }
-        public object ToolTipController { get; set; }
+        public ToolTipController ToolTipController { get; set; }
         public bool IsPrintingAvailable { get { return true; } }
 
         public event EventHandler SelectionChanged;
