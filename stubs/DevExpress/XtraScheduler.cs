@@ -556,7 +556,7 @@ namespace DevExpress.XtraScheduler
         Timer reminderTimer;
         readonly HashSet<string> alerted = new HashSet<string>();
 
-        public SchedulerStorage() { Appointments = new AppointmentStorage(this); Resources = new ResourceStorage(this); }
+        public SchedulerStorage() { Appointments = new AppointmentStorage(this); Resources = new ResourceStorage(this); EnableReminders = true; }
         public SchedulerStorage(IContainer container) : this() { container?.Add(this); }
 
         public AppointmentStorage Appointments { get; }
@@ -567,7 +567,7 @@ namespace DevExpress.XtraScheduler
             set
             {
                 if (value == EnableReminders) return;
-                if (value) { reminderTimer = new Timer { Interval = 1000 }; reminderTimer.Tick += (s, e) => CheckReminders(DateTime.Now); reminderTimer.Start(); }
+                if (value) { reminderTimer = new Timer { Interval = 5000 }; reminderTimer.Tick += (s, e) => CheckReminders(DateTime.Now); reminderTimer.Start(); }
                 else { reminderTimer.Dispose(); reminderTimer = null; }
             }
         }
