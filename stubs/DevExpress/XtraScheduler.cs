@@ -554,23 +554,16 @@ namespace DevExpress.XtraScheduler
         int raising;
         internal bool writing;
         Timer reminderTimer;
+        bool enableReminders = true;
+        Action<ReminderAlertNotificationCollection> reminderAlert;
         readonly HashSet<string> alerted = new HashSet<string>();
 
-        public SchedulerStorage() { Appointments = new AppointmentStorage(this); Resources = new ResourceStorage(this); EnableReminders = true; }
+        public SchedulerStorage() { Appointments = new AppointmentStorage(this); Resources = new ResourceStorage(this); }
         public SchedulerStorage(IContainer container) : this() { container?.Add(this); }
 
         public AppointmentStorage Appointments { get; }
         public ResourceStorage Resources { get; }
-        public bool EnableReminders
-        {
-            get { return reminderTimer != null; }
-            set
-            {
-                if (value == EnableReminders) return;
-                if (value) { reminderTimer = new Timer { Interval = 5000 }; reminderTimer.Tick += (s, e) => CheckReminders(DateTime.Now); reminderTimer.Start(); }
-                else { reminderTimer.Dispose(); reminderTimer = null; }
-            }
-        }
+        public bool EnableReminders { get { return enableReminders; } set { enableReminders = value; UpdateReminderTimer(); } }
 
         public event PersistentObjectsEventHandler AppointmentsInserted;
         public event PersistentObjectsEventHandler AppointmentsChanged;
@@ -581,8 +574,12 @@ namespace DevExpress.XtraScheduler
         public event PersistentObjectCancelEventHandler FilterAppointment;
         public event PersistentObjectsEventHandler ResourcesChanged;
         public event FetchAppointmentsEventHandler FetchAppointments;
-        /// <summary>Raised (for the controls) when reminders fall due.</summary>
-        internal event Action<ReminderAlertNotificationCollection> ReminderAlert;
+        /// <summary>Raised (for the controls) when reminders fall due; checked while a control listens.</summary>
+        internal event Action<ReminderAlertNotificationCollection> ReminderAlert
+        {
+            add { reminderAlert += value; UpdateReminderTimer(); }
+            remove { reminderAlert -= value; UpdateReminderTimer(); }
+        }
         /// <summary>Raised (for the controls) when appointments or resources change.</summary>
         internal event EventHandler Refreshed;
 
@@ -790,6 +787,13 @@ namespace DevExpress.XtraScheduler
             Refreshed?.Invoke(this, EventArgs.Empty);
         }
 
+        void UpdateReminderTimer()
+        {
+            bool on = enableReminders && reminderAlert != null;
+            if (on && reminderTimer == null) { reminderTimer = new Timer { Interval = 5000 }; reminderTimer.Tick += (s, e) => CheckReminders(DateTime.Now); reminderTimer.Start(); }
+            else if (!on && reminderTimer != null) { reminderTimer.Dispose(); reminderTimer = null; }
+        }
+
         /// <summary>Raises ReminderAlert for each reminder whose alert time has come and that has not alerted yet.</summary>
         internal void CheckReminders(DateTime now)
         {
@@ -799,7 +803,7 @@ namespace DevExpress.XtraScheduler
                 if (!a.HasReminder || a.Reminder.AlertTime > now) continue;
                 if (alerted.Add(a.Subject + "|" + a.Start.Ticks + "|" + a.Id)) due.Add(new ReminderAlertNotification(a.Reminder));
             }
-            if (due.Count > 0) ReminderAlert?.Invoke(due);
+            if (due.Count > 0) reminderAlert?.Invoke(due);
         }
 
         /// <summary>What tells of the data source's changes: a binding source itself (it follows its DataMember), else its list.</summary>
