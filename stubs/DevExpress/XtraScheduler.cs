@@ -251,8 +251,8 @@ namespace DevExpress.XtraScheduler
     public class SchedulerDragData
     {
         public SchedulerDragData(AppointmentBaseCollection appointments, int primaryAppointmentIndex) { Appointments = appointments; PrimaryAppointmentIndex = primaryAppointmentIndex; }
-        public AppointmentBaseCollection Appointments { get; }
-        public int PrimaryAppointmentIndex { get; }
+        internal AppointmentBaseCollection Appointments { get; }
+        internal int PrimaryAppointmentIndex { get; }
     }
     public class AppointmentCollection : AppointmentBaseCollection { }
 
@@ -482,10 +482,7 @@ namespace DevExpress.XtraScheduler
                 storage.LoadAppointments(true);
             }
         }
-        public int Count { get { return items.Count; } }
-        public Appointment this[int index] { get { return items[index]; } }
         public void Add(Appointment apt) { storage.Insert(apt); }
-        public void Remove(Appointment apt) { storage.Delete(apt); }
         public bool IsNewAppointment(Appointment apt) { return apt.row == null && apt.pattern == null; }
         public IEnumerator<Appointment> GetEnumerator() { return items.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -515,10 +512,7 @@ namespace DevExpress.XtraScheduler
                 Load();
             }
         }
-        public int Count { get { return items.Count; } }
-        public Resource this[int index] { get { return items[index]; } }
         public ResourceCollection Items { get { return items; } }
-        public void Add(Resource resource) { items.Add(resource); storage.OnResourcesLoaded(); }
         public Resource GetResourceById(object id)
         {
             return items.FirstOrDefault(r => Equals(r.Id, id) || r.Id != null && id != null && r.Id.ToString() == id.ToString()) ?? Resource.Empty;
@@ -568,8 +562,6 @@ namespace DevExpress.XtraScheduler
         public event PersistentObjectsEventHandler AppointmentsInserted;
         public event PersistentObjectsEventHandler AppointmentsChanged;
         public event PersistentObjectsEventHandler AppointmentsDeleted;
-        public event PersistentObjectCancelEventHandler AppointmentInserting;
-        public event PersistentObjectCancelEventHandler AppointmentChanging;
         public event PersistentObjectCancelEventHandler AppointmentDeleting;
         public event PersistentObjectCancelEventHandler FilterAppointment;
         public event PersistentObjectsEventHandler ResourcesChanged;
@@ -715,9 +707,6 @@ namespace DevExpress.XtraScheduler
         internal void Insert(Appointment a)
         {
             if (a.row != null) return;
-            var e = new PersistentObjectCancelEventArgs(a);
-            AppointmentInserting?.Invoke(this, e);
-            if (e.Cancel) return;
             var table = TableOf(Appointments.DataSource);
             a.storage = this;
             if (a.pattern == null) Appointments.items.Add(a);
@@ -744,8 +733,6 @@ namespace DevExpress.XtraScheduler
                 return;
             }
             if (a.Type == AppointmentType.Pattern) a.occurrences.Clear();
-            var e = new PersistentObjectCancelEventArgs(a);
-            AppointmentChanging?.Invoke(this, e);
             if (a.row != null) Write(a);
             Raise(AppointmentsChanged, a);
         }
@@ -761,6 +748,14 @@ namespace DevExpress.XtraScheduler
                 a.Type = AppointmentType.DeletedOccurrence;
                 a.pattern.occurrences.Remove(a.RecurrenceIndex);
                 Insert(a);
+                return;
+            }
+            if (a.Type == AppointmentType.ChangedOccurrence)
+            {
+                // The exception stays, as the deleted occurrence of its pattern.
+                a.Type = AppointmentType.DeletedOccurrence;
+                if (a.row != null) Write(a);
+                Raise(AppointmentsDeleted, a);
                 return;
             }
             var gone = new List<Appointment> { a };

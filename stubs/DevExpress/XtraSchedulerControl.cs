@@ -211,31 +211,25 @@ namespace DevExpress.XtraScheduler
     }
     public delegate void AppointmentOperationEventHandler(object sender, AppointmentOperationEventArgs e);
 
+    /// <summary>An appointment about to be dropped at a new time (or resource).</summary>
     public class AppointmentDragEventArgs : EventArgs
     {
-        public AppointmentDragEventArgs(Appointment source, Appointment edited, TimeInterval hitInterval, Resource hitResource)
-        { SourceAppointment = source; EditedAppointment = edited; HitInterval = hitInterval; HitResource = hitResource; }
-        public Appointment SourceAppointment { get; }
-        public Appointment EditedAppointment { get; }
-        public TimeInterval HitInterval { get; }
-        public Resource HitResource { get; }
         public bool Allow { get; set; } = true;
     }
     public delegate void AppointmentDragEventHandler(object sender, AppointmentDragEventArgs e);
 
     public class AppointmentConflictEventArgs : AppointmentEventArgs
     {
-        public AppointmentConflictEventArgs(Appointment apt, Appointment clone, AppointmentBaseCollection conflicts) : base(apt) { AppointmentClone = clone; Conflicts = conflicts; }
-        public Appointment AppointmentClone { get; }
+        public AppointmentConflictEventArgs(Appointment apt, AppointmentBaseCollection conflicts) : base(apt) { Conflicts = conflicts; }
+        /// <summary>The appointments the changed one would overlap; the change goes ahead when the handler empties it.</summary>
         public AppointmentBaseCollection Conflicts { get; }
     }
     public delegate void AppointmentConflictEventHandler(object sender, AppointmentConflictEventArgs e);
 
     public class AppointmentDisplayTextEventArgs : AppointmentEventArgs
     {
-        public AppointmentDisplayTextEventArgs(Appointment apt, string text, string description) : base(apt) { Text = text; Description = description; }
+        public AppointmentDisplayTextEventArgs(Appointment apt, string text) : base(apt) { Text = text; }
         public string Text { get; set; }
-        public string Description { get; set; }
     }
     public delegate void AppointmentDisplayTextEventHandler(object sender, AppointmentDisplayTextEventArgs e);
 
@@ -514,7 +508,7 @@ namespace DevExpress.XtraScheduler
 
         string DisplayText(Appointment a)
         {
-            var e = new AppointmentDisplayTextEventArgs(a, a.Subject, a.Description);
+            var e = new AppointmentDisplayTextEventArgs(a, a.Subject);
             InitAppointmentDisplayText?.Invoke(this, e);
             return e.Text;
         }
@@ -602,7 +596,7 @@ namespace DevExpress.XtraScheduler
                 if (grouped)
                 {
                     var resRect = Rectangle.Round(new RectangleF(x, groupType == SchedulerGroupType.Resource ? 0 : HeaderHeight, colWidth, HeaderHeight));
-                    DrawHeader(g, resRect, res.Caption, false);
+                    DrawHeader(g, resRect, res.Caption, false, res.Color);
                     resourceHeaders.Add(new SelectableIntervalViewInfo(resRect, new TimeInterval(day, day.AddDays(1)), res));
                 }
                 var adRect = Rectangle.Round(new RectangleF(x, top, colWidth, allDayHeight));
@@ -697,7 +691,7 @@ namespace DevExpress.XtraScheduler
             {
                 var res = rows[r];
                 var head = Rectangle.Round(new RectangleF(0, HeaderHeight + r * h, left, h));
-                DrawHeader(g, head, res.Caption, false);
+                DrawHeader(g, head, res.Caption, false, res.Color);
                 resourceHeaders.Add(new SelectableIntervalViewInfo(head, visible, res));
                 for (int c = 0; c < starts.Count; c++)
                 {
@@ -748,9 +742,9 @@ namespace DevExpress.XtraScheduler
             return group.Max(x => lanes[x]) + 1;
         }
 
-        void DrawHeader(Graphics g, Rectangle r, string text, bool today)
+        void DrawHeader(Graphics g, Rectangle r, string text, bool today, Color color = default(Color))
         {
-            g.FillRectangle(today ? Brushes.LightGoldenrodYellow : SystemBrushes.Control, r);
+            using (var b = new SolidBrush(today ? Color.LightGoldenrodYellow : color.IsEmpty ? SystemColors.Control : color)) g.FillRectangle(b, r);
             g.DrawRectangle(SystemPens.ControlDark, r);
             TextRenderer.DrawText(g, text, Font, r, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
@@ -892,7 +886,7 @@ namespace DevExpress.XtraScheduler
             var edited = apt.Copy();
             edited.Start = ActiveView is DayView && !cell.AllDay ? cell.Interval.Start : cell.Interval.Start.Date + apt.Start.TimeOfDay;
             if (otherResource) edited.ResourceId = cell.Resource.Id;
-            var de = new AppointmentDragEventArgs(apt, edited, cell.Interval, cell.Resource);
+            var de = new AppointmentDragEventArgs();
             AppointmentDrag?.Invoke(this, de);
             if (!de.Allow || !ConflictsAllowed(apt, edited)) return;
             apt.updating = true;
@@ -908,7 +902,7 @@ namespace DevExpress.XtraScheduler
             conflicts.AddRange(storage.GetAppointments(edited.Start, edited.End).Where(x => x != apt && x.Start < edited.End && x.End > edited.Start && Equals(x.ResourceId, edited.ResourceId)));
             if (OptionsCustomization.AllowAppointmentConflicts == AppointmentConflictsMode.Allowed) return true;
             if (OptionsCustomization.AllowAppointmentConflicts == AppointmentConflictsMode.Custom)
-                AllowAppointmentConflicts?.Invoke(this, new AppointmentConflictEventArgs(apt, edited, conflicts));
+                AllowAppointmentConflicts?.Invoke(this, new AppointmentConflictEventArgs(apt, conflicts));
             return conflicts.Count == 0;
         }
 
