@@ -871,6 +871,35 @@ namespace DevExpress.XtraScheduler
             else if (e.KeyCode == Keys.Enter && SelectedAppointments.Count > 0) EditAppointment(SelectedAppointments[0]);
         }
 
+        /// <summary>Typing on a selected cell creates an appointment there in place: the text typed is its subject.</summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            var cell = cells.FirstOrDefault(c => c.Interval.Start == SelectedInterval.Start && (c.Resource is Native.EmptyResource || Equals(c.Resource.Id, SelectedResource.Id)));
+            if (char.IsControl(e.KeyChar) || SelectedAppointments.Count > 0 || cell == null) return;
+            var apt = new Appointment { Start = SelectedInterval.Start, End = SelectedInterval.End, ResourceId = SelectedResource.Id };
+            if (!Allowed(OptionsCustomization.AllowAppointmentCreate, AllowAppointmentCreate, apt)) return;
+            InitNewAppointment?.Invoke(this, new AppointmentEventArgs(apt));
+            InplaceEditorShowing?.Invoke(this, new InplaceEditorEventArgs(apt));
+            var box = new TextBox { Bounds = cell.Bounds, Text = e.KeyChar.ToString() };
+            bool done = false;
+            Action<bool> finish = keep =>
+            {
+                if (done) return;
+                done = true;
+                if (keep && box.Text.Trim().Length > 0) { apt.Subject = box.Text; storage.Appointments.Add(apt); }
+                Controls.Remove(box);
+                BeginInvoke(new MethodInvoker(box.Dispose));
+                Focus();
+            };
+            box.KeyDown += (s, k) => { if (k.KeyCode == Keys.Enter || k.KeyCode == Keys.Escape) { k.SuppressKeyPress = true; finish(k.KeyCode == Keys.Enter); } };
+            box.LostFocus += (s, k) => finish(true);
+            Controls.Add(box);
+            box.Focus();
+            box.SelectionStart = box.Text.Length;
+            e.Handled = true;
+        }
+
         void DeleteSelected()
         {
             foreach (var a in SelectedAppointments.ToList())
