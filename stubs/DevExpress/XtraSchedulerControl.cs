@@ -4,7 +4,6 @@
 // a context menu; each step raises the events the project hooks, in the order a handler can veto it.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -13,6 +12,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
+using DevExpress.Utils.Menu;
 using DevExpress.XtraScheduler.Drawing;
 
 namespace DevExpress.XtraScheduler
@@ -268,50 +268,19 @@ namespace DevExpress.XtraScheduler
     public delegate void DateNavigatorQueryActiveViewTypeHandler(object sender, DateNavigatorQueryActiveViewTypeEventArgs e);
 
     /// <summary>An item of the scheduler's context menu.</summary>
-    public class SchedulerMenuItem
+    public class SchedulerMenuItem : DXMenuItem
     {
-        public SchedulerMenuItem(SchedulerMenuItemId id, string caption, EventHandler click = null) { Id = id; Caption = caption; if (click != null) Click += click; }
+        public SchedulerMenuItem(SchedulerMenuItemId id, string caption, EventHandler click = null) : base(caption, click) { Id = id; }
         public SchedulerMenuItemId Id { get; }
-        public string Caption { get; set; }
-        public Image Image { get; set; }
-        public bool Enabled { get; set; } = true;
-        public bool BeginGroup { get; set; }
-        public event EventHandler Click;
-        internal void OnClick() { Click?.Invoke(this, EventArgs.Empty); }
     }
 
-    /// <summary>
-    /// The scheduler's context menu. Items holds its SchedulerMenuItems and whatever menu items the project inserts;
-    /// those show with their Caption, Image and Enabled properties and raise their Click event when chosen.
-    /// </summary>
-    public class SchedulerPopupMenu : SchedulerMenuItem
+    /// <summary>The scheduler's context menu (or one of its submenus); the project finds its items by Id.</summary>
+    public class SchedulerPopupMenu : DXPopupMenu
     {
-        public SchedulerPopupMenu(SchedulerMenuItemId id, string caption = null) : base(id, caption) { }
-        public Collection<object> Items { get; } = new Collection<object>();
-        public SchedulerMenuItem GetMenuItemById(SchedulerMenuItemId id) { return Items.OfType<SchedulerMenuItem>().FirstOrDefault(i => i.Id == id && !(i is SchedulerPopupMenu)); }
+        public SchedulerPopupMenu(SchedulerMenuItemId id, string caption = null) : base() { Id = id; Caption = caption; }
+        public SchedulerMenuItemId Id { get; }
+        public SchedulerMenuItem GetMenuItemById(SchedulerMenuItemId id) { return Items.OfType<SchedulerMenuItem>().FirstOrDefault(i => i.Id == id); }
         public SchedulerPopupMenu GetPopupMenuById(SchedulerMenuItemId id) { return Items.OfType<SchedulerPopupMenu>().FirstOrDefault(i => i.Id == id); }
-
-        internal ToolStripItem[] ToToolStrip()
-        {
-            var list = new List<ToolStripItem>();
-            foreach (var o in Items)
-            {
-                var t = o.GetType();
-                Func<string, object> prop = n => t.GetProperty(n)?.GetValue(o, null);
-                if (true.Equals(prop("BeginGroup")) && list.Count > 0) list.Add(new ToolStripSeparator());
-                var item = new ToolStripMenuItem(prop("Caption") as string, prop("Image") as Image) { Enabled = !false.Equals(prop("Enabled")) };
-                if (o is SchedulerPopupMenu sub) item.DropDownItems.AddRange(sub.ToToolStrip());
-                else if (o is SchedulerMenuItem mine) item.Click += (s, e) => mine.OnClick();
-                else
-                {
-                    // A menu item of the project's own kind: its field-like Click event's delegate is invoked.
-                    var field = t.GetField("Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    item.Click += (s, e) => (field?.GetValue(o) as EventHandler)?.Invoke(o, EventArgs.Empty);
-                }
-                list.Add(item);
-            }
-            return list.ToArray();
-        }
     }
 
     public class PreparePopupMenuEventArgs : EventArgs
@@ -984,10 +953,7 @@ namespace DevExpress.XtraScheduler
                 menu.Items.Add(new SchedulerMenuItem(SchedulerMenuItemId.NewAllDayAppointment, "New All Day &Event", (s, e) => CreateAppointment(true)));
             }
             PreparePopupMenu?.Invoke(this, new PreparePopupMenuEventArgs(menu));
-            var strip = new ContextMenuStrip();
-            strip.Items.AddRange(menu.ToToolStrip());
-            strip.Closed += (s, e) => BeginInvoke(new MethodInvoker(strip.Dispose));
-            strip.Show(this, p);
+            menu.Show(this, p);
         }
 
         void ShowReminders(ReminderAlertNotificationCollection due)
