@@ -578,7 +578,7 @@ namespace DevExpress.XtraScheduler
                     if (y < bodyTop) continue;
                     var slotStart = day + from + TimeSpan.FromTicks(step.Ticks * s);
                     var rect = Rectangle.Round(new RectangleF(x, y, colWidth, slotHeight));
-                    bool work = slotStart.TimeOfDay >= view.WorkTime.Start && slotStart.TimeOfDay < view.WorkTime.End && day.DayOfWeek != DayOfWeek.Saturday && day.DayOfWeek != DayOfWeek.Sunday;
+                    bool work = slotStart.TimeOfDay >= view.WorkTime.Start && slotStart.TimeOfDay < view.WorkTime.End && !IsWeekend(day);
                     g.FillRectangle(work ? Brushes.White : Brushes.WhiteSmoke, rect);
                     g.DrawLine(Pens.Gainsboro, rect.Left, rect.Top, rect.Right, rect.Top);
                     g.DrawLine(Pens.Silver, rect.Left, rect.Top, rect.Left, rect.Bottom);
@@ -620,14 +620,16 @@ namespace DevExpress.XtraScheduler
         {
             var view = (WeekView)ActiveView;
             int weeks = view.Weeks;
-            float w = Width / 7f, h = (Height - HeaderHeight) / (float)weeks;
+            // A month view without weekends leaves out Saturday and Sunday.
+            var offsets = Enumerable.Range(0, 7).Where(d => !(view is MonthView m && !m.ShowWeekend && IsWeekend(visible.Start.AddDays(d)))).ToList();
+            float w = Width / (float)offsets.Count, h = (Height - HeaderHeight) / (float)weeks;
             g.FillRectangle(SystemBrushes.Control, 0, 0, Width, HeaderHeight);
-            for (int d = 0; d < 7; d++)
-                DrawHeader(g, Rectangle.Round(new RectangleF(d * w, 0, w, HeaderHeight)), visible.Start.AddDays(d).ToString("dddd"), false);
-            for (int i = 0; i < weeks * 7; i++)
+            for (int c = 0; c < offsets.Count; c++)
+                DrawHeader(g, Rectangle.Round(new RectangleF(c * w, 0, w, HeaderHeight)), visible.Start.AddDays(offsets[c]).ToString("dddd"), false);
+            for (int i = 0; i < weeks * offsets.Count; i++)
             {
-                var day = visible.Start.AddDays(i);
-                var rect = Rectangle.Round(new RectangleF(i % 7 * w, HeaderHeight + i / 7 * h, w, h));
+                var day = visible.Start.AddDays(i / offsets.Count * 7 + offsets[i % offsets.Count]);
+                var rect = Rectangle.Round(new RectangleF(i % offsets.Count * w, HeaderHeight + i / offsets.Count * h, w, h));
                 g.FillRectangle(day.Month % 2 == 0 ? Brushes.White : Brushes.Ivory, rect);
                 g.DrawRectangle(Pens.Silver, rect);
                 var cell = new SelectableIntervalViewInfo(rect, new TimeInterval(day, day.AddDays(1)), Resource.Empty);
@@ -643,6 +645,8 @@ namespace DevExpress.XtraScheduler
                 }
             }
         }
+
+        static bool IsWeekend(DateTime d) { return d.DayOfWeek == DayOfWeek.Saturday || d.DayOfWeek == DayOfWeek.Sunday; }
 
         void LayoutTimeline(Graphics g, TimeInterval visible, List<Appointment> apts)
         {
