@@ -611,6 +611,9 @@ namespace DevExpress.XtraScheduler
             return list;
         }
 
+        /// <summary>How many times the appointments were read from the data source.</summary>
+        internal int Loads { get; private set; }
+
         /// <summary>Asks the FetchAppointments handlers for the interval; rereads the data source when one asks.</summary>
         internal void Fetch(TimeInterval interval)
         {
@@ -622,6 +625,7 @@ namespace DevExpress.XtraScheduler
         /// <summary>Rereads every appointment from the data source's rows through the mappings.</summary>
         protected internal void LoadAppointments(bool reload)
         {
+            Loads++;
             Appointments.items.Clear();
             var table = TableOf(Appointments.DataSource);
             if (table != null)

@@ -309,6 +309,7 @@ namespace DevExpress.XtraScheduler
         bool dragging;
         SelectableIntervalViewInfo dropCell;
         TimeInterval fetched;
+        int fetchedLoads;
 
         public SchedulerControl()
         {
@@ -458,12 +459,20 @@ namespace DevExpress.XtraScheduler
             return r == null || r.Visible;
         }
 
-        /// <summary>The visible interval's appointments: fetched through the storage, without hidden resources'.</summary>
+        /// <summary>
+        /// The visible interval's appointments, without hidden resources'. FetchAppointments is raised for a new
+        /// interval, after RefreshData and after the storage was reloaded other than by a fetch.
+        /// </summary>
         internal List<Appointment> VisibleAppointments()
         {
             if (storage == null) return new List<Appointment>();
             var interval = VisibleInterval;
-            if (fetched == null || !fetched.Contains(interval)) { fetched = interval; storage.Fetch(interval.Clone()); }
+            if (fetched == null || !fetched.Contains(interval) || fetchedLoads != storage.Loads)
+            {
+                fetched = interval;
+                storage.Fetch(interval.Clone());
+                fetchedLoads = storage.Loads;
+            }
             return storage.GetAppointments(interval).Where(Shown).ToList();
         }
 
