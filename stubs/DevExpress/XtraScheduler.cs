@@ -251,8 +251,8 @@ namespace DevExpress.XtraScheduler
     public class SchedulerDragData
     {
         public SchedulerDragData(AppointmentBaseCollection appointments, int primaryAppointmentIndex) { Appointments = appointments; PrimaryAppointmentIndex = primaryAppointmentIndex; }
-        public AppointmentBaseCollection Appointments { get; }
-        public int PrimaryAppointmentIndex { get; }
+        internal AppointmentBaseCollection Appointments { get; }
+        internal int PrimaryAppointmentIndex { get; }
     }
     public class AppointmentCollection : AppointmentBaseCollection { }
 
@@ -476,17 +476,13 @@ namespace DevExpress.XtraScheduler
             get { return dataSource; }
             set
             {
-                if ((dataSource as IBindingList ?? SchedulerStorage.ListOf(dataSource)) is IBindingList old) old.ListChanged -= SourceChanged;
+                if (SchedulerStorage.Notifier(dataSource) is IBindingList old) old.ListChanged -= SourceChanged;
                 dataSource = value;
-                // A BindingSource itself: it passes on its list's changes, also once it is bound later.
-                if ((value as IBindingList ?? SchedulerStorage.ListOf(value)) is IBindingList list) list.ListChanged += SourceChanged;
+                if (SchedulerStorage.Notifier(value) is IBindingList list) list.ListChanged += SourceChanged;
                 storage.LoadAppointments(true);
             }
         }
-        public int Count { get { return items.Count; } }
-        public Appointment this[int index] { get { return items[index]; } }
         public void Add(Appointment apt) { storage.Insert(apt); }
-        public void Remove(Appointment apt) { storage.Delete(apt); }
         public bool IsNewAppointment(Appointment apt) { return apt.row == null && apt.pattern == null; }
         public IEnumerator<Appointment> GetEnumerator() { return items.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -510,21 +506,21 @@ namespace DevExpress.XtraScheduler
             get { return dataSource; }
             set
             {
+                if (SchedulerStorage.Notifier(dataSource) is IBindingList old) old.ListChanged -= SourceChanged;
                 dataSource = value;
-                if ((value as IBindingList ?? SchedulerStorage.ListOf(value)) is IBindingList list) list.ListChanged += (s, e) => Load();
+                if (SchedulerStorage.Notifier(value) is IBindingList list) list.ListChanged += SourceChanged;
                 Load();
             }
         }
-        public int Count { get { return items.Count; } }
-        public Resource this[int index] { get { return items[index]; } }
         public ResourceCollection Items { get { return items; } }
-        public void Add(Resource resource) { items.Add(resource); storage.OnResourcesLoaded(); }
         public Resource GetResourceById(object id)
         {
             return items.FirstOrDefault(r => Equals(r.Id, id) || r.Id != null && id != null && r.Id.ToString() == id.ToString()) ?? Resource.Empty;
         }
         public IEnumerator<Resource> GetEnumerator() { return items.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+
+        void SourceChanged(object sender, ListChangedEventArgs e) { Load(); }
 
         /// <summary>Rereads the resources from the data source, keeping each one's Visible flag by Id.</summary>
         internal void Load()
@@ -552,6 +548,8 @@ namespace DevExpress.XtraScheduler
         int raising;
         internal bool writing;
         Timer reminderTimer;
+        bool enableReminders = true;
+        Action<ReminderAlertNotificationCollection> reminderAlert;
         readonly HashSet<string> alerted = new HashSet<string>();
 
         public SchedulerStorage() { Appointments = new AppointmentStorage(this); Resources = new ResourceStorage(this); }
@@ -559,28 +557,21 @@ namespace DevExpress.XtraScheduler
 
         public AppointmentStorage Appointments { get; }
         public ResourceStorage Resources { get; }
-        public bool EnableReminders
-        {
-            get { return reminderTimer != null; }
-            set
-            {
-                if (value == EnableReminders) return;
-                if (value) { reminderTimer = new Timer { Interval = 1000 }; reminderTimer.Tick += (s, e) => CheckReminders(DateTime.Now); reminderTimer.Start(); }
-                else { reminderTimer.Dispose(); reminderTimer = null; }
-            }
-        }
+        public bool EnableReminders { get { return enableReminders; } set { enableReminders = value; UpdateReminderTimer(); } }
 
         public event PersistentObjectsEventHandler AppointmentsInserted;
         public event PersistentObjectsEventHandler AppointmentsChanged;
         public event PersistentObjectsEventHandler AppointmentsDeleted;
-        public event PersistentObjectCancelEventHandler AppointmentInserting;
-        public event PersistentObjectCancelEventHandler AppointmentChanging;
         public event PersistentObjectCancelEventHandler AppointmentDeleting;
         public event PersistentObjectCancelEventHandler FilterAppointment;
         public event PersistentObjectsEventHandler ResourcesChanged;
         public event FetchAppointmentsEventHandler FetchAppointments;
-        /// <summary>Raised (for the controls) when reminders fall due.</summary>
-        internal event Action<ReminderAlertNotificationCollection> ReminderAlert;
+        /// <summary>Raised (for the controls) when reminders fall due; checked while a control listens.</summary>
+        internal event Action<ReminderAlertNotificationCollection> ReminderAlert
+        {
+            add { reminderAlert += value; UpdateReminderTimer(); }
+            remove { reminderAlert -= value; UpdateReminderTimer(); }
+        }
         /// <summary>Raised (for the controls) when appointments or resources change.</summary>
         internal event EventHandler Refreshed;
 
@@ -620,6 +611,9 @@ namespace DevExpress.XtraScheduler
             return list;
         }
 
+        /// <summary>How many times the appointments were read from the data source.</summary>
+        internal int Loads { get; private set; }
+
         /// <summary>Asks the FetchAppointments handlers for the interval; rereads the data source when one asks.</summary>
         internal void Fetch(TimeInterval interval)
         {
@@ -631,6 +625,7 @@ namespace DevExpress.XtraScheduler
         /// <summary>Rereads every appointment from the data source's rows through the mappings.</summary>
         protected internal void LoadAppointments(bool reload)
         {
+            Loads++;
             Appointments.items.Clear();
             var table = TableOf(Appointments.DataSource);
             if (table != null)
@@ -716,9 +711,6 @@ namespace DevExpress.XtraScheduler
         internal void Insert(Appointment a)
         {
             if (a.row != null) return;
-            var e = new PersistentObjectCancelEventArgs(a);
-            AppointmentInserting?.Invoke(this, e);
-            if (e.Cancel) return;
             var table = TableOf(Appointments.DataSource);
             a.storage = this;
             if (a.pattern == null) Appointments.items.Add(a);
@@ -745,8 +737,6 @@ namespace DevExpress.XtraScheduler
                 return;
             }
             if (a.Type == AppointmentType.Pattern) a.occurrences.Clear();
-            var e = new PersistentObjectCancelEventArgs(a);
-            AppointmentChanging?.Invoke(this, e);
             if (a.row != null) Write(a);
             Raise(AppointmentsChanged, a);
         }
@@ -762,6 +752,14 @@ namespace DevExpress.XtraScheduler
                 a.Type = AppointmentType.DeletedOccurrence;
                 a.pattern.occurrences.Remove(a.RecurrenceIndex);
                 Insert(a);
+                return;
+            }
+            if (a.Type == AppointmentType.ChangedOccurrence)
+            {
+                // The exception stays, as the deleted occurrence of its pattern.
+                a.Type = AppointmentType.DeletedOccurrence;
+                if (a.row != null) Write(a);
+                Raise(AppointmentsDeleted, a);
                 return;
             }
             var gone = new List<Appointment> { a };
@@ -788,6 +786,13 @@ namespace DevExpress.XtraScheduler
             Refreshed?.Invoke(this, EventArgs.Empty);
         }
 
+        void UpdateReminderTimer()
+        {
+            bool on = enableReminders && reminderAlert != null;
+            if (on && reminderTimer == null) { reminderTimer = new Timer { Interval = 5000 }; reminderTimer.Tick += (s, e) => CheckReminders(DateTime.Now); reminderTimer.Start(); }
+            else if (!on && reminderTimer != null) { reminderTimer.Dispose(); reminderTimer = null; }
+        }
+
         /// <summary>Raises ReminderAlert for each reminder whose alert time has come and that has not alerted yet.</summary>
         internal void CheckReminders(DateTime now)
         {
@@ -797,8 +802,11 @@ namespace DevExpress.XtraScheduler
                 if (!a.HasReminder || a.Reminder.AlertTime > now) continue;
                 if (alerted.Add(a.Subject + "|" + a.Start.Ticks + "|" + a.Id)) due.Add(new ReminderAlertNotification(a.Reminder));
             }
-            if (due.Count > 0) ReminderAlert?.Invoke(due);
+            if (due.Count > 0) reminderAlert?.Invoke(due);
         }
+
+        /// <summary>What tells of the data source's changes: a binding source itself (it follows its DataMember), else its list.</summary>
+        internal static IBindingList Notifier(object source) { return source as BindingSource ?? ListOf(source) as IBindingList; }
 
         internal static IList ListOf(object source)
         {

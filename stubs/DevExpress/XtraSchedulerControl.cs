@@ -4,7 +4,6 @@
 // a context menu; each step raises the events the project hooks, in the order a handler can veto it.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -13,6 +12,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
+using DevExpress.Utils.Menu;
 using DevExpress.XtraScheduler.Drawing;
 
 namespace DevExpress.XtraScheduler
@@ -211,31 +211,25 @@ namespace DevExpress.XtraScheduler
     }
     public delegate void AppointmentOperationEventHandler(object sender, AppointmentOperationEventArgs e);
 
+    /// <summary>An appointment about to be dropped at a new time (or resource).</summary>
     public class AppointmentDragEventArgs : EventArgs
     {
-        public AppointmentDragEventArgs(Appointment source, Appointment edited, TimeInterval hitInterval, Resource hitResource)
-        { SourceAppointment = source; EditedAppointment = edited; HitInterval = hitInterval; HitResource = hitResource; }
-        public Appointment SourceAppointment { get; }
-        public Appointment EditedAppointment { get; }
-        public TimeInterval HitInterval { get; }
-        public Resource HitResource { get; }
         public bool Allow { get; set; } = true;
     }
     public delegate void AppointmentDragEventHandler(object sender, AppointmentDragEventArgs e);
 
     public class AppointmentConflictEventArgs : AppointmentEventArgs
     {
-        public AppointmentConflictEventArgs(Appointment apt, Appointment clone, AppointmentBaseCollection conflicts) : base(apt) { AppointmentClone = clone; Conflicts = conflicts; }
-        public Appointment AppointmentClone { get; }
+        public AppointmentConflictEventArgs(Appointment apt, AppointmentBaseCollection conflicts) : base(apt) { Conflicts = conflicts; }
+        /// <summary>The appointments the changed one would overlap; the change goes ahead when the handler empties it.</summary>
         public AppointmentBaseCollection Conflicts { get; }
     }
     public delegate void AppointmentConflictEventHandler(object sender, AppointmentConflictEventArgs e);
 
     public class AppointmentDisplayTextEventArgs : AppointmentEventArgs
     {
-        public AppointmentDisplayTextEventArgs(Appointment apt, string text, string description) : base(apt) { Text = text; Description = description; }
+        public AppointmentDisplayTextEventArgs(Appointment apt, string text) : base(apt) { Text = text; }
         public string Text { get; set; }
-        public string Description { get; set; }
     }
     public delegate void AppointmentDisplayTextEventHandler(object sender, AppointmentDisplayTextEventArgs e);
 
@@ -274,50 +268,19 @@ namespace DevExpress.XtraScheduler
     public delegate void DateNavigatorQueryActiveViewTypeHandler(object sender, DateNavigatorQueryActiveViewTypeEventArgs e);
 
     /// <summary>An item of the scheduler's context menu.</summary>
-    public class SchedulerMenuItem
+    public class SchedulerMenuItem : DXMenuItem
     {
-        public SchedulerMenuItem(SchedulerMenuItemId id, string caption, EventHandler click = null) { Id = id; Caption = caption; if (click != null) Click += click; }
+        public SchedulerMenuItem(SchedulerMenuItemId id, string caption, EventHandler click = null) : base(caption, click) { Id = id; }
         public SchedulerMenuItemId Id { get; }
-        public string Caption { get; set; }
-        public Image Image { get; set; }
-        public bool Enabled { get; set; } = true;
-        public bool BeginGroup { get; set; }
-        public event EventHandler Click;
-        internal void OnClick() { Click?.Invoke(this, EventArgs.Empty); }
     }
 
-    /// <summary>
-    /// The scheduler's context menu. Items holds its SchedulerMenuItems and whatever menu items the project inserts;
-    /// those show with their Caption, Image and Enabled properties and raise their Click event when chosen.
-    /// </summary>
-    public class SchedulerPopupMenu : SchedulerMenuItem
+    /// <summary>The scheduler's context menu (or one of its submenus); the project finds its items by Id.</summary>
+    public class SchedulerPopupMenu : DXPopupMenu
     {
-        public SchedulerPopupMenu(SchedulerMenuItemId id, string caption = null) : base(id, caption) { }
-        public Collection<object> Items { get; } = new Collection<object>();
-        public SchedulerMenuItem GetMenuItemById(SchedulerMenuItemId id) { return Items.OfType<SchedulerMenuItem>().FirstOrDefault(i => i.Id == id && !(i is SchedulerPopupMenu)); }
+        public SchedulerPopupMenu(SchedulerMenuItemId id, string caption = null) : base() { Id = id; Caption = caption; }
+        public SchedulerMenuItemId Id { get; }
+        public SchedulerMenuItem GetMenuItemById(SchedulerMenuItemId id) { return Items.OfType<SchedulerMenuItem>().FirstOrDefault(i => i.Id == id); }
         public SchedulerPopupMenu GetPopupMenuById(SchedulerMenuItemId id) { return Items.OfType<SchedulerPopupMenu>().FirstOrDefault(i => i.Id == id); }
-
-        internal ToolStripItem[] ToToolStrip()
-        {
-            var list = new List<ToolStripItem>();
-            foreach (var o in Items)
-            {
-                var t = o.GetType();
-                Func<string, object> prop = n => t.GetProperty(n)?.GetValue(o, null);
-                if (true.Equals(prop("BeginGroup")) && list.Count > 0) list.Add(new ToolStripSeparator());
-                var item = new ToolStripMenuItem(prop("Caption") as string, prop("Image") as Image) { Enabled = !false.Equals(prop("Enabled")) };
-                if (o is SchedulerPopupMenu sub) item.DropDownItems.AddRange(sub.ToToolStrip());
-                else if (o is SchedulerMenuItem mine) item.Click += (s, e) => mine.OnClick();
-                else
-                {
-                    // A menu item of the project's own kind: its field-like Click event's delegate is invoked.
-                    var field = t.GetField("Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    item.Click += (s, e) => (field?.GetValue(o) as EventHandler)?.Invoke(o, EventArgs.Empty);
-                }
-                list.Add(item);
-            }
-            return list.ToArray();
-        }
     }
 
     public class PreparePopupMenuEventArgs : EventArgs
@@ -346,6 +309,7 @@ namespace DevExpress.XtraScheduler
         bool dragging;
         SelectableIntervalViewInfo dropCell;
         TimeInterval fetched;
+        int fetchedLoads;
 
         public SchedulerControl()
         {
@@ -401,7 +365,7 @@ namespace DevExpress.XtraScheduler
         public SchedulerOptionsRangeControl OptionsRangeControl { get; } = new SchedulerOptionsRangeControl();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public object MenuManager { get; set; }
-        public object ToolTipController { get; set; }
+        public ToolTipController ToolTipController { get; set; }
         public bool IsPrintingAvailable { get { return true; } }
 
         public event EventHandler SelectionChanged;
@@ -495,12 +459,20 @@ namespace DevExpress.XtraScheduler
             return r == null || r.Visible;
         }
 
-        /// <summary>The visible interval's appointments: fetched through the storage, without hidden resources'.</summary>
+        /// <summary>
+        /// The visible interval's appointments, without hidden resources'. FetchAppointments is raised for a new
+        /// interval, after RefreshData and after the storage was reloaded other than by a fetch.
+        /// </summary>
         internal List<Appointment> VisibleAppointments()
         {
             if (storage == null) return new List<Appointment>();
             var interval = VisibleInterval;
-            if (fetched == null || !fetched.Contains(interval)) { fetched = interval; storage.Fetch(interval.Clone()); }
+            if (fetched == null || !fetched.Contains(interval) || fetchedLoads != storage.Loads)
+            {
+                fetched = interval;
+                storage.Fetch(interval.Clone());
+                fetchedLoads = storage.Loads;
+            }
             return storage.GetAppointments(interval).Where(Shown).ToList();
         }
 
@@ -514,7 +486,7 @@ namespace DevExpress.XtraScheduler
 
         string DisplayText(Appointment a)
         {
-            var e = new AppointmentDisplayTextEventArgs(a, a.Subject, a.Description);
+            var e = new AppointmentDisplayTextEventArgs(a, a.Subject);
             InitAppointmentDisplayText?.Invoke(this, e);
             return e.Text;
         }
@@ -550,7 +522,7 @@ namespace DevExpress.XtraScheduler
                 : days.SelectMany(d => res.Select(r => new KeyValuePair<DateTime, Resource>(d, r))).ToList();
         }
 
-        static bool InGroup(Appointment a, Resource r) { return r is Native.EmptyResource || Equals(a.ResourceId, r.Id); }
+        static bool InGroup(Appointment a, Resource r) { return r is Native.EmptyResource || Resource.IsEmptyId(a.ResourceId) || Equals(a.ResourceId, r.Id); }
 
         Color LabelColor(Appointment a)
         {
@@ -602,7 +574,7 @@ namespace DevExpress.XtraScheduler
                 if (grouped)
                 {
                     var resRect = Rectangle.Round(new RectangleF(x, groupType == SchedulerGroupType.Resource ? 0 : HeaderHeight, colWidth, HeaderHeight));
-                    DrawHeader(g, resRect, res.Caption, false);
+                    DrawHeader(g, resRect, res.Caption, false, res.Color);
                     resourceHeaders.Add(new SelectableIntervalViewInfo(resRect, new TimeInterval(day, day.AddDays(1)), res));
                 }
                 var adRect = Rectangle.Round(new RectangleF(x, top, colWidth, allDayHeight));
@@ -615,7 +587,7 @@ namespace DevExpress.XtraScheduler
                     if (y < bodyTop) continue;
                     var slotStart = day + from + TimeSpan.FromTicks(step.Ticks * s);
                     var rect = Rectangle.Round(new RectangleF(x, y, colWidth, slotHeight));
-                    bool work = slotStart.TimeOfDay >= view.WorkTime.Start && slotStart.TimeOfDay < view.WorkTime.End && day.DayOfWeek != DayOfWeek.Saturday && day.DayOfWeek != DayOfWeek.Sunday;
+                    bool work = slotStart.TimeOfDay >= view.WorkTime.Start && slotStart.TimeOfDay < view.WorkTime.End && !IsWeekend(day);
                     g.FillRectangle(work ? Brushes.White : Brushes.WhiteSmoke, rect);
                     g.DrawLine(Pens.Gainsboro, rect.Left, rect.Top, rect.Right, rect.Top);
                     g.DrawLine(Pens.Silver, rect.Left, rect.Top, rect.Left, rect.Bottom);
@@ -626,9 +598,9 @@ namespace DevExpress.XtraScheduler
                 // Appointments of the column, side by side where they overlap.
                 var mine = apts.Where(a => !allDay.Contains(a) && a.Start < day.AddDays(1) && a.End > day && InGroup(a, res)).OrderBy(a => a.Start).ToList();
                 var lanes = Lanes(mine);
-                int laneCount = lanes.Count == 0 ? 1 : lanes.Values.Max() + 1;
                 foreach (var a in mine)
                 {
+                    int laneCount = LaneCount(a, mine, lanes);
                     double y1 = ((a.Start < day ? day : a.Start) - day - from).Ticks / (double)step.Ticks - scrollSlots;
                     double y2 = ((a.End > day.AddDays(1) ? day.AddDays(1) : a.End) - day - from).Ticks / (double)step.Ticks - scrollSlots;
                     float w = (colWidth - 8) / laneCount;
@@ -657,14 +629,16 @@ namespace DevExpress.XtraScheduler
         {
             var view = (WeekView)ActiveView;
             int weeks = view.Weeks;
-            float w = Width / 7f, h = (Height - HeaderHeight) / (float)weeks;
+            // A month view without weekends leaves out Saturday and Sunday.
+            var offsets = Enumerable.Range(0, 7).Where(d => !(view is MonthView m && !m.ShowWeekend && IsWeekend(visible.Start.AddDays(d)))).ToList();
+            float w = Width / (float)offsets.Count, h = (Height - HeaderHeight) / (float)weeks;
             g.FillRectangle(SystemBrushes.Control, 0, 0, Width, HeaderHeight);
-            for (int d = 0; d < 7; d++)
-                DrawHeader(g, Rectangle.Round(new RectangleF(d * w, 0, w, HeaderHeight)), visible.Start.AddDays(d).ToString("dddd"), false);
-            for (int i = 0; i < weeks * 7; i++)
+            for (int c = 0; c < offsets.Count; c++)
+                DrawHeader(g, Rectangle.Round(new RectangleF(c * w, 0, w, HeaderHeight)), visible.Start.AddDays(offsets[c]).ToString("dddd"), false);
+            for (int i = 0; i < weeks * offsets.Count; i++)
             {
-                var day = visible.Start.AddDays(i);
-                var rect = Rectangle.Round(new RectangleF(i % 7 * w, HeaderHeight + i / 7 * h, w, h));
+                var day = visible.Start.AddDays(i / offsets.Count * 7 + offsets[i % offsets.Count]);
+                var rect = Rectangle.Round(new RectangleF(i % offsets.Count * w, HeaderHeight + i / offsets.Count * h, w, h));
                 g.FillRectangle(day.Month % 2 == 0 ? Brushes.White : Brushes.Ivory, rect);
                 g.DrawRectangle(Pens.Silver, rect);
                 var cell = new SelectableIntervalViewInfo(rect, new TimeInterval(day, day.AddDays(1)), Resource.Empty);
@@ -680,6 +654,8 @@ namespace DevExpress.XtraScheduler
                 }
             }
         }
+
+        static bool IsWeekend(DateTime d) { return d.DayOfWeek == DayOfWeek.Saturday || d.DayOfWeek == DayOfWeek.Sunday; }
 
         void LayoutTimeline(Graphics g, TimeInterval visible, List<Appointment> apts)
         {
@@ -697,7 +673,7 @@ namespace DevExpress.XtraScheduler
             {
                 var res = rows[r];
                 var head = Rectangle.Round(new RectangleF(0, HeaderHeight + r * h, left, h));
-                DrawHeader(g, head, res.Caption, false);
+                DrawHeader(g, head, res.Caption, false, res.Color);
                 resourceHeaders.Add(new SelectableIntervalViewInfo(head, visible, res));
                 for (int c = 0; c < starts.Count; c++)
                 {
@@ -708,14 +684,15 @@ namespace DevExpress.XtraScheduler
                     cells.Add(cell);
                     DrawSelection(g, cell);
                 }
-                var mine = apts.Where(a => InGroup(a, res)).ToList();
-                var lanes = Lanes(mine);
-                double span = (visible.End - visible.Start).Ticks;
-                foreach (var a in mine)
+                // Each appointment covers the whole cells its time falls in; lanes keep those spans apart.
+                var ends = new List<int>();
+                foreach (var a in apts.Where(a => InGroup(a, res)))
                 {
-                    float x1 = left + (float)(((a.Start < visible.Start ? visible.Start : a.Start) - visible.Start).Ticks / span * (Width - left));
-                    float x2 = left + (float)(((a.End > visible.End ? visible.End : a.End) - visible.Start).Ticks / span * (Width - left));
-                    DrawAppointment(g, Rectangle.Round(new RectangleF(x1, HeaderHeight + r * h + 4 + lanes[a] * LineHeight, Math.Max(6, x2 - x1), LineHeight - 1)), a, false);
+                    int c1 = Math.Max(0, starts.FindLastIndex(d => d <= a.Start)), c2 = Math.Max(c1, starts.FindLastIndex(d => d < a.End));
+                    int lane = ends.FindIndex(e => e < c1);
+                    if (lane < 0) { lane = ends.Count; ends.Add(c2); } else ends[lane] = c2;
+                    float x1 = left + c1 * w, x2 = left + (c2 + 1) * w;
+                    DrawAppointment(g, Rectangle.Round(new RectangleF(x1, HeaderHeight + r * h + 4 + lane * LineHeight, Math.Max(6, x2 - x1), LineHeight - 1)), a, false);
                 }
             }
         }
@@ -734,9 +711,22 @@ namespace DevExpress.XtraScheduler
             return lanes;
         }
 
-        void DrawHeader(Graphics g, Rectangle r, string text, bool today)
+        /// <summary>How many lanes the appointment's group of (transitively) overlapping appointments takes.</summary>
+        static int LaneCount(Appointment a, List<Appointment> all, Dictionary<Appointment, int> lanes)
         {
-            g.FillRectangle(today ? Brushes.LightGoldenrodYellow : SystemBrushes.Control, r);
+            var group = new HashSet<Appointment> { a };
+            for (bool grew = true; grew;)
+            {
+                grew = false;
+                foreach (var x in all)
+                    if (!group.Contains(x) && group.Any(y => x.Start < y.End && x.End > y.Start)) grew = group.Add(x);
+            }
+            return group.Max(x => lanes[x]) + 1;
+        }
+
+        void DrawHeader(Graphics g, Rectangle r, string text, bool today, Color color = default(Color))
+        {
+            using (var b = new SolidBrush(today ? Color.LightGoldenrodYellow : color.IsEmpty ? SystemColors.Control : color)) g.FillRectangle(b, r);
             g.DrawRectangle(SystemPens.ControlDark, r);
             TextRenderer.DrawText(g, text, Font, r, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
@@ -863,6 +853,35 @@ namespace DevExpress.XtraScheduler
             else if (e.KeyCode == Keys.Enter && SelectedAppointments.Count > 0) EditAppointment(SelectedAppointments[0]);
         }
 
+        /// <summary>Typing on a selected cell creates an appointment there in place: the text typed is its subject.</summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            var cell = cells.FirstOrDefault(c => c.Interval.Start == SelectedInterval.Start && (c.Resource is Native.EmptyResource || Equals(c.Resource.Id, SelectedResource.Id)));
+            if (char.IsControl(e.KeyChar) || SelectedAppointments.Count > 0 || cell == null) return;
+            var apt = new Appointment { Start = SelectedInterval.Start, End = SelectedInterval.End, ResourceId = SelectedResource.Id };
+            if (!Allowed(OptionsCustomization.AllowAppointmentCreate, AllowAppointmentCreate, apt)) return;
+            InitNewAppointment?.Invoke(this, new AppointmentEventArgs(apt));
+            InplaceEditorShowing?.Invoke(this, new InplaceEditorEventArgs(apt));
+            var box = new TextBox { Bounds = cell.Bounds, Text = e.KeyChar.ToString() };
+            bool done = false;
+            Action<bool> finish = keep =>
+            {
+                if (done) return;
+                done = true;
+                if (keep && box.Text.Trim().Length > 0) { apt.Subject = box.Text; storage.Appointments.Add(apt); }
+                Controls.Remove(box);
+                BeginInvoke(new MethodInvoker(box.Dispose));
+                Focus();
+            };
+            box.KeyDown += (s, k) => { if (k.KeyCode == Keys.Enter || k.KeyCode == Keys.Escape) { k.SuppressKeyPress = true; finish(k.KeyCode == Keys.Enter); } };
+            box.LostFocus += (s, k) => finish(true);
+            Controls.Add(box);
+            box.Focus();
+            box.SelectionStart = box.Text.Length;
+            e.Handled = true;
+        }
+
         void DeleteSelected()
         {
             foreach (var a in SelectedAppointments.ToList())
@@ -878,7 +897,7 @@ namespace DevExpress.XtraScheduler
             var edited = apt.Copy();
             edited.Start = ActiveView is DayView && !cell.AllDay ? cell.Interval.Start : cell.Interval.Start.Date + apt.Start.TimeOfDay;
             if (otherResource) edited.ResourceId = cell.Resource.Id;
-            var de = new AppointmentDragEventArgs(apt, edited, cell.Interval, cell.Resource);
+            var de = new AppointmentDragEventArgs();
             AppointmentDrag?.Invoke(this, de);
             if (!de.Allow || !ConflictsAllowed(apt, edited)) return;
             apt.updating = true;
@@ -894,7 +913,7 @@ namespace DevExpress.XtraScheduler
             conflicts.AddRange(storage.GetAppointments(edited.Start, edited.End).Where(x => x != apt && x.Start < edited.End && x.End > edited.Start && Equals(x.ResourceId, edited.ResourceId)));
             if (OptionsCustomization.AllowAppointmentConflicts == AppointmentConflictsMode.Allowed) return true;
             if (OptionsCustomization.AllowAppointmentConflicts == AppointmentConflictsMode.Custom)
-                AllowAppointmentConflicts?.Invoke(this, new AppointmentConflictEventArgs(apt, edited, conflicts));
+                AllowAppointmentConflicts?.Invoke(this, new AppointmentConflictEventArgs(apt, conflicts));
             return conflicts.Count == 0;
         }
 
@@ -947,10 +966,7 @@ namespace DevExpress.XtraScheduler
                 menu.Items.Add(new SchedulerMenuItem(SchedulerMenuItemId.NewAllDayAppointment, "New All Day &Event", (s, e) => CreateAppointment(true)));
             }
             PreparePopupMenu?.Invoke(this, new PreparePopupMenuEventArgs(menu));
-            var strip = new ContextMenuStrip();
-            strip.Items.AddRange(menu.ToToolStrip());
-            strip.Closed += (s, e) => BeginInvoke(new MethodInvoker(strip.Dispose));
-            strip.Show(this, p);
+            menu.Show(this, p);
         }
 
         void ShowReminders(ReminderAlertNotificationCollection due)
