@@ -30,7 +30,12 @@ namespace SqlServerStandIn
 
         public void Dispose() { Conn?.Dispose(); Conn = null; }
 
-        public void ResetState() { }
+        /// <summary>Attention: the statement running on SQLite stops.</summary>
+        public void Interrupt()
+        {
+            var c = Conn;
+            if (c != null) SQLitePCL.raw.sqlite3_interrupt(c.Handle);
+        }
 
         public void UseDatabase(string db)
         {

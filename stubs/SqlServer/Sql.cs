@@ -144,6 +144,7 @@ namespace SqlServerStandIn
             string f = first.Value.ToUpperInvariant(), k = kw.Value.ToUpperInvariant(), p = prev.Kind == Tk.Word ? prev.Value.ToUpperInvariant() : prev.Text;
             if (p == "UNION" || p == "ALL" || p == "EXCEPT" || p == "INTERSECT" || p == "AS" || p == ",") return true;
             if (f == "GRANT" || f == "DENY" || f == "REVOKE") return true;
+            if (f == "WITH" && (k == "SELECT" || k == "INSERT" || k == "UPDATE" || k == "DELETE") && !TopLevel(sofar).Any(t => t.IsKw("SELECT") || t.IsKw("INSERT") || t.IsKw("UPDATE") || t.IsKw("DELETE"))) return true;
             switch (k)
             {
                 case "SELECT": return f == "INSERT" || (f == "DECLARE" && sofar.Any(t => t.IsKw("CURSOR")));
@@ -154,6 +155,17 @@ namespace SqlServerStandIn
                 case "IF": return p == "TABLE" || p == "VIEW" || p == "PROCEDURE" || p == "PROC" || p == "INDEX" || p == "DATABASE" || p == "TRIGGER" || p == "FUNCTION";
             }
             return false;
+        }
+
+        static IEnumerable<Token> TopLevel(List<Token> t)
+        {
+            int d = 0;
+            foreach (var x in t)
+            {
+                if (x.IsP("(")) d++;
+                else if (x.IsP(")")) d--;
+                else if (d == 0) yield return x;
+            }
         }
 
         public static List<Stmt> Parse(List<Token> toks)
@@ -275,6 +287,9 @@ namespace SqlServerStandIn
         public static readonly string GetDateSql = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
         public static readonly string GetUtcDateSql = "strftime('%Y-%m-%d %H:%M:%f','now')";
         public static readonly string NewIdSql = "upper(hex(randomblob(4))||'-'||hex(randomblob(2))||'-4'||substr(hex(randomblob(2)),2)||'-'||substr('89AB',1+(abs(random())%4),1)||substr(hex(randomblob(2)),2)||'-'||hex(randomblob(6)))";
+
+        static readonly System.Text.RegularExpressions.Regex DateLiteral = new System.Text.RegularExpressions.Regex(
+            @"^(\d{1,2}/\d{1,2}/\d{4}|\d{4}-\d{2}-\d{2})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?(\s*[AP]M)?)?$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
         static readonly HashSet<string> NotAlias = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
@@ -432,6 +447,13 @@ namespace SqlServerStandIn
                 {
                     t.RemoveRange(i, Close(t, i + 1) - i + 1);
                     i--;
+                    continue;
+                }
+                // date literals ('12/14/2026 3:46:26 PM', '2026-12-14'): SQL Server reads them as datetimes; the stand-in
+                // stores datetimes as 'yyyy-MM-dd HH:mm:ss.fff' text, so they are written that way to compare right
+                if (x.Kind == Tk.Str && DateLiteral.IsMatch(x.Value) && SqlType.ToDateTime(x.Value) is DateTime lit)
+                {
+                    t[i] = Token.Str(SqlType.DateText(lit));
                     continue;
                 }
                 if (x.IsP("+") && ((i > 0 && t[i - 1].Kind == Tk.Str) || (i + 1 < t.Count && t[i + 1].Kind == Tk.Str)))
