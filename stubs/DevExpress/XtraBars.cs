@@ -33,7 +33,7 @@ namespace DevExpress.XtraBars
         public SuperToolTip SuperTip { get; set; }
         public Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public event ItemClickEventHandler ItemClick;
-        void PerformClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this)); }
+        public void PerformClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this)); }
 
         /// <summary>The WinForms control that shows this item in a ribbon group, status bar or toolbar.</summary>
         internal virtual Control CreateControl()

@@ -99,34 +99,32 @@ namespace Valrovio.Tests.VendorServices
         public void RegistrationWizardSubmissionReachesTheStandIn()
         {
             ComponentsConfiguration gl = new ComponentsConfiguration(sql);
+            gl.Value["REGISTRATION.SITE"] = vendor.Site;
+            DBAppSettings settings = new DBAppSettings(gl.ConnectionStringValue);
+            settings.SaveSetting("RegistrationKey", "keys-of-this-site");
+            using (frmUserRegistrationWizard form = new frmUserRegistrationWizard(gl))
             {
-                gl.Value["REGISTRATION.SITE"] = vendor.Site;
-                DBAppSettings settings = new DBAppSettings(gl.ConnectionStringValue);
-                settings.SaveSetting("RegistrationKey", "keys-of-this-site");
-                using (frmUserRegistrationWizard form = new frmUserRegistrationWizard(gl))
+                form.Show();
+                ButtonOf(form, "Next >").PerformClick();
+                Find<RadioGroup>(form, "radioGroupUserRegistration").EditValue = "new";
+                ButtonOf(form, "Next >").PerformClick();
+                foreach (string box in new[] { "txtCompanyName", "txtFirstName", "txtLastName", "txtAddress", "txtCity", "txtState", "txtPostalCode", "txtWherePurchased", "txtHearAboutSoftware" })
                 {
-                    form.Show();
-                    ButtonOf(form, "Next >").PerformClick();
-                    Find<RadioGroup>(form, "radioGroupUserRegistration").EditValue = "new";
-                    ButtonOf(form, "Next >").PerformClick();
-                    foreach (string box in new[] { "txtCompanyName", "txtFirstName", "txtLastName", "txtAddress", "txtCity", "txtState", "txtPostalCode", "txtWherePurchased", "txtHearAboutSoftware" })
-                    {
-                        Find<TextEdit>(form, box).Text = box.Substring(3) + " of the test";
-                    }
-                    Find<TextEdit>(form, "txtEmailAddress").Text = "new.user@example.com";
-                    Find<TextEdit>(form, "txtPassword").Text = "secret";
-                    Find<TextEdit>(form, "txtConfirmPassword").Text = "secret";
-                    ButtonOf(form, "Next >").PerformClick();
-                    ButtonOf(form, "Next >").PerformClick();
-                    ButtonOf(form, "Next >").PerformClick();
-                    ButtonOf(form, "Finish").PerformClick();
-                    Assert.False(form.Visible);
+                    Find<TextEdit>(form, box).Text = box.Substring(3) + " of the test";
                 }
-                string records = vendor.Records();
-                Assert.Contains("\"Company\": \"CompanyName of the test\"", records);
-                Assert.Contains("\"RegistrationKeys\": \"keys-of-this-site\"", records);
-                Assert.Equal("true", settings.GetSetting("DisableUserRegistration", ""));
+                Find<TextEdit>(form, "txtEmailAddress").Text = "new.user@example.com";
+                Find<TextEdit>(form, "txtPassword").Text = "secret";
+                Find<TextEdit>(form, "txtConfirmPassword").Text = "secret";
+                ButtonOf(form, "Next >").PerformClick();
+                ButtonOf(form, "Next >").PerformClick();
+                ButtonOf(form, "Next >").PerformClick();
+                ButtonOf(form, "Submit").PerformClick();
+                Assert.False(form.Visible);
             }
+            string records = vendor.Records();
+            Assert.Contains("\"Company\": \"CompanyName of the test\"", records);
+            Assert.Contains("\"RegistrationKeys\": \"keys-of-this-site\"", records);
+            Assert.Equal("true", settings.GetSetting("DisableUserRegistration", ""));
         }
 
         [Fact]
