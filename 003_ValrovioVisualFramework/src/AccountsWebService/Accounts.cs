@@ -17,6 +17,14 @@ namespace Valrovio.VisualFramework.AccountsWebService {
     [System.Web.Services.WebServiceBindingAttribute(Name="AccountsSoap", Namespace="http://tempuri.org/")]
     public partial class Accounts : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+        /// <summary>
+        /// The default address, used until a caller sets Url: the program's .config appSettings
+        /// "HOSTED.ACCOUNTURL" where given, else the vendor's service.
+        /// </summary>
+        public Accounts() {
+            this.Url = System.Configuration.ConfigurationManager.AppSettings["HOSTED.ACCOUNTURL"] ?? "https://apps1.vendor.example/account/Accounts.asmx";
+        }
+        
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetCurrentPlanDescription", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string GetCurrentPlanDescription(string accountName) {
             object[] results = this.Invoke("GetCurrentPlanDescription", new object[] {
