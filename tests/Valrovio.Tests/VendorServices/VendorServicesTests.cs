@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Specialized;
 using System.Diagnostics;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Valrovio.Framework.Configuration;
@@ -125,6 +127,34 @@ namespace Valrovio.Tests.VendorServices
             Assert.Contains("\"Company\": \"CompanyName of the test\"", records);
             Assert.Contains("\"RegistrationKeys\": \"keys-of-this-site\"", records);
             Assert.Equal("true", settings.GetSetting("DisableUserRegistration", ""));
+        }
+
+        [Fact]
+        public void RegisteredUserSignsInOnlyWithTheirPassword()
+        {
+            using (WebClient web = new WebClient())
+            {
+                web.UploadValues(vendor.Site + "/registration/userregistration.aspx", new NameValueCollection
+                    { { "CustomerId", Guid.NewGuid().ToString() }, { "Email", "known.user@example.com" }, { "Password", "right" } });
+            }
+            TestConfiguration gl = Configuration();
+            gl.Value["REGISTRATION.SITE"] = vendor.Site;
+            using (frmUserRegistrationWizard form = new frmUserRegistrationWizard(gl))
+            {
+                form.Show();
+                ButtonOf(form, "Next >").PerformClick();
+                Find<RadioGroup>(form, "radioGroupUserRegistration").EditValue = "registered";
+                ButtonOf(form, "Next >").PerformClick();
+                Find<TextEdit>(form, "txtRegisteredUsername").Text = "known.user@example.com";
+                Find<TextEdit>(form, "txtRegisteredPassword").Text = "wrong";
+                ButtonOf(form, "Next >").PerformClick();
+                Assert.Equal("Invalid Username or Password.", Find<LabelControl>(form, "lblInvalidLoginMessage").Text);
+                Assert.True(Find<Control>(form, "wizardPageUserLogin").Visible);
+
+                Find<TextEdit>(form, "txtRegisteredPassword").Text = "right";
+                ButtonOf(form, "Next >").PerformClick();
+                Assert.True(Find<Control>(form, "wizardPageSaveKeysOnline").Visible);
+            }
         }
 
         [Fact]
