@@ -24,7 +24,7 @@ namespace DevExpress.XtraBars.Docking
     {
         public CustomHeaderButton(string caption, Image image, int imageIndex, DevExpress.XtraBars.Docking2010.HorizontalImageLocation imageLocation, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, bool isChecked, int groupIndex, bool enabled, DevExpress.Utils.SuperToolTip superTip, bool visible, bool useCaption, bool useImage, DevExpress.Utils.AppearanceObject appearance, object imageUri, object tag, int visibleIndex)
         {
-            Properties = new DevExpress.XtraBars.Docking2010.ButtonProperties { Caption = caption, Image = image, ToolTip = toolTip, Tag = tag, Enabled = enabled, Visible = visible };
+            Properties = new DevExpress.XtraBars.Docking2010.ButtonProperties { Caption = useCaption ? caption : "", Image = useImage ? image : null, ToolTip = toolTip, Tag = tag, Enabled = enabled, Visible = visible };
         }
         public DevExpress.XtraBars.Docking2010.ButtonProperties Properties { get; }
         public int Index { get; internal set; }
@@ -67,6 +67,23 @@ namespace DevExpress.XtraBars.Docking
             CustomHeaderButtons = new CustomHeaderButtonCollection(ShowHeaderButtons);
         }
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != caption) e.Control.BringToFront(); }
+        /// <summary>Dock panels inside a dock panel split its height, each by the share of its OriginalSize.</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            var children = new List<DockPanel>();
+            foreach (Control c in Controls) if (c is DockPanel p && p.Visible) children.Insert(0, p); // in the order added
+            if (children.Count < 2) return;
+            int top = caption.Bottom, height = ClientSize.Height - top, total = 0, y = top;
+            foreach (var p in children) total += Math.Max(1, p.OriginalSize.Height);
+            foreach (var p in children)
+            {
+                ((Control)p).Dock = DockStyle.None;
+                int h = p == children[children.Count - 1] ? ClientSize.Height - y : height * Math.Max(1, p.OriginalSize.Height) / total;
+                p.SetBounds(0, y, ClientSize.Width, h);
+                y += h;
+            }
+        }
         readonly FlowLayoutPanel headerButtons = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false, Margin = new Padding(0), Padding = new Padding(0) };
         public CustomHeaderButtonCollection CustomHeaderButtons { get; }
         public event DevExpress.XtraBars.Docking2010.ButtonEventHandler CustomButtonClick;
