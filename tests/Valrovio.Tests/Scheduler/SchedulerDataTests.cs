@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Valrovio.Tests.Scheduler
 {
+    [Collection("Globals.Gl")]
     public class SchedulerDataTests : IClassFixture<ScheduFlowDatabase>
     {
         /// <summary>Runs sp_CheckUpdates the way frmMain.CheckForUpdates does: first the new check time, then counts per table.</summary>

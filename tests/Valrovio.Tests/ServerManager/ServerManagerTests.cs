@@ -56,14 +56,27 @@ namespace Valrovio.Tests.ServerManager
         }
     }
 
-    public class ServerManagerTests : IClassFixture<ServerManagerServer>
+    /// <summary>
+    /// frmMain sets the process-wide Globals.Gl connection: the tests run apart from the other
+    /// classes that use Gl and put its values back.
+    /// </summary>
+    [Collection("Globals.Gl")]
+    public class ServerManagerTests : IClassFixture<ServerManagerServer>, IDisposable
     {
         private readonly ServerManagerServer server;
+        private readonly string connection = Globals.Gl.ConnectionString;
+        private readonly string serverName = Globals.Gl.Server;
 
         public ServerManagerTests(ServerManagerServer server)
         {
             this.server = server;
             new DBAppSettings(server.Connection("ScheduFlow")).SaveSetting("adminpassword", "admin");
+        }
+
+        public void Dispose()
+        {
+            Globals.Gl.ConnectionString = connection;
+            Globals.Gl.Server = serverName;
         }
 
         /// <summary>
