@@ -9,14 +9,9 @@ using Xunit;
 
 namespace Valrovio.Tests.Scheduler
 {
-<<<<<<< HEAD
     /// <summary>Each test on a new database made by 004's ScheduFlow.sql in the SQL Server stand-in.</summary>
     [Collection("SqlServer")]
     public class SchedulerDataTests
-=======
-    [Collection("Globals.Gl")]
-    public class SchedulerDataTests : IClassFixture<ScheduFlowDatabase>
->>>>>>> sm
     {
         public SchedulerDataTests(SqlServerFixture server)
         {

@@ -60,7 +60,7 @@ namespace Valrovio.Tests.ServerManager
     /// frmMain sets the process-wide Globals.Gl connection: the tests run apart from the other
     /// classes that use Gl and put its values back.
     /// </summary>
-    [Collection("Globals.Gl")]
+    [Collection("SqlServer")]
     public class ServerManagerTests : IClassFixture<ServerManagerServer>, IDisposable
     {
         private readonly ServerManagerServer server;
