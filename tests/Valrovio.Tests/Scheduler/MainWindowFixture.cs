@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -64,8 +65,7 @@ namespace Valrovio.Tests.Scheduler
             var calendars = Field<DevExpress.XtraScheduler.UI.ResourcesCheckedListBoxControl>("resourcesCheckedListBox");
             Wait(() => Ui(() => calendars.Items.Count) == 1, "the calendars to load");
             Ui(() => calendars.SetItemChecked(0, true));
-            try { Wait(() => Ui(() => Storage.Appointments.Count) >= 2, "the appointments to load"); }
-            catch (TimeoutException e) { throw new TimeoutException(e.Message + " DEBUG " + Ui(() => "ds.appt=" + Field<SchedulerDataSet>("schedulerDataSet").appointment.Rows.Count + " cache=" + Field<SchedulerDataSet>("_cachedAppointmentsDataSet").appointment.Rows.Count + " st.res=" + Storage.Resources.Count + " checked=" + calendars.CheckedItems.Count + " interval=" + Field<DevExpress.XtraScheduler.TimeInterval>("_cachedinterval")?.Start + "-" + Field<DevExpress.XtraScheduler.TimeInterval>("_cachedinterval")?.End)); }
+            Wait(() => Ui(() => Storage.Appointments.Count()) >= 2, "the appointments to load");
         }
 
         public object Sql(string sql, params object[] values)
