@@ -31,11 +31,22 @@ namespace Valrovio.Tests.Scheduler
 
         public MainWindowFixture()
         {
-            // The UI thread touches WinForms first: Mono posts every later BeginInvoke (and so the
-            // connection worker's completion) to the thread that made the first control.
+            // Mono's WinForms context posts to the thread that made the process's first control,
+            // which in a test run is some other test's: this UI thread posts to itself instead, so
+            // the connection worker's completion comes back to frmMain's thread as in the program.
             frmMain form = null;
             ManualResetEventSlim ready = new ManualResetEventSlim(), go = new ManualResetEventSlim();
-            m_ui = new Thread(() => { new Control().Dispose(); ready.Set(); go.Wait(); form = new frmMain(); Application.Run(form); });
+            m_ui = new Thread(() =>
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                Control marshal = new Control();
+                marshal.CreateControl();
+                SynchronizationContext.SetSynchronizationContext(new UiContext(marshal));
+                ready.Set();
+                go.Wait();
+                form = new frmMain();
+                Application.Run(form);
+            });
             m_ui.SetApartmentState(ApartmentState.STA);
             m_ui.Start();
             ready.Wait();
@@ -117,6 +128,15 @@ namespace Valrovio.Tests.Scheduler
                 if (DateTime.Now > until) throw new TimeoutException("Waited in vain for " + what);
                 Thread.Sleep(100);
             }
+        }
+
+        private sealed class UiContext : SynchronizationContext
+        {
+            private readonly Control m_control;
+            public UiContext(Control control) { m_control = control; }
+            public override void Post(SendOrPostCallback d, object state) { m_control.BeginInvoke(d, state); }
+            public override void Send(SendOrPostCallback d, object state) { m_control.Invoke(d, state); }
+            public override SynchronizationContext CreateCopy() { return this; }
         }
 
         public void Dispose()
