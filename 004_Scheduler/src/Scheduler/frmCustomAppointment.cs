@@ -22,7 +22,7 @@ namespace Scheduler
         readonly bool isNew, create, edit, delete, view;
         readonly frmMain owner;
 
-        readonly TextBox txtSubject = new TextBox();
+        readonly TextBox txtSubject = new TextBox { Name = "txtSubject" };
         readonly TextBox txtLocation = new TextBox();
         readonly DateTimePicker dtStart = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "g" };
         readonly DateTimePicker dtEnd = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "g" };
@@ -145,7 +145,9 @@ namespace Scheduler
 
             cboResource.Items.Add(new Item(Resource.Empty.Id, "(None)"));
             foreach (Resource r in control.Storage.Resources.Items) cboResource.Items.Add(new Item(r.Id, r.Caption));
-            SelectValue(cboResource, appointment.ResourceId);
+            // A new appointment without a calendar goes to the calendar selected in the scheduler.
+            bool noCalendar = appointment.ResourceId == null || appointment.ResourceId == DBNull.Value || Equals(appointment.ResourceId, Resource.Empty.Id);
+            SelectValue(cboResource, noCalendar && control.Storage.Appointments.IsNewAppointment(appointment) && control.SelectedResource != null ? control.SelectedResource.Id : appointment.ResourceId);
 
             for (int i = 0; i < control.Storage.Appointments.Labels.Count; i++) cboLabel.Items.Add(new Item(i, control.Storage.Appointments.Labels[i].DisplayName));
             SelectValue(cboLabel, appointment.LabelId);

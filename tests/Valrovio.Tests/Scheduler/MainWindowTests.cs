@@ -48,6 +48,17 @@ namespace Valrovio.Tests.Scheduler
         }
 
         [Fact]
+        public void NewAppointmentOpensTheEditorAndItsOkSavesTheAppointment()
+        {
+            var button = m.Field<DevExpress.XtraBars.BarButtonItem>("barNewAppointment");
+            m.Form.BeginInvoke((Action)(() => button.PerformClick()));
+            global::Scheduler.frmCustomAppointment editor = null;
+            MainWindowFixture.Wait(() => (editor = m.Ui(() => System.Windows.Forms.Application.OpenForms.OfType<global::Scheduler.frmCustomAppointment>().FirstOrDefault())) != null, "the appointment editor");
+            m.Ui(() => { editor.Controls.Find("txtSubject", true)[0].Text = "Haircut"; ((System.Windows.Forms.Button)editor.AcceptButton).PerformClick(); });
+            MainWindowFixture.Wait(() => Convert.ToInt32(m.Sql("SELECT COUNT(*) FROM appointment WHERE appointment_subject = 'Haircut'")) == 1, "the appointment in the table");
+        }
+
+        [Fact]
         public void AnUncheckedCalendarHidesItsAppointmentsAndACheckedOneShowsThem()
         {
             var calendars = m.Field<DevExpress.XtraScheduler.UI.ResourcesCheckedListBoxControl>("resourcesCheckedListBox");
