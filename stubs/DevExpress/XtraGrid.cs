@@ -51,14 +51,15 @@ namespace DevExpress.XtraGrid
                 Grid.BringToFront();
                 master.FocusedRowChanged += (s, e) =>
                 {
-                    foreach (var n in LevelTree.Nodes) if (n.Grid == null || n.Grid.DataSource == null) BindNode(n);
+                    foreach (var n in LevelTree.Nodes) BindNode(n, master);
                     details.Enabled = master.ExpandMasterRow(e.FocusedRowHandle);
                 };
             }
-            foreach (var node in LevelTree.Nodes) BindNode(node);
+            foreach (var node in LevelTree.Nodes) BindNode(node, master);
         }
 
-        void BindNode(GridLevelNode node)
+        /// <summary>Shows the focused master row's child rows of the node's relation (a new one gets the master's key).</summary>
+        void BindNode(GridLevelNode node, GridView master)
         {
             var view = node.LevelTemplate as GridView;
             if (view == null) return;
@@ -72,11 +73,12 @@ namespace DevExpress.XtraGrid
                 view.Wire(node.Grid);
             }
             node.Grid.Parent.Text = view.ViewCaption ?? node.RelationName;
+            if (node.Grid.DataSource != null) view.CloseFocusedRow(); // leaving the master row posts its detail's row
             node.Grid.DataSource = null;
             node.Grid.Columns.Clear();
-            BindingSource rows;
-            try { rows = new BindingSource(dataSource, node.RelationName); }
-            catch (ArgumentException) { return; } // the master's source is not set up yet (InitializeComponent); bound when a master row gets the focus
+            var current = master.FocusedRowObject() as DataRowView;
+            if (current == null || !current.Row.Table.ChildRelations.Contains(node.RelationName)) return; // bound when a master row gets the focus
+            DataView rows = current.CreateChildView(node.RelationName);
             if (view.Columns.Count == 0) view.PopulateColumns(rows);
             foreach (GridColumn c in view.Columns) if (c.Visible) node.Grid.Columns.Add(c.CreateGridColumn());
             node.Grid.DataSource = rows; // rows are added by AddNewRow, as in the main view

@@ -288,7 +288,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int index = IndexOf(handle);
             var args = new ValidateRowEventArgs(handle, GetRow(handle));
             ValidateRow?.Invoke(this, args);
-            if (args.Valid) { rowDirty = false; if (index >= 0) g.Rows[index].ErrorText = ""; return true; }
+            if (args.Valid) { rowDirty = false; if (index >= 0) g.Rows[index].ErrorText = ""; Manager?.EndCurrentEdit(); return true; } // a valid row is posted to its source
             var ex = new InvalidRowExceptionEventArgs(handle, args.Row, args.ErrorText ?? "Invalid row");
             InvalidRowException?.Invoke(this, ex);
             switch (ex.ExceptionMode)
@@ -362,6 +362,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 int index = IndexOf(value);
                 var g = Grid;
                 if (index < 0 || g == null) return;
+                var m = Manager;
+                if (m != null && m.Position != index) m.Position = index; // the focused row is its source's current row
                 int col = g.CurrentCell?.ColumnIndex ?? FirstVisibleColumn();
                 if (col >= 0) g.CurrentCell = g[col, index];
                 else { focusedRow = value; FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(value)); }
@@ -383,6 +385,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; } // the grid shows no new item row
 
+        internal object FocusedRowObject() { return GetRow(focusedRow); }
         object GetRow(int rowHandle)
         {
             var m = Manager;

@@ -24,9 +24,25 @@ namespace Valrovio.Tests.SchedulerForms
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
+        private static int Id(string column, string table, string where)
+        {
+            return Convert.ToInt32(DatabaseLookup.DLookup(column, table, where, Globals.Gl.ConnectionString, null));
+        }
+
         private static int Count(string table, string where)
         {
             return DatabaseLookup.DCount(table, where, Globals.Gl.ConnectionString);
+        }
+
+        /// <summary>Adds a record through frmData (as its Add button does), fills it in the vertical grid and saves it.</summary>
+        private static void AddAndSave(frmData form, params string[] fieldsAndValues)
+        {
+            form.Show();
+            Call(form, typeof(frmData), "AddRecord");
+            var grid = form.VGridControlValidated;
+            for (int i = 0; i < fieldsAndValues.Length; i += 2)
+                grid.SetCellValue(grid.GetRowByFieldName(fieldsAndValues[i]), grid.FocusedRecord, fieldsAndValues[i + 1]);
+            Call(form, typeof(frmData), "Save");
         }
 
         [Fact]
@@ -34,14 +50,96 @@ namespace Valrovio.Tests.SchedulerForms
         {
             new DBAppSettings(Globals.Gl.ConnectionString).SaveSetting("datalicenses", "{\"Calendars\":5}");
             using (frmResources form = new frmResources(false))
+                AddAndSave(form, "resource_name", "Exam Room 2");
+            Assert.Equal(1, Count("resource", "resource_name = 'Exam Room 2' AND resource_inactive = 0"));
+        }
+
+        [Fact]
+        public void FrmUserAddsAUserInTheAdministratorsGroup()
+        {
+            using (frmUser form = new frmUser(false))
+                AddAndSave(form, "user_username", "bob", "user_password", "secret");
+            Assert.Equal(1, Count("[user]", "user_username = 'bob' AND user_password = 'secret' AND user_group_id = 1000 AND user_inactive = 0"));
+        }
+
+        [Fact]
+        public void FrmAppointmentTemplatesAddsATemplateOfAnHour()
+        {
+            using (frmAppointmentTemplates form = new frmAppointmentTemplates(false))
+                AddAndSave(form, "drag_appointment_name", "Check-up", "drag_appointment_subject", "Annual check-up");
+            Assert.Equal(1, Count("dragdropappointments", "drag_appointment_name = 'Check-up' AND drag_appointment_subject = 'Annual check-up' AND drag_appointment_duration = 60"));
+        }
+
+        [Fact]
+        public void FrmGroupGivesANewGroupViewPermissionOnACalendar()
+        {
+            DatabaseCommands.RunCommand("INSERT INTO resource (resource_name) VALUES ('Front Room')", Globals.Gl.ConnectionString);
+            int resourceId = Id("resource_id", "resource", "resource_name = 'Front Room'");
+            using (frmGroup form = new frmGroup())
             {
                 form.Show();
-                Call(form, typeof(frmData), "AddRecord");
-                var grid = form.VGridControlValidated;
-                grid.SetCellValue(grid.GetRowByFieldName("resource_name"), grid.FocusedRecord, "Exam Room 2");
-                Call(form, typeof(frmData), "Save");
+                var groups = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewGroup");
+                var permissions = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewResourcePermission");
+                groups.AddNewRow();
+                groups.SetRowCellValue(groups.FocusedRowHandle, "group_name", "Front Desk");
+                Assert.True((bool)Call(form, typeof(frmGroup), "Save"));
+                groups.FocusedRowHandle = 0;
+                groups.FocusedRowHandle = groups.RowCount - 1;
+                permissions.AddNewRow();
+                permissions.SetRowCellValue(permissions.FocusedRowHandle, "resourcepermission_resource_id", resourceId);
+                permissions.SetRowCellValue(permissions.FocusedRowHandle, "resourcepermission_allowview", true);
+                groups.FocusedRowHandle = 0; // the user leaves the group
+                Assert.True((bool)Call(form, typeof(frmGroup), "Save"));
             }
-            Assert.Equal(1, Count("resource", "resource_name = 'Exam Room 2' AND resource_inactive = 0"));
+            Assert.Equal(1, Count("resourcepermission INNER JOIN [group] ON resourcepermission_group_id = group_group_id",
+                "group_name = 'Front Desk' AND resourcepermission_resource_id = " + resourceId + " AND resourcepermission_allowview = 1"));
+        }
+    
+        /// <summary>Two calendars with an appointment each tomorrow; only the second one has the client.</summary>
+        private static string TwoAppointments(string prefix, out int clientId)
+        {
+            string c = Globals.Gl.ConnectionString;
+            DatabaseCommands.RunCommand("INSERT INTO resource (resource_name) VALUES ('" + prefix + " B'); INSERT INTO resource (resource_name) VALUES ('" + prefix + " A')", c);
+            DatabaseCommands.RunCommand("INSERT INTO client (client_name) VALUES ('" + prefix + " Client')", c);
+            int a = Id("resource_id", "resource", "resource_name = '" + prefix + " A'"), b = Id("resource_id", "resource", "resource_name = '" + prefix + " B'");
+            clientId = Id("client_id", "client", "client_name = '" + prefix + " Client'");
+            string day = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
+            DatabaseCommands.RunCommand("INSERT INTO appointment (appointment_type, appointment_starttime, appointment_endtime, appointment_subject, appointment_resource_id, appointment_status_id) VALUES (0, '" + day + " 09:00', '" + day + " 10:00', 'Checkup', " + a + ", 2)", c);
+            DatabaseCommands.RunCommand("INSERT INTO appointment (appointment_type, appointment_starttime, appointment_endtime, appointment_subject, appointment_resource_id, appointment_client_id, appointment_status_id) VALUES (0, '" + day + " 11:00', '" + day + " 12:00', 'Cleaning', " + b + ", " + clientId + ", 2)", c);
+            return a + "," + b;
+        }
+
+        [Fact]
+        public void ScheduleByResourceReportListsTheAppointmentsUnderTheirCalendars()
+        {
+            string resources = TwoAppointments("Report", out int clientId);
+            var report = new rptSchedulebyResource(resources, "", DateTime.Today.AddDays(1), DateTime.Today.AddDays(2));
+            Assert.Equal(2, ((DataTable)report.DataSource).Rows.Count);
+            string text = string.Join("\n", report.DocumentLines);
+            Assert.Matches("Report A\\n.*Checkup.*\\n(.*\\n)*Report B\\n.*Cleaning.*Report Client.*Busy", text);
+        }
+
+        [Fact]
+        public void ScheduleReportsKeepTheClientResourcesAndDatesAsked()
+        {
+            string resources = TwoAppointments("Filter", out int clientId);
+            DateTime day = DateTime.Today.AddDays(1);
+            Assert.Equal(1, new rptScheduleByClient(resources, clientId.ToString(), day, day.AddDays(1)).RowCount);
+            Assert.Equal(1, new rptScheduleByNone(resources.Split(',')[0], "", day, day.AddDays(1)).RowCount);
+            Assert.Equal(0, new rptAppointmentDetailsList(resources, "", day.AddDays(1), day.AddDays(2)).RowCount);
+        }
+
+        [Fact]
+        public void BirthdayListTakesBirthdaysInTheRangeAcrossTheNewYear()
+        {
+            string c = Globals.Gl.ConnectionString;
+            DatabaseCommands.RunCommand("INSERT INTO client (client_name, client_birthdate) VALUES ('Born Dec 30', '1980-12-30')", c);
+            DatabaseCommands.RunCommand("INSERT INTO client (client_name, client_birthdate) VALUES ('Born Jan 2', '1990-01-02')", c);
+            DatabaseCommands.RunCommand("INSERT INTO client (client_name, client_birthdate) VALUES ('Born Jun 1', '1985-06-01')", c);
+            var report = new rptClientBirthdayList("", new DateTime(2026, 12, 28), new DateTime(2027, 1, 3));
+            string text = string.Join("\n", report.DocumentLines);
+            Assert.Equal(2, report.RowCount);
+            Assert.True(text.IndexOf("Born Jan 2") < text.IndexOf("Born Dec 30"), text); // in calendar order of the birthday
         }
     }
 }
