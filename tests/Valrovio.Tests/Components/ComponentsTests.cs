@@ -25,19 +25,6 @@ namespace Valrovio.Tests.Components
         }
 
         /// <summary>
-        /// Runs the message loop until done() holds (the components report back through it).
-        /// </summary>
-        private static void Pump(Func<bool> done)
-        {
-            for (int i = 0; !done(); i++)
-            {
-                Assert.True(i < 600, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-        }
-
-        /// <summary>
         /// Answers the next modal dialog of type T once it is shown.
         /// </summary>
         private static void Answer<T>(Action<T> answer) where T : Form
@@ -59,11 +46,21 @@ namespace Valrovio.Tests.Components
         }
 
         /// <summary>
-        /// Clicks the form's ribbon button with that caption.
+        /// Clicks the button with that caption on the form's ribbon.
         /// </summary>
         private static void Click(Form form, string caption)
         {
-            form.Controls.OfType<RibbonControl>().Single().Items.Single(i => i.Caption == caption).PerformClick();
+            Button button = Buttons(form.Controls.OfType<RibbonControl>().Single()).First(b => b.Text == caption);
+            button.PerformClick();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is Button) yield return (Button)child;
+                foreach (Button button in Buttons(child)) yield return button;
+            }
         }
 
         private int Execute(string sql, params SqlParameter[] parameters)
@@ -83,22 +80,42 @@ namespace Valrovio.Tests.Components
             ConnectionManager connectionManager = new ConnectionManager();
             string result = null;
             connectionManager.ConnectionSucceeded += (s, e) => result = "succeeded";
+            connectionManager.ConnectionReestablished += (s, e) => result = "reestablished";
             connectionManager.ConnectionFailed += (s, e) => result = "failed:" + e.ConnectionResult;
-            connectionManager.Server = "127.0.0.1";
+            // The check's result is posted to the thread pool (no message loop here).
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+            try
+            {
+                connectionManager.Server = "127.0.0.1";
+                connectionManager.Port = gl.Port.ToString();
+                Assert.Equal("succeeded", Connect(connectionManager, () => result, () => connectionManager.Connect(gl, false)));
+                Assert.True(connectionManager.IsConnected);
+                Assert.Equal(gl.ConnectionStringValue, connectionManager.ConnectionString);
 
-            connectionManager.Port = gl.Port.ToString();
-            connectionManager.Connect(gl, false);
-            Pump(() => result != null);
-            Assert.Equal("succeeded", result);
-            Assert.True(connectionManager.IsConnected);
-            Assert.Equal(gl.ConnectionStringValue, connectionManager.ConnectionString);
+                Assert.Equal("reestablished", Connect(connectionManager, () => result, () => connectionManager.ReestablishConnection(null)));
 
-            result = null;
-            connectionManager.Port = ComponentsConfiguration.FreePort().ToString();
-            connectionManager.Connect(gl, false);
-            Pump(() => result != null);
-            Assert.Equal("failed:ConnectionFailure", result);
-            Assert.False(connectionManager.IsConnected);
+                connectionManager.Port = ComponentsConfiguration.FreePort().ToString();
+                Assert.Equal("failed:ConnectionFailure", Connect(connectionManager, () => result, () => connectionManager.Connect(gl, false)));
+                Assert.False(connectionManager.IsConnected);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        private static string Connect(ConnectionManager connectionManager, Func<string> result, Action connect)
+        {
+            using (ManualResetEvent finished = new ManualResetEvent(false))
+            {
+                EventHandler done = (s, e) => finished.Set();
+                connectionManager.ConnectionFinished += done;
+                connect();
+                Assert.True(finished.WaitOne(60000), "timed out");
+                connectionManager.ConnectionFinished -= done;
+                return result();
+            }
         }
 
         [Fact]
