@@ -1,0 +1,100 @@
+using System;
+using System.Data;
+using System.Linq;
+using DevExpress.XtraScheduler;
+using Xunit;
+
+namespace Valrovio.Tests.Scheduler
+{
+    [Collection("Scheduler main window")]
+    public class MainWindowTests
+    {
+        private readonly MainWindowFixture m;
+        public MainWindowTests(MainWindowFixture fixture) { m = fixture; }
+
+        /// <summary>The subjects of the appointments the calendar shows (day view of today).</summary>
+        private string[] VisibleSubjects()
+        {
+            var control = m.Field<SchedulerControl>("schedulerControl");
+            var shown = typeof(SchedulerControl).GetMethod("VisibleAppointments", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return m.Ui(() => ((System.Collections.Generic.List<Appointment>)shown.Invoke(control, null)).Select(a => a.Subject).OrderBy(s => s).ToArray());
+        }
+
+        [Fact]
+        public void TheVisibleDaysAppointmentsLoadFromTheDatabase()
+        {
+            Assert.Equal(new[] { "Checkup", "Staff meeting" }, VisibleSubjects().Where(s => s == "Checkup" || s == "Staff meeting"));
+            Appointment checkup = m.Ui(() => m.Storage.Appointments.First(a => a.Subject == "Checkup"));
+            Assert.Equal(DateTime.Today.AddHours(10), checkup.Start);
+            Assert.Equal(m.ResourceId, Convert.ToInt32(checkup.ResourceId));
+            Assert.Equal(1, checkup.LabelId);
+        }
+
+        [Fact]
+        public void ANewAppointmentSavedThroughTheStorageReachesTheAppointmentTable()
+        {
+            m.Ui(() =>
+            {
+                Appointment apt = m.Storage.CreateAppointment(AppointmentType.Normal);
+                apt.Subject = "Dentist";
+                apt.Start = DateTime.Today.AddHours(16);
+                apt.End = DateTime.Today.AddHours(17);
+                apt.ResourceId = m.ResourceId;
+                apt.CustomFields["appointment_guid"] = Guid.NewGuid();
+                m.Storage.Appointments.Add(apt);
+            });
+            MainWindowFixture.Wait(() => Convert.ToInt32(m.Sql("SELECT COUNT(*) FROM appointment WHERE appointment_subject = 'Dentist'")) == 1, "the new appointment in the table");
+            Assert.Equal(DateTime.Today.AddHours(16), (DateTime)m.Sql("SELECT appointment_starttime FROM appointment WHERE appointment_subject = 'Dentist'"));
+        }
+
+        [Fact]
+        public void AnUncheckedCalendarHidesItsAppointmentsAndACheckedOneShowsThem()
+        {
+            var calendars = m.Field<DevExpress.XtraScheduler.UI.ResourcesCheckedListBoxControl>("resourcesCheckedListBox");
+            int index = m.Ui(() => Enumerable.Range(0, calendars.Items.Count).First(i => calendars.GetItem(i).Description == "Room A"));
+            m.Ui(() => calendars.SetItemChecked(index, false));
+            MainWindowFixture.Wait(() => !VisibleSubjects().Contains("Checkup"), "Room A's appointments to go");
+            m.Ui(() => calendars.SetItemChecked(index, true));
+            MainWindowFixture.Wait(() => VisibleSubjects().Contains("Checkup"), "Room A's appointments to come back");
+        }
+
+        [Fact]
+        public void TheLabelFilterShowsOnlyCheckedLabelsAndNothingWhenNoneIsChecked()
+        {
+            var labels = m.Field<DevExpress.XtraEditors.CheckedListBoxControl>("checkedListBoxLabels");
+            try
+            {
+                m.Ui(() => { labels.UnCheckAll(); labels.SetItemChecked(1, true); });
+                Assert.Contains("Checkup", VisibleSubjects());
+                Assert.DoesNotContain("Staff meeting", VisibleSubjects());
+                m.Ui(() => labels.UnCheckAll());
+                Assert.Empty(VisibleSubjects());
+            }
+            finally
+            {
+                m.Ui(() => labels.CheckAll());
+            }
+        }
+
+        [Fact]
+        public void TheClientSearchFindsTheClientsAppointment()
+        {
+            var search = m.Field<DevExpress.XtraBars.BarEditItem>("barEditSearch");
+            var results = m.Field<DevExpress.XtraGrid.GridControl>("gridSearchResults");
+            m.Ui(() => search.EditValue = m.ClientId);
+            MainWindowFixture.Wait(() => m.Ui(() => results.DataSource is DataTable t && t.Rows.Count > 0 || results.DataSource is DataView v && v.Count > 0), "search results");
+            DataView found = m.Ui(() => results.DataSource is DataTable t ? t.DefaultView : (DataView)results.DataSource);
+            Assert.Equal(new[] { "Checkup" }, found.Cast<DataRowView>().Select(r => (string)r["appointment_subject"]).ToArray());
+        }
+
+        [Fact]
+        public void ARefreshSeesARowAnotherConnectionAdded()
+        {
+            System.Threading.Thread.Sleep(1100); // after the last check's second, as sp_CheckUpdates compares times
+            m.AddAppointment("Board review", DateTime.Today.AddHours(12), 0, 0);
+            Assert.DoesNotContain("Board review", VisibleSubjects());
+            // As the auto-refresh timer does: a tick while a load still runs is dropped, the next one checks.
+            MainWindowFixture.Wait(() => { m.Call("timerRefreshData_Tick", null, EventArgs.Empty); System.Threading.Thread.Sleep(1000); return VisibleSubjects().Contains("Board review"); }, "the added row");
+        }
+    }
+}
