@@ -42,10 +42,10 @@ namespace Scheduler
             var text = new StringBuilder();
             text.AppendLine(gl["APP.NAME"] + " version " + gl["APP.VERSION"]);
             text.AppendLine("Machine: " + Environment.MachineName + ", " + Environment.OSVersion + ", CLR " + Environment.Version);
-            var builder = new SqlConnectionStringBuilder(gl.ConnectionStringValue);
-            text.AppendLine("Server: " + builder.DataSource + ", database: " + builder.InitialCatalog);
             try
             {
+                var builder = new SqlConnectionStringBuilder(gl.ConnectionStringValue);
+                text.AppendLine("Server: " + builder.DataSource + ", database: " + builder.InitialCatalog);
                 using (SqlConnection cn = new SqlConnection(gl.ConnectionStringValue))
                 {
                     cn.Open();
@@ -55,7 +55,7 @@ namespace Scheduler
                             text.AppendLine("  " + table.Trim('[', ']') + ": " + cmd.ExecuteScalar() + " rows");
                 }
             }
-            catch (SqlException ex)
+            catch (Exception ex) when (ex is SqlException || ex is InvalidOperationException || ex is ArgumentException)
             {
                 text.AppendLine("Connection: failed - " + ex.Message);
             }
