@@ -14,6 +14,8 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel { skinName = "DevExpress Style" };
         public event EventHandler StyleChanged;
         public UserLookAndFeel ParentLookAndFeel { get; set; }
+        /// <summary>False: the control keeps its own skin instead of the application's default one.</summary>
+        public bool UseDefaultLookAndFeel { get; set; } = true;
         public string SkinName { get { return skinName ?? (ParentLookAndFeel ?? (this == Default ? null : Default))?.SkinName; } set { skinName = value; StyleChanged?.Invoke(this, EventArgs.Empty); } }
         public string ActiveSkinName { get { return SkinName; } }
         public void SetSkinStyle(string skinName) { SkinName = skinName; }

@@ -50,6 +50,7 @@ namespace DevExpress.XtraEditors
 
     public class LabelControl : Label
     {
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         LabelAutoSizeMode autoSizeMode;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode
@@ -246,9 +247,23 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
+    public enum NavigatorButtonsTextLocation { None, Begin, Center, End }
+
+    /// <summary>The buttons of a DataNavigator, one per kind.</summary>
+    public class NavigatorButtons
+    {
+        readonly System.Collections.Generic.Dictionary<NavigatorButtonType, NavigatorButton> buttons = new System.Collections.Generic.Dictionary<NavigatorButtonType, NavigatorButton>();
+        public NavigatorButton this[NavigatorButtonType type] { get { NavigatorButton b; if (!buttons.TryGetValue(type, out b)) buttons[type] = b = new NavigatorButton(type); return b; } }
+        public NavigatorButton Append { get { return this[NavigatorButtonType.Append]; } }
+        public NavigatorButton Remove { get { return this[NavigatorButtonType.Remove]; } }
+        public NavigatorButton EndEdit { get { return this[NavigatorButtonType.EndEdit]; } }
+        public NavigatorButton CancelEdit { get { return this[NavigatorButtonType.CancelEdit]; } }
+    }
+
     public class NavigatorButton
     {
         public NavigatorButton(NavigatorButtonType type) { ButtonType = type; }
+        public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public NavigatorButtonType ButtonType { get; }
     }
@@ -275,6 +290,8 @@ namespace DevExpress.XtraEditors
             Add("+", NavigatorButtonType.Append); Add("-", NavigatorButtonType.Remove);
         }
         public object StyleController { get; set; }
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+        public NavigatorButtonsTextLocation TextLocation { get; set; }
         public event NavigatorButtonClickEventHandler ButtonClick;
         public object DataSource
         {
@@ -304,7 +321,7 @@ namespace DevExpress.XtraEditors
         }
         void Press(NavigatorButtonType type)
         {
-            var args = new NavigatorButtonClickEventArgs(new NavigatorButton(type));
+            var args = new NavigatorButtonClickEventArgs(Buttons[type]);
             ButtonClick?.Invoke(this, args);
             var m = Manager;
             if (args.Handled || m == null) return;
