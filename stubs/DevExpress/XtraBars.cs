@@ -102,7 +102,36 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarManager : Component { }
+    /// <summary>Holds a form's bar items and bar dock controls (the stand-in shows no separate toolbars).</summary>
+    public class BarManager : Component
+    {
+        public BarManager() { }
+        public BarManager(IContainer container) { container?.Add(this); }
+        public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
+        public Control Form { get; set; }
+        public BarItems Items { get; } = new BarItems();
+        public int MaxItemId { get; set; }
+    }
+
+    public class BarOptions
+    {
+        public bool MultiLine { get; set; }
+        public bool UseWholeRow { get; set; }
+    }
+
+    /// <summary>A toolbar's settings and links.</summary>
+    public class Bar : Component
+    {
+        public Bar() { ItemLinks = new BarItemLinkCollection(null); LinksPersistInfo = new LinksInfo(ItemLinks); }
+        public string BarName { get; set; }
+        public string Text { get; set; }
+        public int DockCol { get; set; }
+        public int DockRow { get; set; }
+        public Point FloatLocation { get; set; }
+        public BarOptions OptionsBar { get; } = new BarOptions();
+        public BarItemLinkCollection ItemLinks { get; }
+        public LinksInfo LinksPersistInfo { get; }
+    }
 
     public class BarLargeButtonItem : BarItem
     {

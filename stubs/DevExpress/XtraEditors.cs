@@ -21,6 +21,35 @@ namespace DevExpress.XtraEditors
 
     public class XtraUserControl : UserControl { }
 
+    /// <summary>A drop-down of its Properties.DataSource rows: shows DisplayMember, EditValue is the ValueMember of the row chosen.</summary>
+    public class LookUpEdit : ComboBox
+    {
+        object pending;
+        bool bound;
+        public LookUpEdit() { DropDownStyle = ComboBoxStyle.DropDownList; }
+        public DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Properties { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+        public event EventHandler EditValueChanged;
+        [System.ComponentModel.Bindable(true)]
+        public object EditValue
+        {
+            get { return bound ? SelectedValue : pending; }
+            set { if (bound) SelectedValue = value ?? DBNull.Value; else { pending = value; EditValueChanged?.Invoke(this, EventArgs.Empty); } }
+        }
+        void Bind()
+        {
+            if (bound || Properties.DataSource == null) return;
+            bound = true;
+            DisplayMember = Properties.DisplayMember;
+            ValueMember = Properties.ValueMember;
+            DataSource = Properties.DataSource;
+            SelectedIndex = -1;
+            if (pending != null && pending != DBNull.Value) SelectedValue = pending;
+        }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Bind(); }
+        protected override void OnDropDown(EventArgs e) { Bind(); base.OnDropDown(e); }
+        protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); if (bound) EditValueChanged?.Invoke(this, EventArgs.Empty); }
+    }
+
     public static class XtraMessageBox
     {
         public static DialogResult Show(string text) { return MessageBox.Show(text); }

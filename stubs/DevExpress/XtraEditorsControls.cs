@@ -34,6 +34,9 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) { b.Index = Count; Add(b); } }
     }
 
+    /// <summary>Dates (a date navigator's selection).</summary>
+    public class DatesCollection : List<DateTime> { }
+
     public class ItemCheckEventArgs : EventArgs
     {
         public ItemCheckEventArgs(int index, CheckState state) { Index = index; State = state; }
