@@ -110,6 +110,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEdit : RepositoryItemButtonEdit
     {
         public RepositoryItemLookUpEdit Properties => this;
+        public BestFitMode BestFitMode { get; set; }
         public object DataSource { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }

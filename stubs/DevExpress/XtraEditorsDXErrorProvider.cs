@@ -53,6 +53,18 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         }
     }
 
+    /// <summary>Shows the errors of a form's bound data (the rows' column errors) next to its editors.</summary>
+    public class DXErrorProvider : Component, ISupportInitialize
+    {
+        readonly ErrorProvider errors = new ErrorProvider();
+        public DXErrorProvider() { }
+        public DXErrorProvider(IContainer container) { container?.Add(this); }
+        public ContainerControl ContainerControl { get { return errors.ContainerControl; } set { errors.ContainerControl = value; } }
+        public object DataSource { get { return errors.DataSource; } set { errors.DataSource = value; } }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
     public class DXValidationProvider : Component, ISupportInitialize
     {
         readonly Dictionary<Control, ValidationRule> rules = new Dictionary<Control, ValidationRule>();
