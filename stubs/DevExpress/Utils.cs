@@ -32,6 +32,8 @@ namespace DevExpress.Utils
         public int InitialDelay { get { return tip.InitialDelay; } set { tip.InitialDelay = value; } }
         public bool Rounded { get; set; }
         public object ActiveObject { get; private set; }
+        public void SetToolTip(Control control, string text) { tip.SetToolTip(control, text); }
+        public void SetSuperTip(Control control, SuperToolTip superTip) { tip.SetToolTip(control, superTip?.ToString()); }
         public event ToolTipControllerBeforeShowEventHandler BeforeShow;
         /// <summary>Shows the tip about an object over a control, after BeforeShow has had its say.</summary>
         public void ShowHint(Control control, object activeObject, string text, Point location)
@@ -102,6 +104,7 @@ namespace DevExpress.Utils
     public class BaseToolTipItem { }
     public class ToolTipItem : BaseToolTipItem
     {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public string Text { get; set; }
         public Image Image { get; set; }
         public int LeftIndent { get; set; }

@@ -152,6 +152,13 @@ namespace DevExpress.XtraBars
         }
     }
 
+    public class ListItemClickEventArgs : EventArgs
+    {
+        public ListItemClickEventArgs(int index) { Index = index; }
+        public int Index { get; }
+    }
+    public delegate void ListItemClickEventHandler(object sender, ListItemClickEventArgs e);
+
     public class BarListStrings : List<string>
     {
         public void AddRange(object[] items) { foreach (var i in items) Add(Convert.ToString(i)); }
@@ -165,6 +172,26 @@ namespace DevExpress.XtraBars
         public int DataIndex { get; set; } = -1;
         public bool ShowChecks { get; set; }
         public bool ShowMenuCaption { get; set; }
+        public event ListItemClickEventHandler ListItemClick;
+        /// <summary>Picks a string: sets ItemIndex and DataIndex and raises ListItemClick.</summary>
+        public void Pick(int index) { ItemIndex = DataIndex = index; ListItemClick?.Invoke(this, new ListItemClickEventArgs(index)); }
+        internal override Control CreateControl()
+        {
+            var b = (Button)base.CreateControl();
+            b.Click += (s, e) =>
+            {
+                var menu = new ContextMenuStrip();
+                for (int i = 0; i < Strings.Count; i++)
+                {
+                    int index = i;
+                    var mi = new ToolStripMenuItem(Strings[i]) { Checked = ShowChecks && i == ItemIndex };
+                    mi.Click += (s2, e2) => Pick(index);
+                    menu.Items.Add(mi);
+                }
+                menu.Show(b, new Point(0, b.Height));
+            };
+            return b;
+        }
     }
 
     /// <summary>A ribbon gallery: its items show as image buttons; a click raises Gallery.ItemClick and GalleryItemClick.</summary>

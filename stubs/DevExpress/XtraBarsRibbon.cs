@@ -225,6 +225,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonQuickAccessToolbar
     {
         internal RibbonQuickAccessToolbar(Action changed) { ItemLinks = new BarItemLinkCollection(changed); }
+        public bool ShowCustomizeItem { get; set; }
         public BarItemLinkCollection ItemLinks { get; }
     }
 
@@ -246,6 +247,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public List<RibbonMiniToolbar> MiniToolbars { get; } = new List<RibbonMiniToolbar>();
+        public bool ShowToolbarCustomizeItem { get; set; }
         public RibbonPageCategoryCollection PageCategories { get; }
         public BarItemLinkCollection PageHeaderItemLinks { get; }
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }

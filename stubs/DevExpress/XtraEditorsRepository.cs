@@ -95,6 +95,13 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
 
+    public class RepositoryItemDateEdit : RepositoryItemButtonEdit
+    {
+        public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
+    }
+
+    public class RepositoryItemRangeTrackBar : RepositoryItem { }
+
     public class RepositoryItemProgressBar : RepositoryItem
     {
         public int Step { get; set; } = 10;
