@@ -157,7 +157,7 @@ namespace DevExpress.XtraScheduler
         internal readonly List<Appointment> exceptions = new List<Appointment>();  // of a pattern
         internal readonly Dictionary<int, Appointment> occurrences = new Dictionary<int, Appointment>();
         DateTime start, end;
-        string subject, description, location;
+        string subject = "", description = "", location = ""; // an appointment's texts are empty, never null
         bool allDay, hasReminder;
         int labelId, statusId;
         object resourceId = Resource.Empty.Id, id;
@@ -190,9 +190,9 @@ namespace DevExpress.XtraScheduler
         }
         public DateTime End { get { return end; } set { end = value < start ? start : value; OnChanged(); } }
         public TimeSpan Duration { get { return end - start; } set { end = start + value; OnChanged(); } }
-        public string Subject { get { return subject; } set { subject = value; OnChanged(); } }
-        public string Description { get { return description; } set { description = value; OnChanged(); } }
-        public string Location { get { return location; } set { location = value; OnChanged(); } }
+        public string Subject { get { return subject; } set { subject = value ?? ""; OnChanged(); } }
+        public string Description { get { return description; } set { description = value ?? ""; OnChanged(); } }
+        public string Location { get { return location; } set { location = value ?? ""; OnChanged(); } }
         public bool AllDay { get { return allDay; } set { allDay = value; OnChanged(); } }
         public int LabelId { get { return labelId; } set { labelId = value; OnChanged(); } }
         public int StatusId { get { return statusId; } set { statusId = value; OnChanged(); } }
