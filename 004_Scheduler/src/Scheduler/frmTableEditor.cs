@@ -13,7 +13,7 @@ namespace Scheduler
     /// </summary>
     public abstract class frmTableEditor : XtraForm
     {
-        protected readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
+        protected readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill };
         protected readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
         readonly Button btnSave = new Button { Text = "Save" };
         readonly Button btnClose = new Button { Text = "Close", DialogResult = DialogResult.Cancel };
