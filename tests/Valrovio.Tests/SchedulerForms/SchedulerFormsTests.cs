@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using global::Scheduler;
@@ -140,6 +141,32 @@ namespace Valrovio.Tests.SchedulerForms
             string text = string.Join("\n", report.DocumentLines);
             Assert.Equal(2, report.RowCount);
             Assert.True(text.IndexOf("Born Jan 2") < text.IndexOf("Born Dec 30"), text); // in calendar order of the birthday
+        }
+    
+        [Fact]
+        public void FrmScheduleReportPreviewsTheAppointmentsOfTheCheckedCalendars()
+        {
+            TwoAppointments("Preview", out int clientId);
+            DateTime day = DateTime.Today.AddDays(1);
+            Globals.Gl.IsAdminLoggedIn = true; // the administrator sees every calendar
+            string shown = null;
+            using (frmScheduleReport form = new frmScheduleReport("Resource"))
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                form.Show(); // Load fills the calendars and checks them all
+                Field<DevExpress.XtraEditors.RadioGroup>(form, "radioDateRange").EditValue = "Custom";
+                var range = Field<Valrovio.VisualFramework.Controls.PopupDateRange>(form, "popupDateRange1");
+                range.StartDate = day;
+                range.EndDate = day;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                        if (open != form) { shown = open.Text + "\n" + string.Join("\n", open.Controls.Cast<Control>().Select(c => c.Text)); open.Close(); return; }
+                };
+                timer.Start();
+                Call(form, typeof(frmScheduleReport), "PrintReport", false);
+            }
+            Assert.Matches("Print Preview(.*\\n)*Preview A\\n.*Checkup(.*\\n)*Preview B\\n.*Cleaning", shown);
         }
     }
 }
