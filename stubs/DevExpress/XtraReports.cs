@@ -182,6 +182,7 @@ namespace DevExpress.XtraReports.UI
             var text = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 9f), Text = string.Join(Environment.NewLine, DocumentLines), BackColor = Color.White };
             var print = new Button { Text = "Print...", Dock = DockStyle.Top };
             print.Click += (s, e) => Print();
+            f.Shown += (s, e) => text.Select(0, 0);
             f.Controls.Add(text);
             f.Controls.Add(print);
             return f;
