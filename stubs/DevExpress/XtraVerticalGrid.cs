@@ -285,6 +285,17 @@ namespace DevExpress.XtraVerticalGrid
         Control CreateEditor(BaseRow row)
         {
             Control ed = ValueType(row) == typeof(bool) ? (Control)new CheckEdit { Text = "" } : new TextEdit { BorderStyle = BorderStyle.FixedSingle };
+            if (row.Properties.RowEdit is RepositoryItemLookUpEdit lookup && lookup.DataSource != null)
+            {
+                // a lookup row: a list of the lookup's rows showing DisplayMember, its value the ValueMember
+                var list = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, BindingContext = new BindingContext(), DisplayMember = lookup.DisplayMember, ValueMember = lookup.ValueMember };
+                list.DataSource = lookup.DataSource is BindingSource bs ? bs.List : lookup.DataSource;
+                list.SelectionChangeCommitted += (s, e) => { Post(row, list); lookup.RaiseEditValueChanged(list); };
+                EventHandler show = (s, e) => LoadValue(row); // the value again once the list has its rows
+                list.HandleCreated += show;
+                if (list.DataSource is IBindingList rows) { ListChangedEventHandler changed = (s, e) => { if (list.IsHandleCreated) LoadValue(row); }; rows.ListChanged += changed; list.Disposed += (s, e) => rows.ListChanged -= changed; }
+                ed = list;
+            }
             bool readOnly = row.Properties.ReadOnly || (Property(row)?.IsReadOnly ?? false);
             if (ed is TextEdit tx) tx.ReadOnly = readOnly; else ed.Enabled = !readOnly;
             ed.Enter += (s, e) =>
@@ -325,6 +336,7 @@ namespace DevExpress.XtraVerticalGrid
         static object EditorValue(Control ed)
         {
             if (ed is CheckEdit c) return c.Checked;
+            if (ed is ComboBox list) return list.SelectedIndex < 0 ? null : list.SelectedValue;
             return ((TextEdit)ed).EditValue;
         }
 
@@ -361,6 +373,7 @@ namespace DevExpress.XtraVerticalGrid
             {
                 var v = GetCellValue(row, FocusedRecord);
                 if (ed is CheckEdit c) c.Checked = v is bool b && b;
+                else if (ed is ComboBox list) { if (v == null || v == DBNull.Value) list.SelectedIndex = -1; else list.SelectedValue = v; }
                 else ((TextEdit)ed).Text = Display(v);
                 if (ed is TextEdit t) t.IsModified = false;
             }
