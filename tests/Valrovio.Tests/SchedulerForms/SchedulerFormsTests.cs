@@ -168,5 +168,20 @@ namespace Valrovio.Tests.SchedulerForms
             }
             Assert.Matches("Print Preview(.*\\n)*Preview A\\n.*Checkup(.*\\n)*Preview B\\n.*Cleaning", shown);
         }
+    
+        [Fact]
+        public void FrmDataConfigurationWizardSavesTheResourcesAddedOnFinish()
+        {
+            using (frmDataConfigurationWizard form = new frmDataConfigurationWizard())
+            {
+                form.Show();
+                var resources = Field<BindingSource>(form, "resourceBindingSource");
+                resources.CurrencyManager.AddNew(); // the resource page's navigator Append
+                ((DataRowView)resources.Current)["resource_name"] = "Hygienist";
+                Call(form, typeof(frmDataConfigurationWizard), "wizardPageFinish_CloseFromNext", null, null);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(1, Count("resource", "resource_name = 'Hygienist'"));
+        }
     }
 }
