@@ -103,7 +103,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>Holds a form's bar items and bar dock controls (the stand-in shows no separate toolbars).</summary>
-    public class BarManager : Component
+    public class BarManager : Component, ISupportInitialize
     {
         public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
@@ -111,6 +111,8 @@ namespace DevExpress.XtraBars
         public Control Form { get; set; }
         public BarItems Items { get; } = new BarItems();
         public int MaxItemId { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class BarOptions
