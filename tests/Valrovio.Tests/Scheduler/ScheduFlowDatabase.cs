@@ -27,7 +27,7 @@ namespace Valrovio.Tests.Scheduler
             probe.Stop();
 
             m_server = Process.Start(new ProcessStartInfo("dotnet",
-                "run --project \"" + Path.Combine(root, "stubs", "SqlServer") + "\" -- --port " + port + " --data \"" + m_data + "\" --init ScheduFlow \"" + Path.Combine(root, "004_Scheduler", "Database", "ScheduFlow.sql") + "\"")
+                "\"" + Path.Combine(root, "stubs", "SqlServer", "bin", "Debug", "net10.0", "SqlServer.dll") + "\" --port " + port + " --browser-port " + port + " --parent " + Process.GetCurrentProcess().Id + " --data \"" + m_data + "\" --init ScheduFlow \"" + Path.Combine(root, "004_Scheduler", "Database", "ScheduFlow.sql") + "\"")
                 { UseShellExecute = false });
             for (int i = 0; ; i++)
             {
