@@ -113,6 +113,8 @@ namespace DevExpress.XtraBars
         public Control Form { get; set; }
         public BarItems Items { get; } = new BarItems();
         public int MaxItemId { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class BarOptions
