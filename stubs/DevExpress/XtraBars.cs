@@ -105,8 +105,6 @@ namespace DevExpress.XtraBars
     /// <summary>Holds a form's bar items and bar dock controls (the stand-in shows no separate toolbars).</summary>
     public class BarManager : Component, ISupportInitialize
     {
-        public void BeginInit() { }
-        public void EndInit() { }
         public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
