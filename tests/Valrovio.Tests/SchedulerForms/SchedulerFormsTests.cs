@@ -161,7 +161,7 @@ namespace Valrovio.Tests.SchedulerForms
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form open in Application.OpenForms)
-                        if (open != form) { shown = open.Text + "\n" + string.Join("\n", open.Controls.Cast<Control>().Select(c => c.Text)); open.Close(); return; }
+                        if (open != form && open.Modal) { shown = open.Text + "\n" + string.Join("\n", open.Controls.Cast<Control>().Select(c => c.Text)); open.Close(); return; }
                 };
                 timer.Start();
                 Call(form, typeof(frmScheduleReport), "PrintReport", false);
