@@ -10,13 +10,17 @@ namespace Scheduler {
     using Valrovio.VisualFramework.Components;
     using DevExpress.XtraGrid;
     using DevExpress.XtraEditors;
+    using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraEditors.Repository;
+    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.Data;
+    using DevExpress.XtraSchedulerReports;
     using Valrovio.Framework.Diagnostics;
     using EventType=Valrovio.Framework.Diagnostics.EventType;
     using Valrovio.Framework.Configuration;
     using System.Reflection;
     using DevExpress.XtraReports.UI;
+    using DevExpress.XtraSchedulerReports.PrintStyles;
     using DevExpress.XtraEditors.Controls;
     using System.Linq;
 

@@ -15,15 +15,19 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraPivotGrid;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraScheduler;
+using DevExpress.XtraCharts;
+using DevExpress.XtraReports.UI;
 
 using DevExpress.Xpo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraScheduler.Printing;
 using System.Runtime.CompilerServices;
 
 namespace Scheduler

@@ -14,6 +14,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraScheduler;
+using DevExpress.XtraScheduler.Xml;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraScheduler.UI;
 using Valrovio.Framework.Security;

@@ -18,6 +18,8 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
+using DevExpress.XtraPivotGrid;
+using DevExpress.XtraCharts;
 
 using Valrovio.VisualFramework;
 using DevExpress.Skins;
@@ -31,8 +33,10 @@ using DevExpress.XtraGrid;
 
 using DevExpress.XtraLayout;
 using System.Drawing.Drawing2D;
+using DevExpress.XtraScheduler.Holidays;
 using DevExpress.XtraVerticalGrid.Rows;
 using System.Net.NetworkInformation;
+using DevExpress.XtraReports.UI;
 using System.Drawing.Text;
 
 #endregion

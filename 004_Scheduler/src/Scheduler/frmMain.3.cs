@@ -18,7 +18,11 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Services;
+using DevExpress.XtraScheduler.Localization;
 using DevExpress.XtraScheduler.Drawing;
+using DevExpress.XtraScheduler.Extensions;
+using DevExpress.XtraScheduler.Tools;
+using DevExpress.XtraScheduler.iCalendar.Components;
 
 using Valrovio.Framework.Configuration;
 using Valrovio.Framework.Diagnostics;

@@ -17,6 +17,7 @@ using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using Valrovio.Framework.Configuration;
 using Valrovio.Framework.Diagnostics;
+using DevExpress.XtraScheduler.Commands;
 using DevExpress.XtraScheduler.Drawing;
 using Valrovio.VisualFramework.Components;
 using System.Data.SqlClient;

@@ -12,6 +12,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraScheduler;
+using DevExpress.XtraScheduler.Reporting;
 using DevExpress.XtraBars;
 using Globals;
 using Valrovio.VisualFramework.Controls;

@@ -12,10 +12,12 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Layout.Events;
 using System.Drawing;
+using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraBars.Ribbon;
 // Scheduleflow Class Library
 using Globals;
 using Scheduler.Properties;
+using DevExpress.XtraCharts;
 using System.Collections.Generic;
 using System.Data;
 using Valrovio.Framework.Database;

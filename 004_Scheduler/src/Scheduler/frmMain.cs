@@ -18,12 +18,14 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraReports.UI;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.Xpo;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Alerter;
 using Valrovio.Framework.Diagnostics;
+using DevExpress.XtraPivotGrid;
 
 
 

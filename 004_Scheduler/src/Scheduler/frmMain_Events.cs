@@ -21,7 +21,11 @@ namespace Scheduler {
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraLayout.Utils;
+    using DevExpress.XtraPivotGrid;
+    using DevExpress.XtraReports.UI;
     using DevExpress.XtraScheduler;
+    using DevExpress.XtraScheduler.Exceptions;
+    using DevExpress.XtraScheduler.Native;
     using DevExpress.XtraWizard;
 
     using Valrovio.Framework;

@@ -4,6 +4,7 @@ namespace Scheduler {
     using System;
     using System.ComponentModel;
     using DevExpress.XtraGrid.Views.Grid;
+    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraEditors;
     
     using DevExpress.XtraBars;
