@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraScheduler;
@@ -24,8 +25,8 @@ namespace Scheduler
 
         readonly TextBox txtSubject = new TextBox { Name = "txtSubject" };
         readonly TextBox txtLocation = new TextBox();
-        readonly DateTimePicker dtStart = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "g" };
-        readonly DateTimePicker dtEnd = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "g" };
+        readonly DateTimePicker dtStart = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = Pattern(false) };
+        readonly DateTimePicker dtEnd = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = Pattern(false) };
         readonly CheckBox chkAllDay = new CheckBox { Text = "All day event", AutoSize = true };
         readonly ComboBox cboResource = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
         readonly ComboBox cboClient = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
@@ -67,7 +68,7 @@ namespace Scheduler
             BuildLayout();
             btnOK.Click += (s, e) => Save();
             btnNewClient.Click += (s, e) => NewClient();
-            chkAllDay.CheckedChanged += (s, e) => { dtStart.CustomFormat = dtEnd.CustomFormat = chkAllDay.Checked ? "d" : "g"; };
+            chkAllDay.CheckedChanged += (s, e) => { dtStart.CustomFormat = dtEnd.CustomFormat = Pattern(chkAllDay.Checked); dtStart.Invalidate(); dtEnd.Invalidate(); };
             chkRecurrence.CheckedChanged += (s, e) => ShowRecurrence();
             Load += (s, e) => LoadValues();
         }
@@ -113,6 +114,13 @@ namespace Scheduler
             foreach (RecurrenceType t in new[] { RecurrenceType.Daily, RecurrenceType.Weekly, RecurrenceType.Monthly, RecurrenceType.Yearly }) cboRecurrenceType.Items.Add(t);
         }
 
+        /// <summary>The culture's short date (and time) pattern: Mono's picker draws a pattern, not the "d"/"g" letters.</summary>
+        static string Pattern(bool allDay)
+        {
+            DateTimeFormatInfo f = DateTimeFormatInfo.CurrentInfo;
+            return allDay ? f.ShortDatePattern : f.ShortDatePattern + " " + f.ShortTimePattern;
+        }
+
         static string Describe(TimeSpan t)
         {
             if (t.TotalDays >= 1) return t.TotalDays + " day" + (t.TotalDays == 1 ? "" : "s");
@@ -140,7 +148,7 @@ namespace Scheduler
             txtLocation.Text = appointment.Location;
             txtDescription.Text = appointment.Description;
             dtStart.Value = appointment.Start;
-            dtEnd.Value = appointment.End;
+            dtEnd.Value = appointment.AllDay ? appointment.End.AddDays(-1) : appointment.End; // an all-day end is the next midnight; Save adds the day back
             chkAllDay.Checked = appointment.AllDay;
 
             cboResource.Items.Add(new Item(Resource.Empty.Id, "(None)"));
