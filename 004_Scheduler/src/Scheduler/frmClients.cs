@@ -34,7 +34,7 @@ namespace Scheduler
                 XtraMessageBox.Show(owner, "You do not have permission to view clients.", "Clients");
                 return DialogResult.Cancel;
             }
-            grid.AllowUserToAddRows = Create;
+            btnNew.Enabled = Create;
             grid.AllowUserToDeleteRows = Delete;
             grid.ReadOnly = !Edit && !Create;
             return ShowDialog(owner);

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -13,8 +14,11 @@ namespace Scheduler
     /// </summary>
     public abstract class frmTableEditor : XtraForm
     {
-        protected readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill };
+        // Rows are added with New, not the grid's own new row: Mono's DataGridView adds and cancels rows
+        // of a bound table as the current cell enters and leaves that row, and throws.
+        protected readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, AllowUserToAddRows = false };
         protected readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
+        protected readonly Button btnNew = new Button { Text = "New" };
         readonly Button btnSave = new Button { Text = "Save" };
         readonly Button btnClose = new Button { Text = "Close", DialogResult = DialogResult.Cancel };
         DataTable table;
@@ -26,10 +30,12 @@ namespace Scheduler
             ClientSize = new Size(640, 420);
             buttons.Controls.Add(btnClose);
             buttons.Controls.Add(btnSave);
+            buttons.Controls.Add(btnNew);
             Controls.Add(grid);
             Controls.Add(buttons);
             CancelButton = btnClose;
             btnSave.Click += (s, e) => Save();
+            btnNew.Click += (s, e) => AddRow();
             Load += (s, e) => LoadTable();
             FormClosing += (s, e) => AskToSave(e);
         }
@@ -57,15 +63,31 @@ namespace Scheduler
             grid.DataSource = table;
             foreach (DataGridViewColumn c in grid.Columns)
                 if (table.PrimaryKey.Length > 0 && c.DataPropertyName == table.PrimaryKey[0].ColumnName) c.ReadOnly = true;
-            if (IsAddRecord && grid.AllowUserToAddRows && grid.Columns.Count > 0)
-                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[grid.Columns.Count > 1 ? 1 : 0];
+            if (IsAddRecord && btnNew.Enabled) AddRow();
+        }
+
+        /// <summary>Adds a row and puts the cursor in its first column after the key.</summary>
+        void AddRow()
+        {
+            DataRow row = table.NewRow();
+            table.Rows.Add(row);
+            grid.Focus();
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem).Row == row).Cells[grid.Columns.Count > 1 ? 1 : 0];
+        }
+
+        /// <summary>Ends the edit and drops the added rows nothing was typed into; true when changes remain.</summary>
+        bool EndEdit()
+        {
+            Validate();
+            grid.EndEdit();
+            foreach (DataRow row in table.Select("", "", DataViewRowState.Added))
+                if (table.Columns.Cast<DataColumn>().All(c => c.AutoIncrement || Equals(row[c], c.DefaultValue))) table.Rows.Remove(row);
+            return table.GetChanges() != null;
         }
 
         protected bool Save()
         {
-            Validate();
-            grid.EndEdit();
-            if (table == null || table.GetChanges() == null) return true;
+            if (table == null || !EndEdit()) return true;
             try
             {
                 SaveChanges(table);
@@ -80,9 +102,7 @@ namespace Scheduler
 
         void AskToSave(FormClosingEventArgs e)
         {
-            if (DialogResult == DialogResult.Abort || table == null) return;
-            grid.EndEdit();
-            if (table.GetChanges() == null) return;
+            if (DialogResult == DialogResult.Abort || table == null || !EndEdit()) return;
             var answer = XtraMessageBox.Show(this, "Save your changes?", Text, MessageBoxButtons.YesNoCancel);
             if (answer == DialogResult.Cancel || (answer == DialogResult.Yes && !Save())) e.Cancel = true;
         }
