@@ -157,13 +157,15 @@ namespace Valrovio.Tests.Domain
             Assert.False(Valrovio.Domain.System.ObjectType.IsNumericType(typeof(int?)));
         }
 
-        [Fact(Skip = "MSSqlGuid P/Invokes UuidCreateSequential in rpcrt4.dll, which Mono on Linux does not have (DllNotFoundException)")]
-        public void MSSqlGuid_GivesNewIds()
+        [Fact]
+        public void MSSqlGuid_GivesNewIdsThatSortInTheOrderMadeAsSqlServerSortsThem()
         {
             Guid first = Valrovio.Domain.System.MSSqlGuid.NewSequentialId();
             Guid second = Valrovio.Domain.System.MSSqlGuid.NewSequentialId();
             Assert.NotEqual(Guid.Empty, first);
             Assert.NotEqual(first, second);
+            // SqlGuid compares as SQL Server orders uniqueidentifier values.
+            Assert.True(new System.Data.SqlTypes.SqlGuid(second).CompareTo(new System.Data.SqlTypes.SqlGuid(first)) > 0);
         }
     }
 }
