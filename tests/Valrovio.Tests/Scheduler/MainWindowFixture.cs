@@ -5,8 +5,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Scheduler;
-using Valrovio.Framework.Configuration;
-using Valrovio.Framework.Licensing;
 using Xunit;
 
 namespace Valrovio.Tests.Scheduler
@@ -18,8 +16,10 @@ namespace Valrovio.Tests.Scheduler
     /// <summary>
     /// The Scheduler as Program.Main starts it (frmMain in Application.Run on its own UI thread),
     /// connected through its server settings to a new ScheduFlow database on the SQL Server
-    /// stand-in, with a licence key (made here, saved through DBAppSettings as the program saves
-    /// it) and one calendar, one client and two appointments today.
+    /// stand-in (no licence key) with one calendar, one client and two appointments today.
+    /// The main window's tests begin behind its licence check: the check is cancelled through the
+    /// RegistrationManager's BeforeInitiate, and what frmMain does once a device is registered
+    /// (user security, login) runs in its place.
     /// </summary>
     public sealed class MainWindowFixture : IDisposable
     {
@@ -29,7 +29,10 @@ namespace Valrovio.Tests.Scheduler
         public readonly int ResourceId, ClientId;
         private readonly Thread m_ui;
 
-        public MainWindowFixture()
+        public MainWindowFixture() : this(true) { }
+
+        /// <param name="behindTheLicenceCheck">false: the licence check runs as in the program.</param>
+        internal MainWindowFixture(bool behindTheLicenceCheck)
         {
             // Mono's WinForms context posts to the thread that made the process's first control,
             // which in a test run is some other test's: this UI thread posts to itself instead, so
@@ -45,6 +48,7 @@ namespace Valrovio.Tests.Scheduler
                 ready.Set();
                 go.Wait();
                 form = new frmMain();
+                if (behindTheLicenceCheck) BeginBehindTheLicenceCheck(form);
                 Application.Run(form);
             });
             m_ui.SetApartmentState(ApartmentState.STA);
@@ -56,9 +60,6 @@ namespace Valrovio.Tests.Scheduler
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!System.IO.File.Exists(System.IO.Path.Combine(root, "Valrovio.sln"))) root = System.IO.Path.GetDirectoryName(root);
             Connection = Globals.Gl.ConnectionString = Server.NewDatabase(Globals.Gl.Get("DB.DATABASE"), System.IO.File.ReadAllText(System.IO.Path.Combine(root, "004_Scheduler", "Database", "ScheduFlow.sql")));
-            DBAppSettings settings = new DBAppSettings(Connection);
-            settings.SaveSetting("RegistrationKey", new Registration((byte[])Globals.Gl.GetObject("REGISTRATION.KEY")).CreateKey(DateTime.Today.AddDays(30), 5));
-            settings.SaveSetting("UsersRegistrationKey", new Registration((byte[])Globals.Gl.GetObject("REGISTRATION.USERSKEY")).CreateKey(DateTime.Today.AddDays(30), 5));
             ResourceId = Convert.ToInt32(Sql("INSERT INTO resource (resource_name, resource_color) VALUES ('Room A', -16776961); SELECT SCOPE_IDENTITY()"));
             ClientId = Convert.ToInt32(Sql("INSERT INTO client (client_name, client_firstname, client_lastname) VALUES ('Ada Lovelace', 'Ada', 'Lovelace'); SELECT SCOPE_IDENTITY()"));
             AddAppointment("Checkup", DateTime.Today.AddHours(10), 1, ClientId);
@@ -72,11 +73,28 @@ namespace Valrovio.Tests.Scheduler
             go.Set();
             Wait(() => form != null && form.IsHandleCreated, "the main window to open");
             Form = form;
+            if (!behindTheLicenceCheck) return;
             // A first start shows no calendar: the user checks the one to see.
             var calendars = Field<DevExpress.XtraScheduler.UI.ResourcesCheckedListBoxControl>("resourcesCheckedListBox");
             Wait(() => Ui(() => calendars.Items.Count) == 1, "the calendars to load");
             Ui(() => calendars.SetItemChecked(0, true));
             Wait(() => Ui(() => Storage.Appointments.Count()) >= 2, "the appointments to load");
+        }
+
+        private static void BeginBehindTheLicenceCheck(frmMain form)
+        {
+            var registration = (Valrovio.VisualFramework.Components.RegistrationManager)typeof(frmMain).GetField("registrationManager1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            registration.BeforeInitiate += (sender, e) =>
+            {
+                e.Cancel = true;
+                form.BeginInvoke((Action)(() =>
+                {
+                    var login = (Valrovio.VisualFramework.Components.UserLoginManager)typeof(frmMain).GetField("userLoginManager1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    login.Initialize(Globals.Gl.GetConfiguration());
+                    typeof(frmMain).GetMethod("RefreshUserSecurityGroup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    typeof(frmMain).GetMethod("Login", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                }));
+            };
         }
 
         public object Sql(string sql, params object[] values)

@@ -108,4 +108,25 @@ namespace Valrovio.Tests.Scheduler
             MainWindowFixture.Wait(() => { m.Call("timerRefreshData_Tick", null, EventArgs.Empty); System.Threading.Thread.Sleep(1000); return VisibleSubjects().Contains("Board review"); }, "the added row");
         }
     }
+
+    /// <summary>The Scheduler's start with its licence check in force.</summary>
+    public class StartTests
+    {
+        [Fact]
+        public void OnANewDatabaseWithNoKeyTheMainWindowStaysLockedAndAsksForOne()
+        {
+            using (var m = new MainWindowFixture(false))
+            {
+                System.Windows.Forms.Form question = null;
+                MainWindowFixture.Wait(() => (question = m.Ui(() => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm"))) != null, "the program's question");
+                string text = m.Ui(() => (string)question.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(question));
+                Assert.StartsWith("The trial has expired or there are no valid license keys.", text);
+                m.Ui(() => question.Controls.OfType<System.Windows.Forms.Button>().First(b => b.Text == "No").PerformClick());
+                MainWindowFixture.Wait(() => !m.Ui(() => question.Visible), "the question to close");
+                Assert.True(m.Field<bool>("_bFormLocked"));
+                Assert.False(m.Ui(() => m.Field<DevExpress.XtraBars.BarButtonItem>("menuNewAppointment").Enabled));
+                Assert.False(m.Ui(() => m.Field<global::Valrovio.VisualFramework.Components.UserLoginManager>("userLoginManager1").IsLoggedIn));
+            }
+        }
+    }
 }
