@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraScheduler;
 using Xunit;
 
@@ -112,21 +113,44 @@ namespace Valrovio.Tests.Scheduler
     /// <summary>The Scheduler's start with its licence check in force.</summary>
     public class StartTests
     {
+        private const string NoKey = "The trial has expired or there are no valid license keys.";
+
         [Fact]
-        public void OnANewDatabaseWithNoKeyTheMainWindowStaysLockedAndAsksForOne()
+        public void OnANewDatabaseWithNoKeyTheMainWindowStaysLockedAndSaysWhy()
         {
             using (var m = new MainWindowFixture(false))
             {
-                System.Windows.Forms.Form question = null;
-                MainWindowFixture.Wait(() => (question = m.Ui(() => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm"))) != null, "the program's question");
-                string text = m.Ui(() => (string)question.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(question));
-                Assert.StartsWith("The trial has expired or there are no valid license keys.", text);
-                m.Ui(() => question.Controls.OfType<System.Windows.Forms.Button>().First(b => b.Text == "No").PerformClick());
-                MainWindowFixture.Wait(() => !m.Ui(() => question.Visible), "the question to close");
+                // Asked to open the License Manager, the administrator (no password on a new
+                // database) opens it and closes it with no key entered.
+                Answer(m, "Yes");
+                Form login = Open<Valrovio.VisualFramework.Forms.frmAdminLogin>(m);
+                m.Ui(() => ((Button)login.AcceptButton).PerformClick());
+                Form manager = Open<Valrovio.VisualFramework.Components.frmTrialRegistration>(m);
+                m.Ui(() => ((Button)manager.CancelButton).PerformClick());
+                // The licence is still invalid: the window is locked, says why and asks again.
+                Answer(m, "No");
+                Assert.Equal(NoKey, m.Ui(() => m.Field<DevExpress.XtraBars.BarStaticItem>("barStatusPanel").Caption));
                 Assert.True(m.Field<bool>("_bFormLocked"));
                 Assert.False(m.Ui(() => m.Field<DevExpress.XtraBars.BarButtonItem>("menuNewAppointment").Enabled));
-                Assert.False(m.Ui(() => m.Field<global::Valrovio.VisualFramework.Components.UserLoginManager>("userLoginManager1").IsLoggedIn));
+                Assert.False(m.Ui(() => m.Field<Valrovio.VisualFramework.Components.UserLoginManager>("userLoginManager1").IsLoggedIn));
             }
+        }
+
+        private static T Open<T>(MainWindowFixture m) where T : Form
+        {
+            T form = null;
+            MainWindowFixture.Wait(() => (form = m.Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible))) != null, typeof(T).Name);
+            return form;
+        }
+
+        /// <summary>Answers the program's question (that there is no valid key) with the button named.</summary>
+        private static void Answer(MainWindowFixture m, string button)
+        {
+            Form question = null;
+            MainWindowFixture.Wait(() => (question = m.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm"))) != null, "the program's question");
+            Assert.StartsWith(NoKey, m.Ui(() => (string)question.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(question)));
+            m.Ui(() => question.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
+            MainWindowFixture.Wait(() => !m.Ui(() => question.Visible), "the question to close");
         }
     }
 }
