@@ -163,6 +163,19 @@ namespace DevExpress.XtraBars.Ribbon
         protected override void OnMdiChildActivate(EventArgs e)
         {
             base.OnMdiChildActivate(e);
+            MergeActiveChild();
+        }
+
+        // Mono raises MdiChildActivate only when a child opens: a child activated behind another (or
+        // the one left active when the front one closes) has its parent merge the active child's ribbon
+        protected override void OnActivated(EventArgs e)
+        {
+            base.OnActivated(e);
+            (MdiParent as RibbonForm)?.MergeActiveChild();
+        }
+
+        void MergeActiveChild()
+        {
             if (Ribbon == null || Ribbon.MdiMergeStyle != RibbonMdiMergeStyle.Always) return;
             var child = ActiveMdiChild as RibbonForm;
             if (child != null && child.Ribbon == Ribbon.MergedRibbon) return;
