@@ -7,6 +7,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -257,6 +259,23 @@ namespace DevExpress.XtraBars.Ribbon
             PageHeaderItemLinks = new BarItemLinkCollection(Relayout);
             Controls.Add(tabs);
             tabs.SelectedIndexChanged += (s, e) => { if (tabs.SelectedTab != null) selectedPage = (RibbonPage)tabs.SelectedTab.Tag; };
+            UserLookAndFeel.Default.StyleChanged += SkinChanged;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) UserLookAndFeel.Default.StyleChanged -= SkinChanged;
+            base.Dispose(disposing);
+        }
+
+        void SkinChanged(object sender, EventArgs e) { foreach (TabPage tab in tabs.TabPages) PaintSkin(tab); }
+
+        /// <summary>The pages are painted in the colour of the application's skin (text in black or white on it).</summary>
+        static void PaintSkin(TabPage tab)
+        {
+            Color color = SkinManager.Default.GetColor(UserLookAndFeel.Default.ActiveSkinName);
+            tab.BackColor = color;
+            tab.ForeColor = color.GetBrightness() < 0.5f ? Color.White : Color.Black;
         }
 
         public List<RibbonMiniToolbar> MiniToolbars { get; } = new List<RibbonMiniToolbar>();
@@ -327,6 +346,7 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 if (!page.Visible) continue;
                 var tab = new TabPage(page.Text) { Tag = page };
+                PaintSkin(tab);
                 var row = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
                 foreach (var group in page.Groups)
                 {
