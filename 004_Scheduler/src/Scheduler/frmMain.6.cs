@@ -846,7 +846,7 @@ namespace Scheduler
             {
                 logger.SetPrompt(false, "");
                 logger.Send(exception.Source + "\n" + exception.StackTrace + "\n" + exception.Message, LogType.Error);
-                XtraMessageBox.Show("Could not open URL: " + Globals.Gl.Get("REGISTRATION.FORUM"), "Forum", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                XtraMessageBox.Show("Could not open URL: " + Globals.Gl.Get("HELP.GETTINGSTARTED"), "Getting Started", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
