@@ -1,5 +1,6 @@
 // Stand-in for the vendor's online services: the program. One HTTP listener on 127.0.0.1 serves
 //   /account/Accounts.asmx                the Accounts SOAP web service (Accounts.cs)
+//   /ConnectWebService.asmx               the online account login SOAP web service (ConnectService.cs)
 //   /registration/userregistration.aspx   new account of the registration wizard
 //   /registration/submitkeys.aspx         licence keys of an account
 //   /registration/userlogin.aspx          sign-in: answers the account's customer id, or a refusal
@@ -71,7 +72,13 @@ namespace VendorServicesStandIn
             }
             if (path == "/account/accounts.asmx")
             {
-                var (status, envelope) = AccountsService.Handle(records, request.Headers["SOAPAction"], body);
+                var (status, envelope) = AccountsService.Handle(records, request.Headers["SOAPAction"], body, AccountsService.Call);
+                Answer(context, status, "text/xml; charset=utf-8", envelope);
+                return;
+            }
+            if (path == "/connectwebservice.asmx")
+            {
+                var (status, envelope) = AccountsService.Handle(records, request.Headers["SOAPAction"], body, ConnectService.Call);
                 Answer(context, status, "text/xml; charset=utf-8", envelope);
                 return;
             }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data;
 using Valrovio.Framework.Configuration;
+using Valrovio.VisualFramework.AccountsWebService;
 using DevExpress.XtraEditors;
 
 namespace Valrovio.VisualFramework.Components
@@ -17,8 +18,8 @@ namespace Valrovio.VisualFramework.Components
         public delegate void SuccessfulConnectionEventHandler(object sender, ConnectionEventArgs e);
         public delegate void FailedConnectionEventHandler(object sender, FailedConnectionEventArgs e);
         /// <summary>
-        /// Why a connection attempt failed. This component raises ConnectionFailure; the other two
-        /// belong to an online account login, which the project holds no client for.
+        /// Why a connection attempt failed: the database server, or (with EnableInternetLogin) the
+        /// online account service not answering or refusing the account name and password.
         /// </summary>
         public enum ConnectionResult { ConnectionFailure, ValrovioAccountWebServiceUnavailable, IncorrectLogin }
         [Description("Event is raised when the server is successfully connected to. (Background Thread)")]
@@ -209,6 +210,8 @@ namespace Valrovio.VisualFramework.Components
 
                     // Server not set, prompt the user for server name
                     frmConnect frmConnectProgram = new frmConnect(gl, Server, Port);
+                    if (EnableInternetLogin)
+                        frmConnectProgram.AskAccount(AccountName, AccountPassword, SaveAccountInformation);
                     // ShowDialog blocks until the form closes, so Connect must be called from the
                     // UI thread.
                     if (ConnectionFormShowing != null)
@@ -223,6 +226,12 @@ namespace Valrovio.VisualFramework.Components
                             return;
 
                         SetConnectionParameters(frmConnectProgram.ServerName, frmConnectProgram.Port);
+                        if (EnableInternetLogin)
+                        {
+                            AccountName = frmConnectProgram.AccountName;
+                            AccountPassword = frmConnectProgram.AccountPassword;
+                            SaveAccountInformation = frmConnectProgram.SaveAccountInformation;
+                        }
                     }
                     else
                     {
@@ -274,10 +283,15 @@ namespace Valrovio.VisualFramework.Components
 
         public void FireFailedConnectionEvent()
         {
+            FireFailedConnectionEvent(new FailedConnectionEventArgs(ConnectionResult.ConnectionFailure));
+        }
+
+        private void FireFailedConnectionEvent(FailedConnectionEventArgs e)
+        {
             m_bConnected = false;
             if (ConnectionFailed != null)
             {
-                ConnectionFailed(this, new FailedConnectionEventArgs(ConnectionResult.ConnectionFailure));
+                ConnectionFailed(this, e);
             }
         }
 
@@ -362,10 +376,41 @@ namespace Valrovio.VisualFramework.Components
             return IsGood;
         }
 
+        /// <summary>
+        /// Checks the account name and password at the online account service: at
+        /// HOSTED.LOGINURL1, then at HOSTED.LOGINURL2 when the first does not answer, each within
+        /// HOSTED.LOGINURLTIMEOUT milliseconds. Null when the service accepts them.
+        /// </summary>
+        private FailedConnectionEventArgs VerifyAccount()
+        {
+            string errors = "";
+            foreach (string url in new string[] { gl["HOSTED.LOGINURL1"], gl["HOSTED.LOGINURL2"] })
+            {
+                try
+                {
+                    using (ConnectWebService service = new ConnectWebService())
+                    {
+                        service.Url = url;
+                        service.Timeout = (int)gl.Value["HOSTED.LOGINURLTIMEOUT"];
+                        return service.Login(AccountName, AccountPassword) ? null : new FailedConnectionEventArgs(ConnectionResult.IncorrectLogin);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    // Any exception (no answer, timeout, an answer that is no login result)
+                    // counts as this address being unavailable.
+                    errors += "\n" + url + ": " + ex.Message;
+                }
+            }
+            return new FailedConnectionEventArgs(ConnectionResult.ValrovioAccountWebServiceUnavailable) { ErrorString = errors };
+        }
+
         private void backgroundVerifyDBConnection_DoWork(object sender, DoWorkEventArgs e)
         {
-            // This runs on the worker thread, so it must not touch controls.
-            e.Result = VerifyDBConnection();
+            // This runs on the worker thread, so it must not touch controls. The result is null
+            // on success, else why the attempt failed; an online account is checked first.
+            FailedConnectionEventArgs failure = EnableInternetLogin ? VerifyAccount() : null;
+            e.Result = failure ?? (VerifyDBConnection() ? null : new FailedConnectionEventArgs(ConnectionResult.ConnectionFailure));
         }
 
         /// <summary>
@@ -374,21 +419,22 @@ namespace Valrovio.VisualFramework.Components
         /// </summary>
         private void backgroundVerifyDBConnection_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Result is the boxed bool from DoWork. A false value covers both an unreachable
-            // server and a failed query.
-            if ((bool)e.Result && m_bReestablishing)
+            // Result is null from DoWork on success. A ConnectionFailure covers both an
+            // unreachable server and a failed query.
+            FailedConnectionEventArgs failure = (FailedConnectionEventArgs)e.Result;
+            if (failure == null && m_bReestablishing)
             {
                 m_bConnected = true;
                 if (ConnectionReestablished != null)
                     ConnectionReestablished(this, new EventArgs());
             }
-            else if ((bool)e.Result)
+            else if (failure == null)
             {
                 FireSuccessfulConnectionEvent();
             }
             else
             {
-                FireFailedConnectionEvent();
+                FireFailedConnectionEvent(failure);
             }
             m_bReestablishing = false;
             // Finished always follows either success or failure.

@@ -133,8 +133,8 @@ namespace Globals {
 
             #region Hosted values
 
-            me.Value["HOSTED.LOGINURL1"] = @"https://apps1.vendor.example/ConnectWebService.asmx";
-            me.Value["HOSTED.LOGINURL2"] = @"https://apps1.vendor.example/ConnectWebService.asmx";
+            me.Value["HOSTED.LOGINURL1"] = System.Configuration.ConfigurationManager.AppSettings["HOSTED.LOGINURL1"] ?? @"https://apps1.vendor.example/ConnectWebService.asmx";
+            me.Value["HOSTED.LOGINURL2"] = System.Configuration.ConfigurationManager.AppSettings["HOSTED.LOGINURL2"] ?? @"https://apps1.vendor.example/ConnectWebService.asmx";
             me.Value["HOSTED.MOBILECAPABLE"]             = true;
             // Boxed int; read with GetObject.
             me.Value["HOSTED.LOGINURLTIMEOUT"]       = 7000;

@@ -124,6 +124,9 @@ namespace Scheduler {
                     sqlconn = new System.Data.SqlClient.SqlConnection(connectionManager1.ConnectionString);
                 }
                 if (connectionManager1.EnableInternetLogin) {
+                    // The account the connection form took, for the forms that read it from Gl.
+                    Globals.Gl.GetConfiguration().AccountName = connectionManager1.AccountName;
+                    Globals.Gl.GetConfiguration().Password = connectionManager1.AccountPassword;
                     if (connectionManager1.SaveAccountInformation) {
                         Properties.Settings.Default.AccountUsername = Convert.ToBase64String(Valrovio.Framework.Encryption.TripleDESEncryption.EncryptDataToBytes(m_key, m_key, connectionManager1.AccountName));
                         Properties.Settings.Default.AccountPassword = Convert.ToBase64String(Valrovio.Framework.Encryption.TripleDESEncryption.EncryptDataToBytes(m_key, m_key, connectionManager1.AccountPassword));

@@ -105,7 +105,7 @@ namespace Valrovio.Tests.Components
             }
         }
 
-        private static string Connect(ConnectionManager connectionManager, Func<string> result, Action connect)
+        internal static string Connect(ConnectionManager connectionManager, Func<string> result, Action connect)
         {
             using (ManualResetEvent finished = new ManualResetEvent(false))
             {

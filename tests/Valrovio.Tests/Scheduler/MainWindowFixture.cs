@@ -24,6 +24,7 @@ namespace Valrovio.Tests.Scheduler
     public sealed class MainWindowFixture : IDisposable
     {
         public readonly Valrovio.Tests.Database.SqlServerFixture Server;
+        public readonly Valrovio.Tests.VendorServices.VendorServicesFixture Vendor;
         public readonly string Connection;
         public readonly frmMain Form;
         public readonly int ResourceId, ClientId;
@@ -69,9 +70,19 @@ namespace Valrovio.Tests.Scheduler
             serverSettings["ServerName"] = "127.0.0.1";
             serverSettings["ServerPort"] = builder.DataSource.Substring(builder.DataSource.LastIndexOf(',') + 1);
 
+            // The online account it logs in to, on the vendor services stand-in.
+            Vendor = new Valrovio.Tests.VendorServices.VendorServicesFixture();
+            Vendor.AddAccount("scheduler.user@example.com", "secret");
+            Globals.Gl.GetConfiguration().Value["HOSTED.LOGINURL1"] = Globals.Gl.GetConfiguration().Value["HOSTED.LOGINURL2"] = Vendor.LoginUrl;
+
             go.Set();
             Wait(() => form != null && form.IsHandleCreated, "the main window to open");
             Form = form;
+            // No account is saved: the service refuses none, and the login form asks for it.
+            Valrovio.VisualFramework.Components.frmConnect login = null;
+            Wait(() => (login = Ui(() => Application.OpenForms.OfType<Valrovio.VisualFramework.Components.frmConnect>().FirstOrDefault())) != null, "the account login form");
+            Func<string, TextBox> box = name => (TextBox)login.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(login);
+            Ui(() => { box("txtAccountName").Text = "scheduler.user@example.com"; box("txtAccountPassword").Text = "secret"; ((Button)login.AcceptButton).PerformClick(); });
             // A first start shows no calendar: the user checks the one to see.
             var calendars = Field<DevExpress.XtraScheduler.UI.ResourcesCheckedListBoxControl>("resourcesCheckedListBox");
             Wait(() => Ui(() => calendars.Items.Count) == 1, "the calendars to load");
@@ -144,6 +155,7 @@ namespace Valrovio.Tests.Scheduler
             if (Form != null) Ui(() => Form.Close());
             m_ui.Join(10000);
             Server.Dispose();
+            Vendor.Dispose();
         }
     }
 }

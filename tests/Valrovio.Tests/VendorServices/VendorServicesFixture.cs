@@ -40,6 +40,17 @@ namespace Valrovio.Tests.VendorServices
         }
 
         public string AccountsUrl { get { return Site + "/account/Accounts.asmx"; } }
+        public string LoginUrl { get { return Site + "/ConnectWebService.asmx"; } }
+
+        /// <summary>An account with this password, made as the registration wizard makes one.</summary>
+        public void AddAccount(string name, string password)
+        {
+            using (WebClient web = new WebClient())
+            {
+                web.UploadValues(Site + "/registration/userregistration.aspx", new System.Collections.Specialized.NameValueCollection
+                    { { "CustomerId", Guid.NewGuid().ToString() }, { "Email", name }, { "Password", password } });
+            }
+        }
 
         /// <summary>The stand-in's records file as text.</summary>
         public string Records()

@@ -11,6 +11,7 @@ using Valrovio.Tests.Components;
 using Valrovio.Tests.Database;
 using Valrovio.Tests.VisualFramework;
 using Valrovio.VisualFramework.AccountsWebService;
+using Valrovio.VisualFramework.Components;
 using Valrovio.VisualFramework.Forms;
 using Valrovio.VisualFramework.Forms.TimeFlow;
 using Xunit;
@@ -154,6 +155,42 @@ namespace Valrovio.Tests.VendorServices
                 Find<TextEdit>(form, "txtRegisteredPassword").Text = "right";
                 ButtonOf(form, "Next >").PerformClick();
                 Assert.True(Find<Control>(form, "wizardPageSaveKeysOnline").Visible);
+            }
+        }
+
+        [Fact]
+        public void AccountLoginConnectsWithTheRightPasswordAtTheFirstServiceThatAnswers()
+        {
+            vendor.AddAccount("online.user@example.com", "right");
+            ComponentsConfiguration gl = new ComponentsConfiguration(sql);
+            string silent = "http://127.0.0.1:" + ComponentsConfiguration.FreePort() + "/ConnectWebService.asmx";
+            gl.Value["HOSTED.LOGINURLTIMEOUT"] = 7000;
+            ConnectionManager connectionManager = new ConnectionManager { EnableInternetLogin = true, Server = "127.0.0.1", Port = gl.Port.ToString(), AccountName = "online.user@example.com" };
+            string result = null;
+            connectionManager.ConnectionSucceeded += (s, e) => result = "succeeded";
+            connectionManager.ConnectionFailed += (s, e) => result = "failed:" + e.ConnectionResult;
+            // The check's result is posted to the thread pool (no message loop here).
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
+            try
+            {
+                foreach (string[] attempt in new[]
+                {
+                    new[] { vendor.LoginUrl, silent, "right", "succeeded" },
+                    new[] { vendor.LoginUrl, silent, "wrong", "failed:IncorrectLogin" },
+                    new[] { silent, vendor.LoginUrl, "right", "succeeded" },
+                    new[] { silent, silent, "right", "failed:ValrovioAccountWebServiceUnavailable" },
+                })
+                {
+                    gl.Value["HOSTED.LOGINURL1"] = attempt[0];
+                    gl.Value["HOSTED.LOGINURL2"] = attempt[1];
+                    connectionManager.AccountPassword = attempt[2];
+                    Assert.Equal(attempt[3], ComponentsTests.Connect(connectionManager, () => result, () => connectionManager.Connect(gl, false)));
+                }
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
             }
         }
 
