@@ -686,6 +686,13 @@ namespace Scheduler
 			this.ribbonPageGroup10.ShowCaptionButton = false;
 			this.ribbonPageGroup10.Text = "Registration";
 			// 
+			// TestMenuPage
+			// 
+			this.TestMenuPage.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+            this.ribbonPageGroup16});
+			this.TestMenuPage.Name = "TestMenuPage";
+			this.TestMenuPage.Text = "Test";
+			// 
 			// ribbonPageGroup16
 			// 
 			this.ribbonPageGroup16.ItemLinks.Add(this.barButtonItem12);

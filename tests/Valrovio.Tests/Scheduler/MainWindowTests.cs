@@ -99,6 +99,33 @@ namespace Valrovio.Tests.Scheduler
         }
 
         [Fact]
+        public void TheTestPagesUpgradeFormShowsTheLoggedInAccountsPlan()
+        {
+            Globals.Gl.GetConfiguration().Value["HOSTED.ACCOUNTURL"] = m.Vendor.AccountsUrl;
+            m.Vendor.MarkPaid("scheduler.user@example.com");
+            var ribbon = m.Field<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl1");
+            m.Ui(() => ribbon.SelectedPage = m.Field<DevExpress.XtraBars.Ribbon.RibbonPage>("TestMenuPage"));
+            System.Windows.Forms.TabPage page = m.Ui(() => ribbon.Controls.OfType<System.Windows.Forms.TabControl>().Single().SelectedTab);
+            Assert.Equal("Test", page.Text);
+            var upgrade = m.Ui(() => Descendants(page).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "upgrade form"));
+            m.Ui(() => upgrade.PerformClick());
+            var form = m.Ui(() => System.Windows.Forms.Application.OpenForms.OfType<Valrovio.VisualFramework.Forms.ScheduFlow.frmUpgradeMyFreeTrialPlan>().Single());
+            try
+            {
+                Assert.StartsWith("Paid plan", m.Ui(() => form.Controls.Find("currentPlanDetail_lbl", true).Single().Text));
+            }
+            finally
+            {
+                m.Ui(() => form.Close());
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control parent)
+        {
+            return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        [Fact]
         public void ARefreshSeesARowAnotherConnectionAdded()
         {
             System.Threading.Thread.Sleep(1100); // after the last check's second, as sp_CheckUpdates compares times
