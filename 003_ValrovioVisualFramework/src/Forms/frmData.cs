@@ -678,17 +678,31 @@ namespace Valrovio.VisualFramework.Forms {
         }
 
         /// <summary>
-        /// True (after telling the user) when the licence allows no more records.
+        /// How many more records the licence allows (GetTableRecordCount plus unsaved new rows
+        /// against LicenseRecordCountLimit); int.MaxValue when the form is not licence restricted.
         /// </summary>
-        private bool LicenseLimitReached() {
-            if( !IsLicenseRestricted ) return false;
+        public int LicenseRecordsLeft() {
+            if( !IsLicenseRestricted ) return int.MaxValue;
             RefreshDataLicensesSettings();
             DataTable added = FormDataTable.GetChanges( DataRowState.Added );
-            if( GetTableRecordCount() + ( added == null ? 0 : added.Rows.Count ) < LicenseRecordCountLimit ) return false;
+            return LicenseRecordCountLimit - GetTableRecordCount() - ( added == null ? 0 : added.Rows.Count );
+        }
 
+        /// <summary>
+        /// Tells the user the licence allows no more records, and opens PlanUrl if asked to.
+        /// </summary>
+        public void ShowLicenseLimitReached() {
             string message = FreeLimitExceededMessage ?? TrialLimitExceededMessage ?? PaidLimitExceededMessage ?? "You have reached the number of records your plan allows. Would you like to upgrade your plan?";
             if( XtraMessageBox.Show( message, "Limit Exceeded", MessageBoxButtons.YesNo ) == System.Windows.Forms.DialogResult.Yes && !String.IsNullOrEmpty( PlanUrl ) )
                 System.Diagnostics.Process.Start( PlanUrl );
+        }
+
+        /// <summary>
+        /// True (after telling the user) when the licence allows no more records.
+        /// </summary>
+        private bool LicenseLimitReached() {
+            if( LicenseRecordsLeft() > 0 ) return false;
+            ShowLicenseLimitReached();
             return true;
         }
 

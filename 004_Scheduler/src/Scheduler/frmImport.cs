@@ -16,7 +16,8 @@ namespace Scheduler
     /// <summary>
     /// Imports rows from a comma separated file (first line: column names) into one of the tables it
     /// is given (name shown, table whose columns it may fill). Columns of the file that the table
-    /// lacks are left out; the table's key is numbered by the database.
+    /// lacks are left out; the table's key is numbered by the database. Calendars (the resource
+    /// table) go in only up to the plan limit that the calendars form reads and enforces.
     /// </summary>
     public class frmImport : XtraForm
     {
@@ -102,12 +103,15 @@ namespace Scheduler
             foreach (int i in columns) { names.Add("[" + header[i].Trim() + "]"); parameters.Add("@p" + i); }
             string sql = "INSERT INTO [" + schema.TableName + "] (" + string.Join(", ", names) + ") VALUES (" + string.Join(", ", parameters) + ")";
             int count = 0;
+            int left = int.MaxValue;
+            if (schema is SchedulerDataSetUnfiltered.resourceDataTable)
+                using (frmResources calendars = new frmResources(false)) left = calendars.LicenseRecordsLeft();
             using (SqlConnection cn = new SqlConnection(gl.ConnectionStringValue))
             {
                 cn.Open();
                 using (SqlTransaction tx = cn.BeginTransaction())
                 {
-                    for (int row = 1; row < lines.Count; row++)
+                    for (int row = 1; row < lines.Count && row <= left; row++)
                     {
                         using (SqlCommand cmd = new SqlCommand(sql, cn, tx))
                         {
@@ -127,6 +131,8 @@ namespace Scheduler
                     tx.Commit();
                 }
             }
+            if (lines.Count - 1 > left)
+                using (frmResources calendars = new frmResources(false)) calendars.ShowLicenseLimitReached();
             return count;
         }
 

@@ -56,6 +56,29 @@ namespace Valrovio.Tests.SchedulerForms
         }
 
         [Fact]
+        public void FrmImportAddsCalendarsOnlyUpToThePlanLimit()
+        {
+            new DBAppSettings(Globals.Gl.ConnectionString).SaveSetting("datalicenses", "{\"Calendars\":" + (Count("resource", "resource_inactive = 0") + 2) + "}");
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(file, new[] { "resource_name", "Imported 1", "Imported 2", "Imported 3" });
+            string told = null;
+            using (Timer timer = new Timer { Interval = 100 })
+            using (frmImport form = new frmImport(Globals.Gl.GetConfiguration(), new System.Collections.Hashtable { { "Resource", new SchedulerDataSetUnfiltered.resourceDataTable() } }))
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                        if (open.Modal) { told = open.Text; open.Close(); return; }
+                };
+                timer.Start();
+                Assert.Equal(2, form.Import("Resource", file));
+            }
+            System.IO.File.Delete(file);
+            Assert.Equal("Limit Exceeded", told); // the calendars form's message
+            Assert.Equal(0, Count("resource", "resource_name = 'Imported 3'"));
+        }
+
+        [Fact]
         public void FrmUserAddsAUserInTheAdministratorsGroup()
         {
             using (frmUser form = new frmUser(false))
