@@ -59,6 +59,64 @@ namespace Valrovio.Tests.Scheduler
             MainWindowFixture.Wait(() => Convert.ToInt32(m.Sql("SELECT COUNT(*) FROM appointment WHERE appointment_subject = 'Haircut'")) == 1, "the appointment in the table");
         }
 
+        /// <summary>The appointment editor the action opens on the main window's thread.</summary>
+        private global::Scheduler.frmCustomAppointment OpenEditor(Action open)
+        {
+            m.Form.BeginInvoke(open);
+            global::Scheduler.frmCustomAppointment editor = null;
+            MainWindowFixture.Wait(() => (editor = m.Ui(() => System.Windows.Forms.Application.OpenForms.OfType<global::Scheduler.frmCustomAppointment>().FirstOrDefault())) != null, "the appointment editor");
+            return editor;
+        }
+
+        private static System.Windows.Forms.DateTimePicker Picker(global::Scheduler.frmCustomAppointment editor, string name)
+        {
+            return (System.Windows.Forms.DateTimePicker)typeof(global::Scheduler.frmCustomAppointment).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor);
+        }
+
+        [Fact]
+        public void TheAppointmentEditorShowsItsTimesAndSavesTheTimesTyped()
+        {
+            var button = m.Field<DevExpress.XtraBars.BarButtonItem>("barNewAppointment");
+            var editor = OpenEditor(() => button.PerformClick());
+            var start = Picker(editor, "dtStart");
+            DateTime held = m.Ui(() => start.Value);
+            string shown = m.Ui(() => start.Text);
+            m.Ui(() =>
+            {
+                editor.Controls.Find("txtSubject", true)[0].Text = "Typed times";
+                start.Value = DateTime.Today.AddHours(15).AddMinutes(15);
+                Picker(editor, "dtEnd").Value = DateTime.Today.AddHours(16).AddMinutes(45);
+                ((System.Windows.Forms.Button)editor.AcceptButton).PerformClick();
+            });
+            Assert.Equal(held, DateTime.Parse(shown)); // the picker shows the time it holds
+            MainWindowFixture.Wait(() => Convert.ToInt32(m.Sql("SELECT COUNT(*) FROM appointment WHERE appointment_subject = 'Typed times'")) == 1, "the appointment in the table");
+            Assert.Equal(DateTime.Today.AddHours(16).AddMinutes(45), (DateTime)m.Sql("SELECT appointment_endtime FROM appointment WHERE appointment_subject = 'Typed times' AND appointment_starttime = @p0", DateTime.Today.AddHours(15).AddMinutes(15)));
+        }
+
+        [Fact]
+        public void AnAllDayAppointmentOpenedAndSavedKeepsItsDays()
+        {
+            Appointment holiday = m.Ui(() =>
+            {
+                Appointment apt = m.Storage.CreateAppointment(AppointmentType.Normal);
+                apt.Subject = "Holiday";
+                apt.AllDay = true;
+                apt.Start = DateTime.Today;
+                apt.End = DateTime.Today.AddDays(2);
+                apt.ResourceId = m.ResourceId;
+                apt.CustomFields["appointment_guid"] = Guid.NewGuid();
+                m.Storage.Appointments.Add(apt);
+                return apt;
+            });
+            var control = m.Field<SchedulerControl>("schedulerControl");
+            var editor = OpenEditor(() => typeof(SchedulerControl).GetMethod("EditAppointment", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { holiday }));
+            string end = m.Ui(() => Picker(editor, "dtEnd").Text);
+            m.Ui(() => ((System.Windows.Forms.Button)editor.AcceptButton).PerformClick());
+            Assert.Equal(DateTime.Today.AddDays(1), DateTime.Parse(end)); // its last day
+            MainWindowFixture.Wait(() => Convert.ToInt32(m.Sql("SELECT COUNT(*) FROM appointment WHERE appointment_subject = 'Holiday'")) == 1, "the appointment in the table");
+            Assert.Equal(DateTime.Today.AddDays(2), (DateTime)m.Sql("SELECT appointment_endtime FROM appointment WHERE appointment_subject = 'Holiday'"));
+        }
+
         [Fact]
         public void AnUncheckedCalendarHidesItsAppointmentsAndACheckedOneShowsThem()
         {

@@ -79,6 +79,62 @@ namespace Valrovio.Tests.SchedulerForms
         }
 
         [Fact]
+        public void FrmLabelRenamesAndAddsLabelsAndSavesNoRowLeftBlank()
+        {
+            using (frmLabel form = new frmLabel(false))
+            {
+                form.Show();
+                var grid = Field<DataGridView>(form, "grid");
+                var add = Field<Button>(form, "btnNew");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["label_displayname"].Value, "Must Attend")).Cells["label_displayname"].Value = "Urgent";
+                add.PerformClick();
+                grid.CurrentCell.Value = "Walk-in";
+                add.PerformClick(); // a row nothing is typed into
+                Assert.True((bool)Call(form, typeof(frmTableEditor), "Save"));
+            }
+            Assert.Equal(1, Count("label", "label_displayname = 'Urgent'"));
+            Assert.Equal(1, Count("label", "label_displayname = 'Walk-in'"));
+            Assert.Equal(0, Count("label", "label_displayname IS NULL"));
+        }
+
+        [Fact]
+        public void AddClientOpensOnANewClientAndTheDeleteKeyRemovesARowAdded()
+        {
+            int clients = Count("client", "1 = 1"), rowsLeft = 0;
+            Exception thrown = null;
+            using (Timer timer = new Timer { Interval = 100 })
+            using (frmClients form = new frmClients(true, true, true, true, true))
+            {
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    try
+                    {
+                        var grid = Field<DataGridView>(form, "grid");
+                        grid.CurrentCell.Value = "Grace Hopper";
+                        Field<Button>(form, "btnNew").PerformClick();
+                        grid.ClearSelection();
+                        grid.CurrentRow.Selected = true;
+                        typeof(DataGridView).GetMethod("ProcessDeleteKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Delete });
+                        rowsLeft = grid.Rows.Count;
+                        Call(form, typeof(frmTableEditor), "Save");
+                    }
+                    catch (Exception ex)
+                    {
+                        thrown = ex;
+                    }
+                    form.DialogResult = DialogResult.Abort; // closes with no question
+                };
+                timer.Start();
+                form.ShowDialogWithPermission(null);
+            }
+            Assert.Null(thrown);
+            Assert.Equal(clients + 1, rowsLeft);
+            Assert.Equal(clients + 1, Count("client", "1 = 1"));
+            Assert.Equal(1, Count("client", "client_name = 'Grace Hopper'"));
+        }
+
+        [Fact]
         public void FrmUserAddsAUserInTheAdministratorsGroup()
         {
             using (frmUser form = new frmUser(false))
