@@ -321,8 +321,11 @@ namespace DevExpress.XtraBars
             };
             cb.DropDownClosed += (s, e) => HiddenEditor?.Invoke(this, new ItemClickEventArgs(this, null));
             cb.SelectedIndexChanged += (s, e) => { if (!filling && cb.SelectedIndex >= 0) EditValue = cb.SelectedValue; };
+            Action refill = () => { if (cb.IsHandleCreated) fill(); };
+            cb.HandleCreated += (s, e) => fill(); // Mono opens no list for a box that has no rows when it drops down
+            look.Changed += refill;
             ValueShown += show;
-            cb.Disposed += (s, e) => ValueShown -= show;
+            cb.Disposed += (s, e) => { ValueShown -= show; look.Changed -= refill; };
             box.Controls.Add(cb);
             foreach (var b in look.Buttons)
             {

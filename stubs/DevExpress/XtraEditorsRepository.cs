@@ -132,11 +132,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
     {
         public XtraGrid.Views.Grid.GridView View { get; set; } = new XtraGrid.Views.Grid.GridView();
-        public object DataSource { get; set; }
         public void EndUpdate() { OnChanged(); }
-        public string DisplayMember { get; set; }
-        public string ValueMember { get; set; }
-        public System.Drawing.Size PopupFormMinSize { get; set; }
     }
 
     public class RepositoryItemCollection : List<RepositoryItem>
