@@ -286,7 +286,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>A bar item holding an editor: a combo box for a combo repository item, else a text box.</summary>
+    /// <summary>A bar item holding an editor: a combo box for a combo repository item, else a text box (a date's text is read as a DateTime).</summary>
     public class BarEditItem : BarItem
     {
         object editValue;
@@ -369,11 +369,17 @@ namespace DevExpress.XtraBars
             }
             else
             {
-                var tb = new TextBox { Width = Width, Text = Convert.ToString(EditValue) };
-                Action show = () => tb.Text = Convert.ToString(EditValue);
+                var tb = new TextBox { Width = Width };
+                Action show = () => tb.Text = EditValue is DateTime d ? d.ToShortDateString() : Convert.ToString(EditValue);
+                show();
                 ValueShown += show;
                 tb.Disposed += (s, e) => ValueShown -= show;
-                tb.Validated += (s, e) => EditValue = tb.Text;
+                tb.Validated += (s, e) =>
+                {
+                    if (!(Edit is RepositoryItemDateEdit)) EditValue = tb.Text;
+                    else if (DateTime.TryParse(tb.Text, out var date)) EditValue = date; // a date editor's value is a DateTime
+                    else show();
+                };
                 editor = tb;
             }
             panel.Controls.Add(editor);
