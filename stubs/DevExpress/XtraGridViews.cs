@@ -332,7 +332,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             if (reverting) return;
             if (handle != focusedRow) { focusedRow = handle; FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(handle)); }
-            if (column != focusedColumn) { focusedColumn = column; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(column)); }
+            if (column != focusedColumn) { focusedColumn = column; if (column != null) FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(column)); }
         }
 
         /// <summary>Raises ValidateRow for a changed row; false keeps the focus on it.</summary>
