@@ -224,10 +224,11 @@ namespace DevExpress.XtraEditors
         protected override void OnHandleCreated(EventArgs e) { Properties.Appearance.ApplyTo(this); base.OnHandleCreated(e); }
     }
 
-    /// <summary>A panel of radio buttons made from Properties.Items; EditValue is the chosen item's Value.</summary>
+    /// <summary>A panel of radio buttons made from Properties.Items, in columns when they don't fit in one; EditValue is the chosen item's Value.</summary>
     public class RadioGroup : Panel
     {
         int selectedIndex = -1;
+        object editValue; // the value asked for, chosen again when the items change
         public RadioGroup() { Properties.Changed += Rebuild; }
         public RepositoryItemRadioGroup Properties { get; } = new RepositoryItemRadioGroup();
         public event EventHandler SelectedIndexChanged;
@@ -239,6 +240,7 @@ namespace DevExpress.XtraEditors
             {
                 if (value == selectedIndex) return;
                 selectedIndex = value;
+                if (value >= 0 && value < Properties.Items.Count) editValue = Properties.Items[value].Value;
                 for (int i = 0; i < Controls.Count; i++) ((RadioButton)Controls[i]).Checked = i == value;
                 SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
@@ -249,6 +251,7 @@ namespace DevExpress.XtraEditors
             get { return selectedIndex >= 0 && selectedIndex < Properties.Items.Count ? Properties.Items[selectedIndex].Value : null; }
             set
             {
+                editValue = value;
                 for (int i = 0; i < Properties.Items.Count; i++)
                     if (Equals(Properties.Items[i].Value, value)) { SelectedIndex = i; return; }
                 SelectedIndex = -1;
@@ -257,15 +260,20 @@ namespace DevExpress.XtraEditors
         void Rebuild()
         {
             Controls.Clear();
-            int y = 2;
             for (int i = 0; i < Properties.Items.Count; i++)
             {
                 int index = i;
-                var rb = new RadioButton { Text = Properties.Items[i].Description, AutoSize = true, Location = new Point(4, y), Checked = i == selectedIndex };
+                var rb = new RadioButton { Text = Properties.Items[i].Description, AutoEllipsis = true, Checked = i == selectedIndex };
                 rb.CheckedChanged += (s, e) => { if (rb.Checked) SelectedIndex = index; };
                 Controls.Add(rb);
-                y += 22;
             }
+            EditValue = editValue;
+        }
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            int rows = Math.Max(1, (Height - 4) / 22), columns = (Controls.Count + rows - 1) / rows;
+            for (int i = 0; i < Controls.Count; i++) Controls[i].SetBounds(4 + i / rows * ((Width - 4) / columns), 2 + i % rows * 22, (Width - 4) / columns - 4, 22);
         }
     }
 
