@@ -211,7 +211,7 @@ namespace DevExpress.XtraBars
         }
         internal override Control CreateControl()
         {
-            var panel = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, MaximumSize = new Size(0, 80), Margin = new Padding(1) };
+            var panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, Margin = new Padding(1) }; // its group sizes it, the items in columns
             foreach (var group in Gallery.Groups)
                 foreach (var item in group.Items)
                 {

@@ -342,7 +342,7 @@ namespace DevExpress.XtraBars.Ribbon
             int x = 6, y = 18, column = 0;
             foreach (Control c in box.Controls)
             {
-                var size = c.GetPreferredSize(Size.Empty);
+                var size = c.GetPreferredSize(new Size(0, box.Height - 22)); // a gallery wraps its items into columns of this height
                 if (y + size.Height > box.Height - 4 && y > 18) { x += column + 4; y = 18; column = 0; }
                 c.SetBounds(x, y, size.Width, size.Height);
                 y += size.Height + 2;
