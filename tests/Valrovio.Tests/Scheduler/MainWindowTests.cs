@@ -127,6 +127,26 @@ namespace Valrovio.Tests.Scheduler
         }
 
         [Fact]
+        public void ResourceUtilizationCountsTheAppointmentsFromTheStartDateApplied()
+        {
+            m.AddAppointment("Follow-up", DateTime.Today.AddDays(7).AddHours(9), 0, 0);
+            m.Ui(() => m.Field<DevExpress.XtraBars.BarButtonItem>("barAppointmentsDistribution").PerformClick());
+            var chart = m.Ui(() => Application.OpenForms.OfType<global::Scheduler.AppointmentsDistributionChart>().Single());
+            T Part<T>(string name) => (T)typeof(global::Scheduler.AppointmentsDistributionChart).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(chart);
+            var counts = Part<global::Scheduler.AppointmentCountsDataSet>("appointmentCountsDataSet").AppointmentsByResourceCounts;
+            try
+            {
+                Assert.Contains(DateTime.Today.AddHours(10), m.Ui(() => counts.Select(r => (DateTime)r["appointment_starttime"]).ToArray())); // today's Checkup
+                m.Ui(() => { Part<DevExpress.XtraBars.BarEditItem>("barStartDate").EditValue = DateTime.Today.AddDays(1); Part<DevExpress.XtraBars.BarButtonItem>("barApplyFilter").PerformClick(); });
+                Assert.Equal(new[] { DateTime.Today.AddDays(7).AddHours(9) }, m.Ui(() => counts.Select(r => (DateTime)r["appointment_starttime"]).ToArray()));
+            }
+            finally
+            {
+                m.Ui(() => chart.Close());
+            }
+        }
+
+        [Fact]
         public void ARefreshSeesARowAnotherConnectionAdded()
         {
             System.Threading.Thread.Sleep(1100); // after the last check's second, as sp_CheckUpdates compares times

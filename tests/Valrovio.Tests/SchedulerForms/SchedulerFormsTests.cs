@@ -79,6 +79,47 @@ namespace Valrovio.Tests.SchedulerForms
         }
 
         [Fact]
+        public void FrmResourcesSearchGoesToTheCalendarChosen()
+        {
+            DatabaseCommands.RunCommand("INSERT INTO resource (resource_name) VALUES ('Search A'); INSERT INTO resource (resource_name) VALUES ('Search B')", Globals.Gl.ConnectionString);
+            using (frmResources form = new frmResources(false))
+            {
+                form.Show();
+                // The Search drop-down lists its look-up's rows by DisplayMember; the one chosen gives its ValueMember.
+                var look = (DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase)form.BarSearch.Edit;
+                DataRowView chosen = ((BindingSource)look.DataSource).Cast<DataRowView>().Single(r => (string)r[look.DisplayMember] == "Search B");
+                form.BarSearch.EditValue = chosen[look.ValueMember];
+                Assert.Equal("Search B", ((DataRowView)form.FormBindingSource.Current)["resource_name"]);
+            }
+        }
+
+        [Fact]
+        public void FrmResourcesTableViewShowsTheCalendarsInAGrid()
+        {
+            DatabaseCommands.RunCommand("INSERT INTO resource (resource_name) VALUES ('Table Room')", Globals.Gl.ConnectionString);
+            Exception thrown = null; // what a handler throws while the grid's window is made ends the program
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = e.Exception;
+            Application.ThreadException += caught;
+            try
+            {
+                using (frmResources form = new frmResources(false))
+                {
+                    form.Show();
+                    ((DevExpress.XtraBars.BarEditItem)typeof(frmData).GetField("barEditItemView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).EditValue = "Table View";
+                    Application.DoEvents();
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)form.GridControlValidated.Views[0];
+                    Assert.True(form.GridControlValidated.Visible);
+                    Assert.Contains("Table Room", Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "resource_name")));
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= caught;
+            }
+            Assert.Null(thrown);
+        }
+
+        [Fact]
         public void FrmUserAddsAUserInTheAdministratorsGroup()
         {
             using (frmUser form = new frmUser(false))
