@@ -76,7 +76,12 @@ namespace Valrovio.Tests.Database
                 master.Restore(Path.Combine(_sql.DataFolder, "created.bak"), "Restored");
                 Assert.Equal(7, DatabaseLookup.DLookup("v", "t", "1 = 1", _sql.Connection("Restored"), null));
                 SqlConnection.ClearAllPools();
-                Assert.True(master.DropDatabase("Restored"));
+                // the stand-in sees the pooled sessions end only when their sockets close: until then the drop is refused (in use)
+                for (int tries = 0; ; tries++)
+                {
+                    try { Assert.True(master.DropDatabase("Restored")); break; }
+                    catch (Exception) when (tries < 50) { System.Threading.Thread.Sleep(100); }
+                }
                 Assert.True(master.DropDatabase("Restored")); // a missing database is no error
                 Assert.Contains("127.0.0.1", master.GetConnectedIPAddressesUnique(_sql.Port.ToString()));
                 Assert.False(master.DatabaseExists("Restored"));
