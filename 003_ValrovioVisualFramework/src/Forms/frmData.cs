@@ -693,8 +693,11 @@ namespace Valrovio.VisualFramework.Forms {
         /// </summary>
         public void ShowLicenseLimitReached() {
             string message = FreeLimitExceededMessage ?? TrialLimitExceededMessage ?? PaidLimitExceededMessage ?? "You have reached the number of records your plan allows. Would you like to upgrade your plan?";
-            if( XtraMessageBox.Show( message, "Limit Exceeded", MessageBoxButtons.YesNo ) == System.Windows.Forms.DialogResult.Yes && !String.IsNullOrEmpty( PlanUrl ) )
-                System.Diagnostics.Process.Start( PlanUrl );
+            if( XtraMessageBox.Show( message, "Limit Exceeded", MessageBoxButtons.YesNo ) == System.Windows.Forms.DialogResult.Yes && !String.IsNullOrEmpty( PlanUrl ) ) {
+                // as the programs open their other pages: a machine with no browser gets a message, not an end
+                try { System.Diagnostics.Process.Start( PlanUrl ); }
+                catch( Exception ) { XtraMessageBox.Show( "Could not open URL: " + PlanUrl, "Limit Exceeded", MessageBoxButtons.OK, MessageBoxIcon.Exclamation ); }
+            }
         }
 
         /// <summary>
