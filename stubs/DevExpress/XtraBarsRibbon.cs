@@ -182,6 +182,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonPageGroup : Component
     {
         internal RibbonPage Page;
+        bool visible = true;
         public RibbonPageGroup() { ItemLinks = new BarItemLinkCollection(() => Page?.Ribbon?.Relayout()); }
         public RibbonPageGroup(string text) : this() { Text = text; }
         public string Name { get; set; }
@@ -190,7 +191,7 @@ namespace DevExpress.XtraBars.Ribbon
         public bool AllowTextClipping { get; set; }
         public bool ShowCaptionButton { get; set; }
         public bool AllowMinimize { get; set; }
-        public bool Visible { get; set; } = true;
+        public bool Visible { get { return visible; } set { visible = value; Page?.Ribbon?.Relayout(); } }
         public BarItemLinkCollection ItemLinks { get; }
     }
 
