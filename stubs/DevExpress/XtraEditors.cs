@@ -33,7 +33,7 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get { return bound ? SelectedValue : pending; }
-            set { if (bound) SelectedValue = value ?? DBNull.Value; else { pending = value; EditValueChanged?.Invoke(this, EventArgs.Empty); } }
+            set { if (bound) SelectedValue = value ?? DBNull.Value; else if (!Equals(pending, value)) { pending = value; EditValueChanged?.Invoke(this, EventArgs.Empty); } }
         }
         void Bind()
         {
