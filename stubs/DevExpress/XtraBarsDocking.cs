@@ -1,5 +1,6 @@
 // Stand-in for DevExpress (DevExpress.XtraBars.Docking): a dock panel is a captioned Panel docked to a side of
-// its form; a floating panel is shown in a small tool window of its own.
+// its form; a floating panel is shown in a small tool window of its own (dragging a caption floats its panel);
+// an auto-hidden panel stays in its hide container until shown.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -65,6 +66,29 @@ namespace DevExpress.XtraBars.Docking
             Controls.Add(caption);
             caption.Controls.Add(headerButtons);
             CustomHeaderButtons = new CustomHeaderButtonCollection(ShowHeaderButtons);
+            Point down = Point.Empty;
+            caption.MouseDown += (s, e) => down = e.Location;
+            caption.MouseUp += (s, e) =>
+            {
+                if (dock == DockingStyle.Float || !Options.AllowFloating || Math.Abs(e.X - down.X) + Math.Abs(e.Y - down.Y) < SystemInformation.DragSize.Width) return;
+                FloatLocation = Cursor.Position;
+                Dock = DockingStyle.Float;
+            };
+            Leave += (s, e) => { if (slidFrom != null) Visibility = DockVisibility.AutoHide; };
+        }
+        Control dockParent; // where a floating panel docks again
+        int dockIndex;
+        AutoHideContainer slidFrom;
+
+        /// <summary>An auto-hidden panel shown slides out of its hide container at its full size beside the container's edge, over the form, until it loses the focus.</summary>
+        void SlideOut(AutoHideContainer container)
+        {
+            slidFrom = container;
+            container.Parent.Controls.Add(this);
+            base.Dock = DockStyle.None;
+            SetBounds(container.Dock == DockStyle.Left ? container.Right : container.Left - Width, container.Top, Width, container.Height);
+            Visible = true;
+            BringToFront();
         }
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != caption) e.Control.BringToFront(); }
         /// <summary>Dock panels inside a dock panel split its height, each by the share of its OriginalSize.</summary>
@@ -121,6 +145,8 @@ namespace DevExpress.XtraBars.Docking
             get { return dock; }
             set
             {
+                if (value == dock && dockParent == null) { Visibility = visibility; return; } // docked as it is: its container keeps its place
+                if (value == DockingStyle.Float && Parent != null) { dockParent = Parent; dockIndex = Parent.Controls.GetChildIndex(this); if (FloatSize.IsEmpty) FloatSize = Size; }
                 dock = value;
                 switch (value)
                 {
@@ -131,6 +157,7 @@ namespace DevExpress.XtraBars.Docking
                     case DockingStyle.Fill: base.Dock = DockStyle.Fill; break;
                     default: base.Dock = DockStyle.Fill; break;
                 }
+                if (value != DockingStyle.Float && dockParent != null) { dockParent.Controls.Add(this); dockParent.Controls.SetChildIndex(this, dockIndex); dockParent = null; }
                 Visibility = visibility;
             }
         }
@@ -146,12 +173,17 @@ namespace DevExpress.XtraBars.Docking
                 {
                     if (floatForm == null || floatForm.IsDisposed)
                     {
-                        floatForm = new Form { FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Location = FloatLocation, ClientSize = Size, Text = Text };
+                        floatForm = new Form { FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Location = FloatLocation, ClientSize = FloatSize.IsEmpty ? Size : FloatSize, Text = Text };
                         floatForm.FormClosing += (s, e) => { if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Visibility = DockVisibility.Hidden; } };
                     }
                     floatForm.Controls.Add(this);
                     Visible = true;
-                    floatForm.Show(Manager?.Form as Form);
+                    floatForm.Show(Manager?.Form as Form ?? dockParent?.FindForm());
+                }
+                else if (value == DockVisibility.AutoHide && (slidFrom != null || Parent is AutoHideContainer))
+                {
+                    if (slidFrom != null) { slidFrom.Controls.Add(this); slidFrom = null; }
+                    Visible = false; // its container holds it until it is shown
                 }
                 else
                 {
@@ -160,7 +192,7 @@ namespace DevExpress.XtraBars.Docking
                 }
             }
         }
-        public void Show() { Visibility = DockVisibility.Visible; }
+        public void Show() { if (visibility == DockVisibility.AutoHide && Parent is AutoHideContainer c) SlideOut(c); else Visibility = DockVisibility.Visible; }
         public new void Hide() { Visibility = DockVisibility.Hidden; }
         internal DockManager Manager;
     }
@@ -190,6 +222,7 @@ namespace DevExpress.XtraBars.Docking
             foreach (var p in HiddenPanels) { if (!seen.Contains(p)) seen.Add(p); walk(p); }
             foreach (var h in AutoHideContainers) walk(h);
             if (Form != null) walk(Form);
+            if (Form is Form f) foreach (var floating in f.OwnedForms) walk(floating);
             return seen;
         }
         /// <summary>Writes each panel's name, dock side, visibility and size.</summary>
