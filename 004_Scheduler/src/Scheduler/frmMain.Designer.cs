@@ -889,13 +889,14 @@ namespace Scheduler
             // 
             // dragdropappointmentsBindingSource
             // 
-            this.dragdropappointmentsBindingSource.DataMember = "dragdropappointments";
             this.dragdropappointmentsBindingSource.DataSource = this.dsDragDropAppointmentsBindingSource;
             // 
             // dsDragDropAppointmentsBindingSource
             // 
             this.dsDragDropAppointmentsBindingSource.DataSource = this.dsDragDropAppointments;
             this.dsDragDropAppointmentsBindingSource.Position = 0;
+            // Mono's BindingSource drops a DataMember its source cannot show yet: set once that source has the DataSet.
+            this.dragdropappointmentsBindingSource.DataMember = "dragdropappointments";
             // 
             // dsDragDropAppointments
             // 
