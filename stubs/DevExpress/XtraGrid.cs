@@ -113,6 +113,7 @@ namespace DevExpress.XtraGrid
                 node.Grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, BackgroundColor = SystemColors.Window, RowHeadersWidth = 24, AllowUserToAddRows = false };
                 var page = new TabPage();
                 page.Controls.Add(node.Grid);
+                view.ShowNewItemRow(page, node.Grid);
                 details.TabPages.Add(page);
                 view.detailGrid = node.Grid;
                 view.Wire(node.Grid);
@@ -125,7 +126,7 @@ namespace DevExpress.XtraGrid
             if (current == null || !current.Row.Table.ChildRelations.Contains(node.RelationName)) return; // bound when a master row gets the focus
             DataView rows = current.CreateChildView(node.RelationName);
             if (view.Columns.Count == 0) view.PopulateColumns(rows);
-            foreach (GridColumn c in view.Columns) if (c.Visible) node.Grid.Columns.Add(c.CreateGridColumn());
+            foreach (GridColumn c in view.Columns) if (c.Visible) node.Grid.Columns.Add(c.CreateGridColumn(rows));
             node.Grid.DataSource = rows; // rows are added by AddNewRow, as in the main view
             view.Attach();
         }
@@ -159,8 +160,9 @@ namespace DevExpress.XtraGrid
             Grid.Columns.Clear();
             if (dataSource == null) return;
             if (view.Columns.Count == 0) view.PopulateColumns(dataSource);
-            foreach (GridColumn c in view.Columns) if (c.Visible) Grid.Columns.Add(c.CreateGridColumn());
+            foreach (GridColumn c in view.Columns) if (c.Visible) Grid.Columns.Add(c.CreateGridColumn(dataSource));
             Grid.AllowUserToAddRows = false; // a GridView has no new item row unless asked for one
+            view.ShowNewItemRow(this, Grid);
             Grid.DataSource = dataSource;
             view.Attach();
             BindDetails(view);
@@ -169,6 +171,7 @@ namespace DevExpress.XtraGrid
         protected override void OnValidating(CancelEventArgs e)
         {
             base.OnValidating(e);
+            foreach (var n in LevelTree.Nodes) if (!e.Cancel && n.Grid != null && n.LevelTemplate is GridView d && !d.CloseFocusedRow()) e.Cancel = true; // a detail's row is posted too
             if (!e.Cancel && mainView is GridView v && !v.CloseFocusedRow()) e.Cancel = true;
         }
 
@@ -228,9 +231,14 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumn OptionsColumn { get; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         internal GridView View;
-        internal DataGridViewColumn CreateGridColumn()
+        /// <summary>The grid's column; a bool field's is a check box, as the grid's own editor for it.</summary>
+        internal DataGridViewColumn CreateGridColumn(object dataSource)
         {
-            var col = new DataGridViewTextBoxColumn { DataPropertyName = FieldName, HeaderText = Caption, Name = FieldName, Tag = this };
+            var col = ListBindingHelper.GetListItemProperties(dataSource).Find(FieldName, true)?.PropertyType == typeof(bool) ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+            col.DataPropertyName = FieldName;
+            col.HeaderText = Caption;
+            col.Name = FieldName;
+            col.Tag = this;
             col.ReadOnly = OptionsColumn.ReadOnly;
             if (!string.IsNullOrEmpty(DisplayFormat.FormatString)) col.DefaultCellStyle.Format = DisplayFormat.FormatString;
             return col;

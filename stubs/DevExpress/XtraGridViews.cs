@@ -213,6 +213,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public string NewItemRowText { get; set; }
+        Control newItemRowHost;
+        /// <summary>The new item row a view offers (NewItemRowPosition not None), above or below its grid: a click adds a row (in a detail, keyed to its master row).</summary>
+        internal void ShowNewItemRow(Control host, DataGridView grid)
+        {
+            if (OptionsView.NewItemRowPosition == NewItemRowPosition.None || newItemRowHost == host) return;
+            newItemRowHost = host;
+            var row = new Label { Text = NewItemRowText ?? "Click here to add a new row", Dock = OptionsView.NewItemRowPosition == NewItemRowPosition.Top ? DockStyle.Top : DockStyle.Bottom, Height = 22, TextAlign = ContentAlignment.MiddleLeft, BorderStyle = BorderStyle.FixedSingle, BackColor = SystemColors.Window, ForeColor = SystemColors.GrayText };
+            row.Click += (s, e) => { AddNewRow(); grid.Focus(); };
+            host.Controls.Add(row);
+            grid.BringToFront();
+        }
         public string ViewCaption { get; set; }
         public ScrollVisibility VertScrollVisibility { get; set; }
         public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
@@ -278,6 +289,29 @@ namespace DevExpress.XtraGrid.Views.Grid
                     ShownEditor?.Invoke(this, EventArgs.Empty);
                 };
                 g.CellEndEdit += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
+                g.CellFormatting += (s, e) =>
+                {
+                    var lookup = LookupOf(e.ColumnIndex);
+                    if (lookup != null && e.Value != null) foreach (var row in LookupRows(lookup)) if (Equals(row.Key, e.Value)) { e.Value = row.Value; e.FormattingApplied = true; break; }
+                };
+                g.CellClick += (s, e) =>
+                {
+                    var lookup = e.RowIndex < 0 ? null : LookupOf(e.ColumnIndex);
+                    if (lookup == null || !OptionsBehavior.Editable || ColumnOf(e.ColumnIndex).OptionsColumn.ReadOnly) return;
+                    int handle = HandleOf(e.RowIndex);
+                    var column = ColumnOf(e.ColumnIndex);
+                    var menu = new ContextMenuStrip();
+                    foreach (var row in LookupRows(lookup)) { var value = row.Key; menu.Items.Add(row.Value, null, (o, a) => SetRowCellValue(handle, column, value)); }
+                    var cell = g.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+                    menu.Show(g, new Point(cell.Left, cell.Bottom));
+                };
+                g.CurrentCellDirtyStateChanged += (s, e) =>
+                {
+                    var c = g.CurrentCell; // a check box is changing: its new value, then it is posted
+                    if (!(c is DataGridViewCheckBoxCell) || !g.IsCurrentCellDirty) return;
+                    CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(HandleOf(c.RowIndex), ColumnOf(c.ColumnIndex), c.EditedFormattedValue));
+                    g.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                };
                 g.CellValueChanged += (s, e) =>
                 {
                     if (e.RowIndex < 0 || e.ColumnIndex < 0 || reverting) return;
@@ -313,6 +347,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             return g != null && rowHandle >= 0 && rowHandle < g.Rows.Count ? rowHandle : -1;
         }
         GridColumn ColumnOf(int columnIndex) { return columnIndex < 0 || Grid == null ? null : Grid.Columns[columnIndex].Tag as GridColumn; }
+
+        /// <summary>A look-up column (ColumnEdit with a DataSource) shows DisplayMember of its source's row whose ValueMember is the value; a click on its cell lists those rows to pick from.</summary>
+        DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit LookupOf(int columnIndex)
+        {
+            var lookup = ColumnOf(columnIndex)?.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit;
+            return lookup?.DataSource == null ? null : lookup;
+        }
+        static IEnumerable<KeyValuePair<object, string>> LookupRows(DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookup)
+        {
+            var properties = ListBindingHelper.GetListItemProperties(lookup.DataSource);
+            PropertyDescriptor value = properties.Find(lookup.ValueMember, true), text = properties.Find(lookup.DisplayMember, true);
+            foreach (var item in (IList)ListBindingHelper.GetList(lookup.DataSource)) yield return new KeyValuePair<object, string>(value?.GetValue(item), Convert.ToString(text?.GetValue(item)));
+        }
 
         void OnEditorTextChanged(object sender, EventArgs e)
         {
