@@ -398,35 +398,58 @@ namespace DevExpress.XtraScheduler
             Invalidate();
         }
 
+        /// <summary>Shows the calendar's page in a print preview window, as the report previews do; its Print button prints it.</summary>
         public void ShowPrintPreview()
         {
-            using (var doc = PrintDocument())
-            using (var d = new PrintPreviewDialog { Document = doc })
-                d.ShowDialog(FindForm());
+            using (var page = new Bitmap(1100, 850)) // a landscape Letter page at 100 dpi
+            using (var f = new Form { Text = "Print Preview - Calendar", Size = new Size(800, 600), StartPosition = FormStartPosition.CenterScreen })
+            {
+                using (var g = Graphics.FromImage(page)) { g.Clear(Color.White); DrawPage(g, new Rectangle(100, 100, 900, 650)); }
+                var print = new Button { Text = "Print...", Dock = DockStyle.Top };
+                print.Click += (s, e) => Print();
+                f.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.Zoom, Dock = DockStyle.Fill, BackColor = SystemColors.AppWorkspace });
+                f.Controls.Add(print);
+                f.ShowDialog(FindForm());
+            }
         }
 
+        /// <summary>The print options form: Print prints the calendar on the printer chosen, Preview shows its pages in a print preview.</summary>
         public void ShowPrintOptionsForm()
         {
-            using (var doc = PrintDocument())
-            using (var d = new PrintDialog { Document = doc, UseEXDialog = true })
-                if (d.ShowDialog(FindForm()) == DialogResult.OK) doc.Print();
+            DialogResult choice;
+            using (var f = new Form { Text = "Print Options", FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent, ClientSize = new Size(252, 40) })
+            {
+                var print = new Button { Text = "Print...", DialogResult = DialogResult.OK, Location = new Point(6, 8) };
+                var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(170, 8) };
+                f.Controls.AddRange(new Control[] { print, new Button { Text = "Preview", DialogResult = DialogResult.Yes, Location = new Point(88, 8) }, cancel });
+                f.AcceptButton = print;
+                f.CancelButton = cancel;
+                choice = f.ShowDialog(FindForm());
+            }
+            if (choice == DialogResult.Yes) ShowPrintPreview();
+            else if (choice == DialogResult.OK) Print();
         }
 
-        PrintDocument PrintDocument()
+        void Print()
         {
-            var doc = new PrintDocument { DocumentName = Text };
-            doc.DefaultPageSettings.Landscape = true;
-            doc.PrintPage += (s, e) =>
+            using (var doc = new PrintDocument { DocumentName = Text })
+            using (var d = new PrintDialog { Document = doc, UseEXDialog = true })
             {
-                using (var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
-                {
-                    DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
-                    var r = e.MarginBounds;
-                    float k = Math.Min((float)r.Width / bmp.Width, (float)r.Height / bmp.Height);
-                    e.Graphics.DrawImage(bmp, r.X, r.Y, bmp.Width * k, bmp.Height * k);
-                }
-            };
-            return doc;
+                doc.DefaultPageSettings.Landscape = true;
+                doc.PrintPage += (s, e) => DrawPage(e.Graphics, e.MarginBounds);
+                if (d.ShowDialog(FindForm()) == DialogResult.OK) doc.Print();
+            }
+        }
+
+        /// <summary>Draws the calendar as shown, scaled into the page's margins.</summary>
+        void DrawPage(Graphics g, Rectangle r)
+        {
+            using (var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
+            {
+                DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+                float k = Math.Min((float)r.Width / bmp.Width, (float)r.Height / bmp.Height);
+                g.DrawImage(bmp, r.X, r.Y, bmp.Width * k, bmp.Height * k);
+            }
         }
 
         internal TimeInterval VisibleInterval { get { return ActiveView.Visible(start); } }
