@@ -99,6 +99,78 @@ namespace Valrovio.Tests.Scheduler
         }
 
         [Fact]
+        public void ATemplateDraggedFromTheTemplatesGridBecomesAnAppointmentOfItsSubjectAndLength()
+        {
+            m.Sql("INSERT INTO dragdropappointments (drag_appointment_name, drag_appointment_subject, drag_appointment_duration, drag_appointment_label_id, drag_appointment_status_id) VALUES ('Check-up', 'Annual check-up', 45, 1, 0)");
+            m.Call("RefreshDragDropAppointmentsData");
+            m.Call("barTemplatesNavigator_ItemClick", null, null);
+            var templates = m.Field<DevExpress.XtraGrid.Views.Grid.GridView>("gridView1");
+            int row = m.Ui(() => Enumerable.Range(0, templates.RowCount).First(i => (string)templates.GetRowCellValue(i, "drag_appointment_name") == "Check-up"));
+            m.Ui(() => templates.FocusedRowHandle = row);
+            object data = m.Call("GetDragData", templates);
+            var dragged = (AppointmentBaseCollection)data.GetType().GetProperty("Appointments", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(data);
+            Assert.Equal("Annual check-up", dragged.Single().Subject);
+            Assert.Equal(TimeSpan.FromMinutes(45), dragged.Single().Duration);
+        }
+
+        [Fact]
+        public void AGroupAllowedToCreateOnOneCalendarIsRefusedOnAnother()
+        {
+            int other = Convert.ToInt32(m.Sql("INSERT INTO resource (resource_name) VALUES ('Room B'); SELECT SCOPE_IDENTITY()"));
+            int group = Convert.ToInt32(m.Sql("INSERT INTO [group] (group_name, group_builtin) VALUES ('Front Desk', 0); SELECT SCOPE_IDENTITY()"));
+            m.Sql("INSERT INTO resourcepermission (resourcepermission_group_id, resourcepermission_resource_id, resourcepermission_allowview, resourcepermission_allowcreate) VALUES (@p0, @p1, 1, 1)", group, m.ResourceId);
+            m.Sql("INSERT INTO resourcepermission (resourcepermission_group_id, resourcepermission_resource_id, resourcepermission_allowview) VALUES (@p0, @p1, 1)", group, other);
+            int user = Convert.ToInt32(m.Sql("INSERT INTO [user] (user_username, user_password, user_group_id, user_inactive) VALUES ('desk', 'x', @p0, 0); SELECT SCOPE_IDENTITY()", group));
+            int userId = Globals.Gl.UserID, groupId = Globals.Gl.GroupID;
+            bool admin = Globals.Gl.IsAdminLoggedIn;
+            try
+            {
+                Globals.Gl.UserID = user; // as the login of a user of that group sets them
+                Globals.Gl.GroupID = group;
+                Globals.Gl.IsAdminLoggedIn = false;
+                m.Call("RefreshUserPrivileges");
+                Assert.True(global::Scheduler.frmMain.CheckUserResourcePrivileges("resourcepermission_allowcreate", m.ResourceId));
+                Assert.False(global::Scheduler.frmMain.CheckUserResourcePrivileges("resourcepermission_allowcreate", other));
+            }
+            finally
+            {
+                Globals.Gl.UserID = userId;
+                Globals.Gl.GroupID = groupId;
+                Globals.Gl.IsAdminLoggedIn = admin;
+                m.Call("RefreshUserPrivileges");
+            }
+        }
+
+        [Fact]
+        public void RestoreDefaultLayoutPutsAMovedPanelBack()
+        {
+            var labels = m.Field<DevExpress.XtraBars.Docking.DockPanel>("dockLabel");
+            var container = m.Ui(() => labels.Parent);
+            m.Ui(() => labels.Dock = DevExpress.XtraBars.Docking.DockingStyle.Float); // dragged out by its caption
+            Assert.NotSame(container, m.Ui(() => labels.Parent));
+            System.Windows.Forms.Timer yes = null;
+            m.Ui(() =>
+            {
+                yes = new System.Windows.Forms.Timer { Interval = 100 }; // answers the question whether to restore
+                yes.Tick += (s, e) => { foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms) foreach (var b in f.Controls.OfType<System.Windows.Forms.Button>()) if (b.Text.Replace("&", "") == "Yes") { b.PerformClick(); return; } };
+                yes.Start();
+            });
+            string current = Environment.CurrentDirectory;
+            try
+            {
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory; // the program's folder, where DefaultLayout.xml ships
+                m.Call("RestoreDefaultLayout");
+            }
+            finally
+            {
+                Environment.CurrentDirectory = current;
+                m.Ui(() => yes.Dispose());
+            }
+            Assert.Same(container, m.Ui(() => labels.Parent));
+            Assert.Equal(DevExpress.XtraBars.Docking.DockingStyle.Fill, m.Ui(() => labels.Dock));
+        }
+
+        [Fact]
         public void ARefreshSeesARowAnotherConnectionAdded()
         {
             System.Threading.Thread.Sleep(1100); // after the last check's second, as sp_CheckUpdates compares times

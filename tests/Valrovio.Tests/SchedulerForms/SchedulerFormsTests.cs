@@ -170,6 +170,30 @@ namespace Valrovio.Tests.SchedulerForms
         }
     
         [Fact]
+        public void FrmMobileUserWizardSavesANewMobileUser()
+        {
+            string zone = TimeZoneInfo.GetSystemTimeZones().First().Id;
+            using (frmMobileUserWizard form = new frmMobileUserWizard(new Valrovio.VisualFramework.Components.ConnectionManager()))
+            {
+                form.Show(); // Load fills the groups, calendars and users
+                var wizard = Field<Valrovio.VisualFramework.Controls.Wizard.Wizard>(form, "wizardMobileUsers");
+                var next = Field<Button>(wizard, "cmdNext");
+                next.PerformClick();
+                Field<DevExpress.XtraEditors.RadioGroup>(form, "radioNewOrExistingUser").SelectedIndex = 0; // a new mobile user
+                next.PerformClick();
+                Assert.True(next.Enabled); // the user page lets the user go on
+                Field<DevExpress.XtraEditors.TextEdit>(form, "txtDisplayName").EditValue = "mobile";
+                Field<DevExpress.XtraEditors.TextEdit>(form, "txtPassword").EditValue = "secret";
+                Field<DevExpress.XtraEditors.LookUpEdit>(form, "lookUpEditGroup").EditValue = 1000;
+                Field<DevExpress.XtraEditors.LookUpEdit>(form, "timeZoneLookupEdit1").EditValue = zone;
+                foreach (string editor in new[] { "txtDisplayName", "txtPassword", "lookUpEditGroup", "timeZoneLookupEdit1" })
+                    Field<Control>(form, editor).DataBindings[0].WriteValue(); // as leaving each editor does
+                next.PerformClick();
+            }
+            Assert.Equal(1, Count("[user]", "user_username = 'mobile' AND user_password = 'secret' AND user_group_id = 1000 AND user_timezone = '" + zone + "'"));
+        }
+
+        [Fact]
         public void FrmDataConfigurationWizardSavesTheResourcesAddedOnFinish()
         {
             using (frmDataConfigurationWizard form = new frmDataConfigurationWizard())
