@@ -211,7 +211,7 @@ namespace DevExpress.XtraBars
         }
         internal override Control CreateControl()
         {
-            var panel = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, MaximumSize = new Size(0, 80), Margin = new Padding(1) };
+            var panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, Margin = new Padding(1) }; // its group sizes it, the items in columns
             foreach (var group in Gallery.Groups)
                 foreach (var item in group.Items)
                 {
@@ -286,7 +286,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>A bar item holding an editor: a combo box for a combo repository item, else a text box.</summary>
+    /// <summary>A bar item holding an editor: a combo box for a combo repository item, else a text box (a date's text is read as a DateTime).</summary>
     public class BarEditItem : BarItem
     {
         object editValue;
@@ -321,8 +321,11 @@ namespace DevExpress.XtraBars
             };
             cb.DropDownClosed += (s, e) => HiddenEditor?.Invoke(this, new ItemClickEventArgs(this, null));
             cb.SelectedIndexChanged += (s, e) => { if (!filling && cb.SelectedIndex >= 0) EditValue = cb.SelectedValue; };
+            Action refill = () => { if (cb.IsHandleCreated) fill(); };
+            cb.HandleCreated += (s, e) => fill(); // Mono opens no list for a box that has no rows when it drops down
+            look.Changed += refill;
             ValueShown += show;
-            cb.Disposed += (s, e) => ValueShown -= show;
+            cb.Disposed += (s, e) => { ValueShown -= show; look.Changed -= refill; };
             box.Controls.Add(cb);
             foreach (var b in look.Buttons)
             {
@@ -366,11 +369,17 @@ namespace DevExpress.XtraBars
             }
             else
             {
-                var tb = new TextBox { Width = Width, Text = Convert.ToString(EditValue) };
-                Action show = () => tb.Text = Convert.ToString(EditValue);
+                var tb = new TextBox { Width = Width };
+                Action show = () => tb.Text = EditValue is DateTime d ? d.ToShortDateString() : Convert.ToString(EditValue);
+                show();
                 ValueShown += show;
                 tb.Disposed += (s, e) => ValueShown -= show;
-                tb.Validated += (s, e) => EditValue = tb.Text;
+                tb.Validated += (s, e) =>
+                {
+                    if (!(Edit is RepositoryItemDateEdit)) EditValue = tb.Text;
+                    else if (DateTime.TryParse(tb.Text, out var date)) EditValue = date; // a date editor's value is a DateTime
+                    else show();
+                };
                 editor = tb;
             }
             panel.Controls.Add(editor);

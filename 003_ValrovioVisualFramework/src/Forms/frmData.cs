@@ -678,17 +678,34 @@ namespace Valrovio.VisualFramework.Forms {
         }
 
         /// <summary>
+        /// How many more records the licence allows (GetTableRecordCount plus unsaved new rows
+        /// against LicenseRecordCountLimit); int.MaxValue when the form is not licence restricted.
+        /// </summary>
+        public int LicenseRecordsLeft() {
+            if( !IsLicenseRestricted ) return int.MaxValue;
+            RefreshDataLicensesSettings();
+            DataTable added = FormDataTable.GetChanges( DataRowState.Added );
+            return LicenseRecordCountLimit - GetTableRecordCount() - ( added == null ? 0 : added.Rows.Count );
+        }
+
+        /// <summary>
+        /// Tells the user the licence allows no more records, and opens PlanUrl if asked to.
+        /// </summary>
+        public void ShowLicenseLimitReached() {
+            string message = FreeLimitExceededMessage ?? TrialLimitExceededMessage ?? PaidLimitExceededMessage ?? "You have reached the number of records your plan allows. Would you like to upgrade your plan?";
+            if( XtraMessageBox.Show( message, "Limit Exceeded", MessageBoxButtons.YesNo ) == System.Windows.Forms.DialogResult.Yes && !String.IsNullOrEmpty( PlanUrl ) ) {
+                // as the programs open their other pages: a machine with no browser gets a message, not an end
+                try { System.Diagnostics.Process.Start( PlanUrl ); }
+                catch( Exception ) { XtraMessageBox.Show( "Could not open URL: " + PlanUrl, "Limit Exceeded", MessageBoxButtons.OK, MessageBoxIcon.Exclamation ); }
+            }
+        }
+
+        /// <summary>
         /// True (after telling the user) when the licence allows no more records.
         /// </summary>
         private bool LicenseLimitReached() {
-            if( !IsLicenseRestricted ) return false;
-            RefreshDataLicensesSettings();
-            DataTable added = FormDataTable.GetChanges( DataRowState.Added );
-            if( GetTableRecordCount() + ( added == null ? 0 : added.Rows.Count ) < LicenseRecordCountLimit ) return false;
-
-            string message = FreeLimitExceededMessage ?? TrialLimitExceededMessage ?? PaidLimitExceededMessage ?? "You have reached the number of records your plan allows. Would you like to upgrade your plan?";
-            if( XtraMessageBox.Show( message, "Limit Exceeded", MessageBoxButtons.YesNo ) == System.Windows.Forms.DialogResult.Yes && !String.IsNullOrEmpty( PlanUrl ) )
-                System.Diagnostics.Process.Start( PlanUrl );
+            if( LicenseRecordsLeft() > 0 ) return false;
+            ShowLicenseLimitReached();
             return true;
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraScheduler;
 using Xunit;
 
@@ -171,6 +172,53 @@ namespace Valrovio.Tests.Scheduler
         }
 
         [Fact]
+        public void TheTestPagesUpgradeFormShowsTheLoggedInAccountsPlan()
+        {
+            Globals.Gl.GetConfiguration().Value["HOSTED.ACCOUNTURL"] = m.Vendor.AccountsUrl;
+            m.Vendor.MarkPaid("scheduler.user@example.com");
+            var ribbon = m.Field<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl1");
+            m.Ui(() => ribbon.SelectedPage = m.Field<DevExpress.XtraBars.Ribbon.RibbonPage>("TestMenuPage"));
+            System.Windows.Forms.TabPage page = m.Ui(() => ribbon.Controls.OfType<System.Windows.Forms.TabControl>().Single().SelectedTab);
+            Assert.Equal("Test", page.Text);
+            var upgrade = m.Ui(() => Descendants(page).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "upgrade form"));
+            m.Ui(() => upgrade.PerformClick());
+            var form = m.Ui(() => System.Windows.Forms.Application.OpenForms.OfType<Valrovio.VisualFramework.Forms.ScheduFlow.frmUpgradeMyFreeTrialPlan>().Single());
+            try
+            {
+                Assert.StartsWith("Paid plan", m.Ui(() => form.Controls.Find("currentPlanDetail_lbl", true).Single().Text));
+            }
+            finally
+            {
+                m.Ui(() => form.Close());
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control parent)
+        {
+            return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        [Fact]
+        public void ResourceUtilizationCountsTheAppointmentsFromTheStartDateApplied()
+        {
+            m.AddAppointment("Follow-up", DateTime.Today.AddDays(7).AddHours(9), 0, 0);
+            m.Ui(() => m.Field<DevExpress.XtraBars.BarButtonItem>("barAppointmentsDistribution").PerformClick());
+            var chart = m.Ui(() => Application.OpenForms.OfType<global::Scheduler.AppointmentsDistributionChart>().Single());
+            T Part<T>(string name) => (T)typeof(global::Scheduler.AppointmentsDistributionChart).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(chart);
+            var counts = Part<global::Scheduler.AppointmentCountsDataSet>("appointmentCountsDataSet").AppointmentsByResourceCounts;
+            try
+            {
+                Assert.Contains(DateTime.Today.AddHours(10), m.Ui(() => counts.Select(r => (DateTime)r["appointment_starttime"]).ToArray())); // today's Checkup
+                m.Ui(() => { Part<DevExpress.XtraBars.BarEditItem>("barStartDate").EditValue = DateTime.Today.AddDays(1); Part<DevExpress.XtraBars.BarButtonItem>("barApplyFilter").PerformClick(); });
+                Assert.Equal(new[] { DateTime.Today.AddDays(7).AddHours(9) }, m.Ui(() => counts.Select(r => (DateTime)r["appointment_starttime"]).ToArray()));
+            }
+            finally
+            {
+                m.Ui(() => chart.Close());
+            }
+        }
+
+        [Fact]
         public void ARefreshSeesARowAnotherConnectionAdded()
         {
             System.Threading.Thread.Sleep(1100); // after the last check's second, as sp_CheckUpdates compares times
@@ -178,6 +226,50 @@ namespace Valrovio.Tests.Scheduler
             Assert.DoesNotContain("Board review", VisibleSubjects());
             // As the auto-refresh timer does: a tick while a load still runs is dropped, the next one checks.
             MainWindowFixture.Wait(() => { m.Call("timerRefreshData_Tick", null, EventArgs.Empty); System.Threading.Thread.Sleep(1000); return VisibleSubjects().Contains("Board review"); }, "the added row");
+        }
+    }
+
+    /// <summary>The Scheduler's start with its licence check in force.</summary>
+    public class StartTests
+    {
+        private const string NoKey = "The trial has expired or there are no valid license keys.";
+
+        [Fact]
+        public void OnANewDatabaseWithNoKeyTheMainWindowStaysLockedAndSaysWhy()
+        {
+            using (var m = new MainWindowFixture(false))
+            {
+                // Asked to open the License Manager, the administrator (no password on a new
+                // database) opens it and closes it with no key entered.
+                Answer(m, "Yes");
+                Form login = Open<Valrovio.VisualFramework.Forms.frmAdminLogin>(m);
+                m.Ui(() => ((Button)login.AcceptButton).PerformClick());
+                Form manager = Open<Valrovio.VisualFramework.Components.frmTrialRegistration>(m);
+                m.Ui(() => ((Button)manager.CancelButton).PerformClick());
+                // The licence is still invalid: the window is locked, says why and asks again.
+                Answer(m, "No");
+                Assert.Equal(NoKey, m.Ui(() => m.Field<DevExpress.XtraBars.BarStaticItem>("barStatusPanel").Caption));
+                Assert.True(m.Field<bool>("_bFormLocked"));
+                Assert.False(m.Ui(() => m.Field<DevExpress.XtraBars.BarButtonItem>("menuNewAppointment").Enabled));
+                Assert.False(m.Ui(() => m.Field<Valrovio.VisualFramework.Components.UserLoginManager>("userLoginManager1").IsLoggedIn));
+            }
+        }
+
+        private static T Open<T>(MainWindowFixture m) where T : Form
+        {
+            T form = null;
+            MainWindowFixture.Wait(() => (form = m.Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible))) != null, typeof(T).Name);
+            return form;
+        }
+
+        /// <summary>Answers the program's question (that there is no valid key) with the button named.</summary>
+        private static void Answer(MainWindowFixture m, string button)
+        {
+            Form question = null;
+            MainWindowFixture.Wait(() => (question = m.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm"))) != null, "the program's question");
+            Assert.StartsWith(NoKey, m.Ui(() => (string)question.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(question)));
+            m.Ui(() => question.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
+            MainWindowFixture.Wait(() => !m.Ui(() => question.Visible), "the question to close");
         }
     }
 }
