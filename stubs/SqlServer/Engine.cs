@@ -243,6 +243,14 @@ namespace SqlServerStandIn
     {
         public static void Register(SqliteConnection c, Engine e)
         {
+            // getdate(): a datetime counts 1/300 s, so its time is taken down to the last such tick (as text
+            // in ms it reads back unchanged); a "since" value read and sent back then never passes a later time
+            c.CreateFunction("datetime_tick", (string d) =>
+            {
+                DateTime t = DateTime.ParseExact(d, "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+                long ticks = (long)t.TimeOfDay.TotalMilliseconds * 3 / 10;
+                return SqlType.DateText(t.Date.AddMilliseconds(Math.Round(ticks * 10 / 3.0)));
+            });
             c.CreateFunction("db_name", (object id) => id is long l ? (object)e.DbName(l) ?? DBNull.Value : DBNull.Value);
             c.CreateFunction("db_id", (string n) => { string db = e.FindDatabase(n); return db == null ? (object)DBNull.Value : (long)e.DbId(db); });
             c.CreateFunction("suser_sname", (byte[] sid) =>

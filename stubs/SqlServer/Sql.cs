@@ -284,8 +284,8 @@ namespace SqlServerStandIn
             }
         }
 
-        public static readonly string GetDateSql = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
-        public static readonly string GetUtcDateSql = "strftime('%Y-%m-%d %H:%M:%f','now')";
+        public static readonly string GetDateSql = "datetime_tick(strftime('%Y-%m-%d %H:%M:%f','now','localtime'))";
+        public static readonly string GetUtcDateSql = "datetime_tick(strftime('%Y-%m-%d %H:%M:%f','now'))";
         public static readonly string NewIdSql = "upper(hex(randomblob(4))||'-'||hex(randomblob(2))||'-4'||substr(hex(randomblob(2)),2)||'-'||substr('89AB',1+(abs(random())%4),1)||substr(hex(randomblob(2)),2)||'-'||hex(randomblob(6)))";
 
         static readonly System.Text.RegularExpressions.Regex DateLiteral = new System.Text.RegularExpressions.Regex(
