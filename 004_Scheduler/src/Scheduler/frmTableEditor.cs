@@ -75,13 +75,13 @@ namespace Scheduler
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem).Row == row).Cells[grid.Columns.Count > 1 ? 1 : 0];
         }
 
-        /// <summary>Ends the edit and drops the added rows nothing was typed into; true when changes remain.</summary>
+        /// <summary>Ends the edit and drops the added rows nothing was typed into (only defaults or "", which Mono's grid stores in a cell only entered); true when changes remain.</summary>
         bool EndEdit()
         {
             Validate();
             grid.EndEdit();
             foreach (DataRow row in table.Select("", "", DataViewRowState.Added))
-                if (table.Columns.Cast<DataColumn>().All(c => c.AutoIncrement || Equals(row[c], c.DefaultValue))) table.Rows.Remove(row);
+                if (table.Columns.Cast<DataColumn>().All(c => c.AutoIncrement || Equals(row[c], c.DefaultValue) || Equals(row[c], ""))) table.Rows.Remove(row);
             return table.GetChanges() != null;
         }
 

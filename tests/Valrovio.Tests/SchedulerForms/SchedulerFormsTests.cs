@@ -89,12 +89,13 @@ namespace Valrovio.Tests.SchedulerForms
                 grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["label_displayname"].Value, "Must Attend")).Cells["label_displayname"].Value = "Urgent";
                 add.PerformClick();
                 grid.CurrentCell.Value = "Walk-in";
-                add.PerformClick(); // a row nothing is typed into
+                add.PerformClick();
+                grid.CurrentCell.Value = ""; // a row whose cell is entered and left with nothing typed (Mono's grid stores "")
                 Assert.True((bool)Call(form, typeof(frmTableEditor), "Save"));
             }
             Assert.Equal(1, Count("label", "label_displayname = 'Urgent'"));
             Assert.Equal(1, Count("label", "label_displayname = 'Walk-in'"));
-            Assert.Equal(0, Count("label", "label_displayname IS NULL"));
+            Assert.Equal(0, Count("label", "label_displayname IS NULL OR label_displayname = ''"));
         }
 
         [Fact]
@@ -203,10 +204,7 @@ namespace Valrovio.Tests.SchedulerForms
                 var permissions = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewResourcePermission");
                 groups.AddNewRow();
                 groups.SetRowCellValue(groups.FocusedRowHandle, "group_name", "Front Desk");
-                Assert.True((bool)Call(form, typeof(frmGroup), "Save"));
-                groups.FocusedRowHandle = 0;
-                groups.FocusedRowHandle = groups.RowCount - 1;
-                permissions.AddNewRow();
+                permissions.AddNewRow(); // the new group's permission, saved with it in one Save
                 permissions.SetRowCellValue(permissions.FocusedRowHandle, "resourcepermission_resource_id", resourceId);
                 permissions.SetRowCellValue(permissions.FocusedRowHandle, "resourcepermission_allowview", true);
                 groups.FocusedRowHandle = 0; // the user leaves the group
@@ -214,6 +212,7 @@ namespace Valrovio.Tests.SchedulerForms
             }
             Assert.Equal(1, Count("resourcepermission INNER JOIN [group] ON resourcepermission_group_id = group_group_id",
                 "group_name = 'Front Desk' AND resourcepermission_resource_id = " + resourceId + " AND resourcepermission_allowview = 1"));
+            Assert.Equal(0, Count("resourcepermission", "resourcepermission_group_id = -1") + Count("systempermission", "systempermission_group_id = -1"));
         }
     
         /// <summary>Two calendars with an appointment each tomorrow; only the second one has the client.</summary>

@@ -21,8 +21,8 @@ namespace Scheduler
             Tables.Add(new userDataTable());
             Tables.Add(new resourcepermissionDataTable());
             Tables.Add(new systempermissionDataTable());
-            Relations.Add(new DataRelation("group_resourcepermission", group.Columns["group_group_id"], resourcepermission.Columns["resourcepermission_group_id"], false));
-            Relations.Add(new DataRelation("group_systempermission", group.Columns["group_group_id"], systempermission.Columns["systempermission_group_id"], false));
+            Relations.Add(new DataRelation("group_resourcepermission", group.Columns["group_group_id"], resourcepermission.Columns["resourcepermission_group_id"]));
+            Relations.Add(new DataRelation("group_systempermission", group.Columns["group_group_id"], systempermission.Columns["systempermission_group_id"]));
         }
 
         public appointmentDataTable appointment => (appointmentDataTable)Tables["appointment"];
