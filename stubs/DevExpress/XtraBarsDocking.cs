@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (DevExpress.XtraBars.Docking): a dock panel is a captioned Panel docked to a side of
 // its form; a floating panel is shown in a small tool window of its own (dragging a caption floats its panel);
-// an auto-hidden panel stays in its hide container until shown.
+// an auto-hidden panel stays in its hide container until shown; a hidden panel shown docks on its manager's form.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -185,12 +185,24 @@ namespace DevExpress.XtraBars.Docking
                     if (slidFrom != null) { slidFrom.Controls.Add(this); slidFrom = null; }
                     Visible = false; // its container holds it until it is shown
                 }
+                else if (show && Parent == null && Manager?.HiddenPanels.Contains(this) == true && !Manager.Initializing) DockAgain();
                 else
                 {
                     floatForm?.Hide();
                     Visible = show;
                 }
             }
+        }
+        /// <summary>A hidden panel shown docks again on its manager's form at its saved side and size, inside the
+        /// first SavedIndex root panels (as a floating panel docks again).</summary>
+        void DockAgain()
+        {
+            var form = Manager.Form;
+            int i = Math.Min(SavedIndex, Manager.RootPanels.Count) - 1;
+            dockParent = form;
+            dockIndex = Math.Max(0, i >= 0 ? form.Controls.GetChildIndex(Manager.RootPanels[i], false) : 0);
+            Size = OriginalSize;
+            Dock = SavedDock;
         }
         public void Show() { if (visibility == DockVisibility.AutoHide && Parent is AutoHideContainer c) SlideOut(c); else Visibility = DockVisibility.Visible; }
         public new void Hide() { Visibility = DockVisibility.Hidden; }
@@ -250,8 +262,9 @@ namespace DevExpress.XtraBars.Docking
         public DockPanelCollection HiddenPanels { get; }
         public DockPanelCollection RootPanels { get; }
         public List<string> TopZIndexControls { get; } = new List<string>();
-        public void BeginInit() { }
-        public void EndInit() { foreach (var p in HiddenPanels) if (p.Dock != DockingStyle.Float) p.Visibility = DockVisibility.Hidden; }
+        internal bool Initializing; // a hidden panel docks when shown after its manager is initialized
+        public void BeginInit() { Initializing = true; }
+        public void EndInit() { Initializing = false; foreach (var p in HiddenPanels) if (p.Dock != DockingStyle.Float) p.Visibility = DockVisibility.Hidden; }
     }
 }
 

@@ -155,6 +155,7 @@ namespace Valrovio.Tests.Scheduler
             MainWindowFixture.Wait(() => m.Ui(() => results.DataSource is DataTable t && t.Rows.Count > 0 || results.DataSource is DataView v && v.Count > 0), "search results");
             DataView found = m.Ui(() => results.DataSource is DataTable t ? t.DefaultView : (DataView)results.DataSource);
             Assert.Equal(new[] { "Checkup" }, found.Cast<DataRowView>().Select(r => (string)r["appointment_subject"]).ToArray());
+            Assert.True(m.Ui(() => results.FindForm() == m.Form && results.Visible), "the results panel shows on the main window");
         }
 
         [Fact]
