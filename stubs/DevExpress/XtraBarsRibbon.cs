@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (DevExpress.XtraBars.Ribbon): the ribbon is a tab strip of pages whose groups
 // show their item links as buttons, labels and combo boxes; the status bar shows its links in a row. An MDI
-// parent's ribbon (MdiMergeStyle Always) shows the active child's pages too and hides the child's ribbon.
+// parent's ribbon (MdiMergeStyle Always) shows the active child's pages too and hides the child's ribbon. A
+// RibbonForm's window caption is its ribbon's application caption.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -159,7 +160,18 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonForm : XtraForm
     {
-        public RibbonControl Ribbon { get; set; }
+        RibbonControl ribbon;
+        string text;
+        public RibbonControl Ribbon { get { return ribbon; } set { ribbon = value; ShowCaption(); } }
+        public override string Text { set { text = value; ShowCaption(); } }
+
+        /// <summary>The form's caption (its Text as read, and its window's title) is the ribbon's
+        /// "ApplicationDocumentCaption - ApplicationCaption"; the Text set stands for an empty ApplicationCaption.</summary>
+        internal void ShowCaption()
+        {
+            string application = string.IsNullOrEmpty(ribbon?.ApplicationCaption) ? text : ribbon.ApplicationCaption;
+            base.Text = string.Join(" - ", new[] { ribbon?.ApplicationDocumentCaption, application }.Where(s => !string.IsNullOrEmpty(s)));
+        }
         public RibbonStatusBar StatusBar { get; set; }
 
         protected override void OnMdiChildActivate(EventArgs e)
@@ -294,8 +306,9 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public Image ApplicationIcon { get; set; }
         public string ApplicationButtonKeyTip { get; set; }
-        public string ApplicationCaption { get; set; }
-        public string ApplicationDocumentCaption { get; set; }
+        string applicationCaption, applicationDocumentCaption;
+        public string ApplicationCaption { get { return applicationCaption; } set { applicationCaption = value; (FindForm() as RibbonForm)?.ShowCaption(); } }
+        public string ApplicationDocumentCaption { get { return applicationDocumentCaption; } set { applicationDocumentCaption = value; (FindForm() as RibbonForm)?.ShowCaption(); } }
         public int MaxItemId { get; set; }
         public RibbonMdiMergeStyle MdiMergeStyle { get; set; }
         public RibbonControl MergedRibbon { get; private set; }
