@@ -344,6 +344,20 @@ namespace Scheduler
             this.cmdAddEmployees.UseVisualStyleBackColor = false;
             this.cmdAddEmployees.Click += new System.EventHandler(this.cmdAddEmployees_Click);
             // 
+            // cmdConnect
+            // 
+            this.cmdConnect.BackColor = System.Drawing.Color.Transparent;
+            this.cmdConnect.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmdConnect.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.cmdConnect.Image = ((System.Drawing.Image)(resources.GetObject("cmdConnect.Image")));
+            this.cmdConnect.Location = new System.Drawing.Point(16, 95);
+            this.cmdConnect.Name = "cmdConnect";
+            this.cmdConnect.Size = new System.Drawing.Size(72, 69);
+            this.cmdConnect.TabIndex = 12;
+            this.cmdConnect.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.cmdConnect.UseVisualStyleBackColor = false;
+            this.cmdConnect.Click += new System.EventHandler(this.cmdConnect_Click);
+            // 
             // lblSplash
             // 
             this.lblSplash.BackColor = System.Drawing.Color.Transparent;

@@ -285,6 +285,15 @@ namespace Scheduler
             }
         }
 
+        private void cmdConnect_Click(object sender, EventArgs e)
+        {
+            // Step 1: the admin password step follows only a reached database.
+            if (Connect())
+            {
+                ShowAdminPassword();
+            }
+        }
+
         private void cmdSetAdminPasword_Click(object sender, EventArgs e)
         {
             frmAdminPassword frmImp = new frmAdminPassword(Globals.Gl.GetConfiguration());
@@ -364,6 +373,19 @@ namespace Scheduler
 
         private void cmdAddEmployees_Click(object sender, EventArgs e)
         {
+            try
+            {
+                frmResources Resources = new frmResources(false);
+                Resources.ShowDialog(this);
+
+                lblAddEmployees.ForeColor = Color.LightGray;
+                this.Show();
+            }
+            catch (Exception e1)
+            {
+                logger.SetPrompt(false, "");
+                logger.Send(e1.Source + "\n" + e1.StackTrace + "\n" + e1.Message, LogType.FileAndConsole, Valrovio.Framework.Diagnostics.EventType.Error);
+            }
         }
 
         private void frmStartupWizard_FormClosing(object sender, FormClosingEventArgs e)
@@ -372,6 +394,23 @@ namespace Scheduler
 
         private void cmdAddClients_Click(object sender, EventArgs e)
         {
+            try
+            {
+                frmClients Clients = new frmClients(false,
+                                                    frmMain.CheckUserSystemPrivileges("systempermission_createclients"),
+                                                    frmMain.CheckUserSystemPrivileges("systempermission_editclients"),
+                                                    frmMain.CheckUserSystemPrivileges("systempermission_deleteclients"),
+                                                    frmMain.CheckUserSystemPrivileges("systempermission_viewclients"));
+                Clients.ShowDialogWithPermission(this);
+
+                lblAddClients.ForeColor = Color.LightGray;
+                this.Show();
+            }
+            catch (Exception e1)
+            {
+                logger.SetPrompt(false, "");
+                logger.Send(e1.Source + "\n" + e1.StackTrace + "\n" + e1.Message, LogType.FileAndConsole, Valrovio.Framework.Diagnostics.EventType.Error);
+            }
         }
 
         private void cmdStartScheduler_Click(object sender, EventArgs e)

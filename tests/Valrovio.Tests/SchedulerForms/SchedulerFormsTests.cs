@@ -327,5 +327,34 @@ namespace Valrovio.Tests.SchedulerForms
             }
             Assert.Equal(1, Count("resource", "resource_name = 'Hygienist'"));
         }
+
+        [Fact]
+        public void FrmStartupWizardConnectReachesTheServerAndUnlocksTheNextSteps()
+        {
+            var values = Globals.Gl.GetConfiguration().Value;
+            object home = values["APP.LOCALAPPLICATIONDATAPATH"], instance = values["DB.INSTANCENAME"];
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            values["APP.LOCALAPPLICATIONDATAPATH"] = folder; // the wizard reads the server's address from the local settings there
+            values["DB.INSTANCENAME"] = instance + "," + new System.Data.SqlClient.SqlConnectionStringBuilder(Globals.Gl.ConnectionString).DataSource.Split(',')[1]; // and no port: the stand-in's
+            try
+            {
+                var local = new XMLAppSettings(folder + "\\" + Globals.Gl.Get("APP.APPLICATIONDATAPATH"), Globals.Gl.Get("APP.CONDENSEDTITLE") + ".config");
+                local.SaveSetting("numericIPFirst", "127");
+                local.SaveSetting("numericIPFourth", "1");
+                using (frmStartupWizard form = new frmStartupWizard())
+                {
+                    form.Show();
+                    Field<Button>(form, "cmdConnect").PerformClick(); // no admin password is stored yet, so no login is asked
+                    Assert.True(Field<Button>(form, "cmdSetAdminPasword").Enabled);
+                    Assert.True(Field<Button>(form, "cmdStartScheduler").Enabled);
+                }
+            }
+            finally
+            {
+                values["APP.LOCALAPPLICATIONDATAPATH"] = home;
+                values["DB.INSTANCENAME"] = instance;
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
     }
 }
