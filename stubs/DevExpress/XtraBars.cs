@@ -105,14 +105,14 @@ namespace DevExpress.XtraBars
     /// <summary>Holds a form's bar items and bar dock controls (the stand-in shows no separate toolbars).</summary>
     public class BarManager : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
         public Control Form { get; set; }
         public BarItems Items { get; } = new BarItems();
         public int MaxItemId { get; set; }
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
     public class BarOptions
