@@ -237,12 +237,12 @@ namespace DevExpress.XtraBars.Docking
             if (Form is Form f) foreach (var floating in f.OwnedForms) walk(floating);
             return seen;
         }
-        /// <summary>Writes each panel's name, dock side, visibility and size.</summary>
+        /// <summary>Writes each panel's name, dock side, visibility, size and floating location.</summary>
         public void SaveLayoutToXml(string path)
         {
             var root = new System.Xml.Linq.XElement("DockLayout");
             foreach (var p in AllPanels())
-                root.Add(new System.Xml.Linq.XElement("Panel", new System.Xml.Linq.XAttribute("Name", p.Name ?? ""), new System.Xml.Linq.XAttribute("Dock", p.Dock), new System.Xml.Linq.XAttribute("Visibility", p.Visibility), new System.Xml.Linq.XAttribute("Width", p.Width), new System.Xml.Linq.XAttribute("Height", p.Height)));
+                root.Add(new System.Xml.Linq.XElement("Panel", new System.Xml.Linq.XAttribute("Name", p.Name ?? ""), new System.Xml.Linq.XAttribute("Dock", p.Dock), new System.Xml.Linq.XAttribute("Visibility", p.Visibility), new System.Xml.Linq.XAttribute("Width", p.Width), new System.Xml.Linq.XAttribute("Height", p.Height), new System.Xml.Linq.XAttribute("FloatX", p.FloatLocation.X), new System.Xml.Linq.XAttribute("FloatY", p.FloatLocation.Y)));
             root.Save(path);
         }
         /// <summary>Puts back what SaveLayoutToXml wrote for the panels that still exist.</summary>
@@ -254,6 +254,7 @@ namespace DevExpress.XtraBars.Docking
                 var p = panels.Find(x => x.Name == (string)e.Attribute("Name"));
                 if (p == null) continue;
                 p.Size = new Size((int)e.Attribute("Width"), (int)e.Attribute("Height"));
+                if (e.Attribute("FloatX") != null) p.FloatLocation = new Point((int)e.Attribute("FloatX"), (int)e.Attribute("FloatY"));
                 p.Dock = (DockingStyle)Enum.Parse(typeof(DockingStyle), (string)e.Attribute("Dock"));
                 p.Visibility = (DockVisibility)Enum.Parse(typeof(DockVisibility), (string)e.Attribute("Visibility"));
             }

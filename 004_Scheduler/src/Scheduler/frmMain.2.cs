@@ -249,6 +249,7 @@ namespace Scheduler
                 xmlcontrolpersistence.addPersistControl("barQuickViewLabel", "barQuickViewLabel", "Waiting Room");
 
                 InitializeSkinGallery();
+                RestoreBarManagerLayout();
 
                 EnableTestMenuTab();
             }

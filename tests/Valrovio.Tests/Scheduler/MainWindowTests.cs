@@ -288,7 +288,12 @@ namespace Valrovio.Tests.Scheduler
         }
     }
 
-    /// <summary>The Scheduler's start with its licence check in force.</summary>
+    /// <summary>Runs alone, as each test starts main windows that set Globals.Gl's connection.</summary>
+    [CollectionDefinition("Scheduler start", DisableParallelization = true)]
+    public class StartCollection { }
+
+    /// <summary>The Scheduler's start: with its licence check in force, and with the layout left at exit.</summary>
+    [Collection("Scheduler start")]
     public class StartTests
     {
         private const string NoKey = "The trial has expired or there are no valid license keys.";
@@ -311,6 +316,32 @@ namespace Valrovio.Tests.Scheduler
                 Assert.True(m.Field<bool>("_bFormLocked"));
                 Assert.False(m.Ui(() => m.Field<DevExpress.XtraBars.BarButtonItem>("menuNewAppointment").Enabled));
                 Assert.False(m.Ui(() => m.Field<Valrovio.VisualFramework.Components.UserLoginManager>("userLoginManager1").IsLoggedIn));
+            }
+        }
+
+        [Fact]
+        public void ALayoutSavedOnExitIsBackWhenTheMainWindowNextLoads()
+        {
+            string file = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Globals.Gl.Get("APP.APPLICATIONDATAPATH") + "\\" + Globals.Gl.Get("APP.CONDENSEDTITLE") + "layout.xml";
+            try
+            {
+                using (var first = new MainWindowFixture())
+                {
+                    first.Ui(() => first.Field<DevExpress.XtraBars.Docking.DockPanel>("dockClientSearchResults").Show());
+                    first.Ui(() => first.Field<DevExpress.XtraBars.Docking.DockPanel>("dockCalendar").Dock = DevExpress.XtraBars.Docking.DockingStyle.Float); // dragged out by its caption
+                    first.Call("SaveBarManagerLayout"); // what File > Exit saves before the program ends
+                }
+                using (var next = new MainWindowFixture())
+                {
+                    var results = next.Field<DevExpress.XtraBars.Docking.DockPanel>("dockClientSearchResults");
+                    Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Visible, next.Ui(() => results.Visibility));
+                    Assert.Same(next.Form, next.Ui(() => results.Parent));
+                    Assert.Equal(DevExpress.XtraBars.Docking.DockingStyle.Float, next.Ui(() => next.Field<DevExpress.XtraBars.Docking.DockPanel>("dockCalendar").Dock));
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
             }
         }
 
