@@ -14,7 +14,8 @@ namespace Valrovio.Tests.Scheduler
     public class MainWindowCollection : ICollectionFixture<MainWindowFixture> { }
 
     /// <summary>
-    /// The Scheduler as Program.Main starts it (frmMain in Application.Run on its own UI thread),
+    /// The Scheduler as Program.Main starts it (frmMain in Application.Run, through an
+    /// ApplicationContext of its own, on its own UI thread),
     /// connected through its server settings to a new ScheduFlow database on the SQL Server
     /// stand-in (no licence key) with one calendar, one client and two appointments today.
     /// The main window's tests begin behind its licence check: the check is cancelled through the
@@ -29,6 +30,7 @@ namespace Valrovio.Tests.Scheduler
         public readonly frmMain Form;
         public readonly int ResourceId, ClientId;
         private readonly Thread m_ui;
+        private ApplicationContext m_context;
 
         public MainWindowFixture() : this(true) { }
 
@@ -50,7 +52,12 @@ namespace Valrovio.Tests.Scheduler
                 go.Wait();
                 form = new frmMain();
                 if (behindTheLicenceCheck) BeginBehindTheLicenceCheck(form);
-                Application.Run(form);
+                Application.Run(m_context = new ApplicationContext(form));
+                // The loop has ended with the window still open: it closes as it would have, then
+                // its windows go, so no message of a finished test is left for this dead thread.
+                form.Close();
+                form.Dispose();
+                marshal.Dispose();
             });
             m_ui.SetApartmentState(ApartmentState.STA);
             m_ui.Start();
@@ -170,10 +177,22 @@ namespace Valrovio.Tests.Scheduler
 
         public void Dispose()
         {
-            if (Form != null) Ui(() => Form.Close());
-            m_ui.Join(10000);
+            // The loop ends on a quit posted to the window while it still stands: closing the window
+            // first would post it to a window that is going, which Mono's X11 driver drops. A quit can
+            // still be lost: Mono's DoEvents, which the program calls as it works, takes it without
+            // posting it again for the loop outside, and one asked for while a modal question of the
+            // program is closing goes to that question's loop. So a timer of the UI thread posts it
+            // again until the loop has ended; the thread then closes the window.
+            if (Form != null) Ui(() =>
+            {
+                var quit = new System.Windows.Forms.Timer { Interval = 100 };
+                quit.Tick += (sender, e) => m_context.ExitThread();
+                quit.Start();
+            });
+            bool ended = m_ui.Join(10000);
             Server.Dispose();
             Vendor.Dispose();
+            if (!ended) throw new InvalidOperationException("The main window's UI thread is still running 10 s after its test: its message loop did not end.");
         }
     }
 }
