@@ -80,13 +80,13 @@ namespace Valrovio.Domain.Collections
 
             if (prop.PropertyType == typeof(int))
             {
-                // The key and Id must be boxed values of the exact type; a different numeric type
-                // makes the unboxing cast throw.
-                item = this.FirstOrDefault(entity => (int)entity.Id == (int)key);
+                // The key and property value must be boxed values of the exact type; a different
+                // numeric type makes the unboxing cast throw.
+                item = this.FirstOrDefault(entity => (int)prop.GetValue(entity) == (int)key);
             }
             else if ((prop.PropertyType == typeof(Guid)))
             {
-                item = this.FirstOrDefault(entity => (Guid)entity.Id == (Guid)key);
+                item = this.FirstOrDefault(entity => (Guid)prop.GetValue(entity) == (Guid)key);
             }
 
             // When no item matches, item stays null and IndexOf returns -1.
@@ -129,6 +129,7 @@ namespace Valrovio.Domain.Collections
                 // the updated list.
                 T item = this.Items[e.NewIndex];
 
+                HookPropertyChanging(item);
                 this._insertedItems.Add(item);
             }
             else if (e.ListChangedType == ListChangedType.ItemChanged)
@@ -160,7 +161,7 @@ namespace Valrovio.Domain.Collections
         {
             T item = (T)(sender);
 
-            if (!_updateditemstooriginalsclone.ContainsKey(item))
+            if (!_updateditemstooriginalsclone.ContainsKey(item) && !_insertedItems.Contains(item))
             {
                 T cloneditem = (T)(item.Clone());
                 // The clone is hooked so that, once swapped in by an undo, its own edits are still
@@ -278,7 +279,7 @@ namespace Valrovio.Domain.Collections
             this.UnhookListChanged();
             T itemtoundo = (T)item;
 
-            if (_updateditemstooriginalsclone.ContainsKey(itemtoundo))
+            if (_updateditemstooriginalsclone.ContainsKey(itemtoundo) && this.IndexOf(itemtoundo) >= 0)
             {
                 int index = this.IndexOf(itemtoundo);
                 T original = _updateditemstooriginalsclone[itemtoundo];

@@ -71,6 +71,13 @@ namespace Valrovio.Tests.Domain
 
             Assert.False(list.IsDirty);
             Assert.Equal(new[] { "Ann", "Bob" }, list.Select(p => p.Name));
+
+            // an item added before a reset and edited after it is undone like any other
+            list.Add(cid);
+            list.ResetTracking();
+            cid.Name = "Sid";
+            list.UndoAllChanges();
+            Assert.Equal(new[] { "Ann", "Bob", "Cid" }, list.Select(p => p.Name));
         }
 
         [Fact]
