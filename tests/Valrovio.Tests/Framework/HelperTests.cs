@@ -66,6 +66,7 @@ namespace Valrovio.Tests.Framework
             var merger = new TextMerger("Dear <<First>> <<Last>>,");
             var data = new Dictionary<string, string> { { "First", "Ann" }, { "Last", null } };
             Assert.Equal("Dear Ann ,", merger.Compile(data, false));
+            Assert.Equal("Dear Ann", new TextMerger("Dear << First >>").Compile(data, false));
 
             var missing = Assert.Throws<FieldsNotFoundInTextException>(() => merger.Compile(new Dictionary<string, string> { { "First", "Ann" } }, true));
             Assert.Equal(new[] { "Last" }, missing.FieldsNotFoundInTextList);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Valrovio.Framework.Helper;
 
 namespace Valrovio.Framework.Core.Text {
@@ -165,7 +166,7 @@ namespace Valrovio.Framework.Core.Text {
 
             foreach (string field in fields) {
                 if (datasource.ContainsKey(field))
-                    text = text.Replace(_startFieldCharacter + field + _endFieldCharacter, NullHelpers.NullToValue(datasource[field], string.Empty));
+                    text = Regex.Replace(text, Regex.Escape(_startFieldCharacter) + @"\s*" + Regex.Escape(field) + @"\s*" + Regex.Escape(_endFieldCharacter), m => NullHelpers.NullToValue(datasource[field], string.Empty));
                 else {
                     if (throwExceptionIfTokenNotFoundInDataSource)
                         fieldsNotFound.Add(field);
@@ -173,7 +174,7 @@ namespace Valrovio.Framework.Core.Text {
                     // Unknown fields are always removed from the text; when the flag is set they
                     // are also collected so that one exception can list them all after every field
                     // has been processed.
-                    text = text.Replace(_startFieldCharacter + field + _endFieldCharacter, string.Empty);
+                    text = Regex.Replace(text, Regex.Escape(_startFieldCharacter) + @"\s*" + Regex.Escape(field) + @"\s*" + Regex.Escape(_endFieldCharacter), m => string.Empty);
                 }
             }
 
