@@ -34,7 +34,7 @@ namespace Valrovio.Framework.Database
                 Consulta.Connection = vConnection;
 
                 // CommandTimeout is in seconds, so 30000 allows about 8 h 20 min. The other
-                // overloads keep the 30 s default.
+                // overloads use the same value.
                 Consulta.CommandTimeout = 30000;
 
                 Consulta.ExecuteReader();
@@ -67,6 +67,7 @@ namespace Valrovio.Framework.Database
                 Consulta.Parameters.AddWithValue("@BackupFileName", (object)BackupFileName ?? DBNull.Value);
                 Consulta.Parameters.AddWithValue("@MediaPassword", (object)MediaPassword ?? DBNull.Value);
                 Consulta.Connection = vConnection;
+                Consulta.CommandTimeout = 30000;
                 Consulta.ExecuteReader();
             }
             catch (Exception ex)
@@ -96,6 +97,7 @@ namespace Valrovio.Framework.Database
                 Consulta.Parameters.AddWithValue("@DatabaseToBackup", (object)DatabaseToBackup ?? DBNull.Value);
                 Consulta.Parameters.AddWithValue("@BackupFileName", (object)BackupFileName ?? DBNull.Value);
                 Consulta.Connection = vConnection;
+                Consulta.CommandTimeout = 30000;
 
                 Consulta.ExecuteReader();
             }
