@@ -48,7 +48,7 @@ namespace Valrovio.Framework.Database
 			{
 				objExecCommand.Connection = objConnection;
 				
-				objExecCommand.CommandText = "select spid from sysprocesses where db_name(dbid) = @dbname";
+				objExecCommand.CommandText = "select spid from sysprocesses where db_name(dbid) = @dbname and spid <> @@SPID";
 				// A null name is sent as an empty string, which matches no database, so nothing is
 				// killed.
 				objExecCommand.Parameters.AddWithValue("@dbname", strDatabasename ?? string.Empty);
@@ -71,9 +71,8 @@ namespace Valrovio.Framework.Database
 					// stays a plain integer; KILL does not accept a parameter here.
 					objCommand.CommandText = "Kill " + objArrayList[x].ToString();
 
-					// The connection used for this loop is itself a session. If it is attached to
-					// the target database, its own spid is in the list and killing it ends this
-					// connection.
+					// The connection used for this loop is itself a session. Its own spid is left
+					// out of the list by the query, so this connection is never killed.
 					objCommand.ExecuteNonQuery();
 				}
 			}
