@@ -301,7 +301,9 @@ namespace Valrovio.Framework.Database
                 // Reads only the first row. A DBNull value comes back as an empty string.
                 if (drTemp.Read())
                 {
-                    return Convert.ToString(drTemp[column]);
+                    string value = Convert.ToString(drTemp[column]);
+                    drTemp.Close();
+                    return value;
                 }
                 else
                 {
@@ -328,9 +330,8 @@ namespace Valrovio.Framework.Database
 
             SqlCommand cmd = new SqlCommand(s_column, sqlConnDatabase);
             cmd.Parameters.AddWithValue("@TableName", table);
-            // Open is called directly, so this throws if the connection is already open from an
-            // earlier call.
-            sqlConnDatabase.Open();
+            // Opens the connection only if it is closed, so one left open by an earlier call is reused.
+            ReopenConnectionIfClosed();
 
             DatabaseColumn item;
             SqlDataReader dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
@@ -345,6 +346,7 @@ namespace Valrovio.Framework.Database
                 };
                 list.Add(item);
             }
+            dr.Close();
             return list;
         }
 

@@ -29,6 +29,8 @@ namespace Valrovio.Tests.Database
                 var columns = helper.GetTableColumns("resource");
                 Assert.Equal(new[] { "resource_id:int:False", "resource_name:nvarchar:False", "resource_notes:ntext:True" },
                     columns.Select(c => c.Name + ":" + c.Type + ":" + c.IsNullable).ToArray());
+                Assert.Equal("2", helper.RetrieveColumnAsString("SELECT count(*) AS n FROM resource", "n", false));
+                Assert.Equal(3, helper.GetTableColumns("resource").Count); // on the connection left open
             }
             using (var helper = new DatabaseHelper(conn))
             {
