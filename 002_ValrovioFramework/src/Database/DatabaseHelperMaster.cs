@@ -185,15 +185,17 @@ namespace Valrovio.Framework.Database
                 SqlDataReader drCurrent;
                 drCurrent = sqlCmd.ExecuteReader();
 
-                if (drCurrent.Read())
+                try
                 {
-                    // suser_sname returns NULL for an unknown SID, and this cast then throws. That
-                    // throw, like the one below, is replaced by the catch's message.
-                    result = (string)drCurrent["login"];
+                    if (drCurrent.Read())
+                    {
+                        // suser_sname returns NULL for an unknown SID, and this cast then throws. That
+                        // throw, like the one below, is replaced by the catch's message.
+                        result = (string)drCurrent["login"];
+                    }
+                    else { throw new Exception("Failed to find login. (GetLoginBySID)"); }
                 }
-                else { throw new Exception("Failed to find login. (GetLoginBySID)"); }
-
-                drCurrent.Close();
+                finally { drCurrent.Close(); }
             }
             catch (Exception) { throw new Exception("Failed to access server or find login. (GetLoginBySID)"); }
 
@@ -390,7 +392,11 @@ namespace Valrovio.Framework.Database
                 drTemp = SQLcmd.ExecuteReader();
 
                 // Any row means the name exists. Matching follows the server collation.
-                if (drTemp.Read()) { return true; }
+                try
+                {
+                    if (drTemp.Read()) { return true; }
+                }
+                finally { drTemp.Close(); }
 
             }
             catch (Exception) { throw new Exception("Failed to access server. (Database Exists)"); }

@@ -85,6 +85,7 @@ namespace Valrovio.Tests.Database
                 Assert.True(master.DropDatabase("Restored")); // a missing database is no error
                 Assert.Contains("127.0.0.1", master.GetConnectedIPAddressesUnique(_sql.Port.ToString()));
                 Assert.False(master.DatabaseExists("Restored"));
+                Assert.True(master.DatabaseExists("Created"));
             }
         }
 
