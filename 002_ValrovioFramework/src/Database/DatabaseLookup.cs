@@ -63,6 +63,9 @@ namespace Valrovio.Framework.Database {
                 }
             } catch (System.Exception ex) {
                 throw ex;
+            } finally {
+                conn.Close();
+                conn.Dispose();
             }
             return 0;
         }

@@ -41,7 +41,7 @@ namespace Valrovio.Tests.Database
             SqlConnection.ClearAllPools();
             Assert.Equal(1, DatabaseLookup.DCount("client", "1 = 1", conn));
 
-            maint.KillProcesses("Maint"); // DCount leaves its connection open
+            maint.KillProcesses("Maint"); // the pool keeps DCount's connection to the database
             maint.DetachDatabase("Maint");
             Assert.False(maint.DatabaseExists("Maint"));
         }
