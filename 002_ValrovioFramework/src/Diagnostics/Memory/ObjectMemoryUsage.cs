@@ -7,11 +7,10 @@ namespace Valrovio.Framework.Diagnostics.Memory
   {
     public static long GetMemoryUsageForObject(object obj)
     {
-      object before = new object();
       using (Stream s = new MemoryStream())
       {
         BinaryFormatter formatter = new BinaryFormatter();
-        formatter.Serialize(s, before); return s.Length;
+        formatter.Serialize(s, obj); return s.Length;
       }
     }
   }
