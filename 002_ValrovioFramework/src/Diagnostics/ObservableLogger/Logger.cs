@@ -162,7 +162,7 @@ namespace Valrovio.Framework.Diagnostics.ObservableLogger
       StringBuilder sb = new StringBuilder();
       foreach (TKey key in dictionary.Keys)
       {
-        sb.AppendFormat(format, key.ToString(), dictionary[key].ToString());
+        sb.AppendFormat(format, key, dictionary[key]);
       }
       Logger.Instance.AddLogMessage(verbositylevel, sb.ToString(), eventLogEntryType);
     }
@@ -212,7 +212,7 @@ namespace Valrovio.Framework.Diagnostics.ObservableLogger
     public static void LogDictionary(int verbositylevel, System.Collections.IDictionary dictionary, string format, EventLogEntryType eventLogEntryType)
     {
       StringBuilder sb = new StringBuilder();
-      foreach (string key in dictionary.Keys)
+      foreach (object key in dictionary.Keys)
       {
         sb.AppendFormat(format, key, dictionary[key]);
       }
