@@ -101,8 +101,14 @@ public class IntervalTimer
 
     public void Stop()
     {
+        if (_threadTimer == null)
+        {
+            return;
+        }
+
         _threadTimer.Change(Timeout.Infinite, Timeout.Infinite);
         _threadTimer.Dispose();
+        _threadTimer = null;
     }
 
     private long GetTriggerTimeMillisecondsError()
@@ -150,6 +156,8 @@ public class IntervalTimer
     ///</summary>
     private void SyncTimerDueTimeToSystemClock()
     {
-        _threadTimer.Change(GetNextDueTimeForInterval(), _periodmilliseconds);
+        // Stop clears the field, so a tick that runs after it finds no timer; that counts as disposed.
+        Timer timer = _threadTimer ?? throw new ObjectDisposedException(nameof(IntervalTimer));
+        timer.Change(GetNextDueTimeForInterval(), _periodmilliseconds);
     }
 }
