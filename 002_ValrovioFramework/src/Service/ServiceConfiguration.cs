@@ -78,10 +78,12 @@ namespace Valrovio.Framework.Service
                 int hSCManager = ServiceConfiguration.OpenSCManager(null, null, ServiceControlAccessRights.AllAccess);
                 if (hSCManager == 0)
                     return false;
-                // The new service runs in its own process, may interact with the desktop, starts
+                // The new service runs in its own process, may interact with the desktop when it
+                // runs under the local system account (no start name), starts
                 // on demand and reports errors at the normal level. The requested access covers
                 // creating the service and changing the boot configuration.
-                int hService = ServiceConfiguration.CreateService(hSCManager, strServiceName, strDispName, ServiceControlAccessRights.CreateService | ServiceControlAccessRights.ModifyBootConfig | ServiceControlAccessRights.StandardRightsRequired, ServiceControlType.OwnProcess | ServiceControlType.InteractiveProcess, ServiceStartType.DemandStart, ServiceErrorType.ErrorNormal, strPath, null, null, null, strStartName, strStartPass);
+                ServiceControlType serviceType = strStartName == null ? ServiceControlType.OwnProcess | ServiceControlType.InteractiveProcess : ServiceControlType.OwnProcess;
+                int hService = ServiceConfiguration.CreateService(hSCManager, strServiceName, strDispName, ServiceControlAccessRights.CreateService | ServiceControlAccessRights.ModifyBootConfig | ServiceControlAccessRights.StandardRightsRequired, serviceType, ServiceStartType.DemandStart, ServiceErrorType.ErrorNormal, strPath, null, null, null, strStartName, strStartPass);
                 if (hService == 0)
                 {
                     // GetLastError must be read straight after the failed call, before any other
