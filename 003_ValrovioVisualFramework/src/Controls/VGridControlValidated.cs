@@ -107,7 +107,7 @@ namespace Valrovio.VisualFramework.Controls
 				r = new System.Text.RegularExpressions.Regex(Fields[s].ValidationRegex);
 				o = this.GetCellValue(br, e.RecordIndex);
 
-				if ( !r.IsMatch(o.ToString()) )
+				if ( !r.IsMatch(Convert.ToString(o)) )
 				{
 					// Validate the field
 					strError = Fields[s].ValidationErrorText;
