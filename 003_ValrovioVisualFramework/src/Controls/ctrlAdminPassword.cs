@@ -184,6 +184,8 @@ namespace Valrovio.VisualFramework.Controls
 
 		public bool Save()
 		{
+			if ( m_appsettings == null )
+				m_appsettings = new DBAppSettings(gl.ConnectionStringValue);
 			string strAdminSetting = m_appsettings.GetSetting("adminpassword", null);
 
 			if ( txtOldPassword.Text != strAdminSetting && strAdminSetting != null )
