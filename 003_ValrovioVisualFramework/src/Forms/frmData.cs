@@ -804,7 +804,8 @@ namespace Valrovio.VisualFramework.Forms {
         }
 
         public void Find( object FindValue ) {
-            this.FormBindingSource.Position = this.FormBindingSource.Find( SearchByField, FindValue );
+            int index = this.FormBindingSource.Find( SearchByField, FindValue );
+            if( index >= 0 ) this.FormBindingSource.Position = index;
         }
 
         /// <summary>
@@ -959,7 +960,7 @@ namespace Valrovio.VisualFramework.Forms {
         }
 
         private void frmData_FormClosing( object sender, FormClosingEventArgs e ) {
-            VerifySave();
+            if( !VerifySave() ) e.Cancel = true;
         }
 
         private void panelGrid_Leave( object sender, EventArgs e ) {
