@@ -788,8 +788,8 @@ namespace Valrovio.VisualFramework.Forms
                 }
                 else
                 {
-                    // Any other text becomes a C# string literal by being wrapped in quotes.
-                    AddToken("\"" + comboStaticText.Text + "\"", false);
+                    // Any other text becomes a C# string literal by being escaped and wrapped in quotes.
+                    AddToken("\"" + comboStaticText.Text.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"", false);
                 }
             }                    
         }
