@@ -290,14 +290,14 @@ namespace Valrovio.VisualFramework.Forms
 						continue;
 					}
 					object val=VGridControlValidated.GetCellValue(row,0);
-					System.Diagnostics.Debug.WriteLine(val.ToString());
+					System.Diagnostics.Debug.WriteLine(Convert.ToString(val));
 					if(StoreLocal)
 					{
-						xml.SaveSetting(row.Properties.FieldName,val.ToString());
+						xml.SaveSetting(row.Properties.FieldName,Convert.ToString(val));
 					}
 					else
 					{
-						db.SaveSetting(row.Properties.FieldName,val.ToString());
+						db.SaveSetting(row.Properties.FieldName,Convert.ToString(val));
 					}
 					row=VGridControlValidated.GetNext(row);
 				}
