@@ -202,10 +202,11 @@ namespace Valrovio.VisualFramework.Forms
 						{
 							byte[] imageBytes = client.DownloadData(url);
 							using (var ms = new System.IO.MemoryStream(imageBytes))
+							using (var img = Image.FromStream(ms))
 							{
-								// Image.FromStream is called inside the using block, so the stream
-								// is disposed while the image still holds a reference to it.
-								this.devExpressImageSlider.Images.Add(Image.FromStream(ms));
+								// The image is copied into a Bitmap inside the using block, so the
+								// copy no longer needs the stream once it is disposed.
+								this.devExpressImageSlider.Images.Add(new Bitmap(img));
 							}
 						}
 						catch (Exception ex)
@@ -559,7 +560,8 @@ namespace Valrovio.VisualFramework.Forms
 
 				ShowEditPermissionWarning();
 				VGridControlValidated.HideEditor();
-				((DevExpress.XtraGrid.Views.Grid.GridView)GridControlValidated.Views[0]).CancelUpdateCurrentRow();
+				if (GridControlValidated != null)
+					((DevExpress.XtraGrid.Views.Grid.GridView)GridControlValidated.Views[0]).CancelUpdateCurrentRow();
 			}
 
 			// The clone is taken on the first change only, so it holds the record as it was before
@@ -683,12 +685,14 @@ namespace Valrovio.VisualFramework.Forms
 		}
 
 		/// <summary>
-		/// BindingSource.Find returns -1 when nothing matches; setting Position to -1 leaves the
-		/// current row where it is.
+		/// BindingSource.Find returns -1 when nothing matches, and the current row then stays
+		/// where it is.
 		/// </summary>
 		public void Find(object FindValue)
 		{
-			FormBindingSource.Position = FormBindingSource.Find(SearchByField, FindValue);
+			int index = FormBindingSource.Find(SearchByField, FindValue);
+			if (index >= 0)
+				FormBindingSource.Position = index;
 		}
 
 		void BarSearch_EditValueChanged(object sender, EventArgs e)
@@ -771,14 +775,16 @@ namespace Valrovio.VisualFramework.Forms
 		#region "Bar Functions"
 		private void CancelEdit()
 		{
-			GridView.HideEditor();
+			if (GridControlValidated != null)
+				GridView.HideEditor();
 			VGridControlValidated.HideEditor();
 		}
 
 		private void ClearGridErrors()
 		{
 			VGridControlValidated.ClearRowErrors();
-			GridView.ClearColumnErrors();
+			if (GridControlValidated != null)
+				GridView.ClearColumnErrors();
 		}
 		#endregion
 
@@ -865,12 +871,13 @@ namespace Valrovio.VisualFramework.Forms
 
 		#region "Datasource Helper Functions"
 		/// <summary>
-		/// Both grid controls must be set, because neither refresh call checks for null.
+		/// The vertical grid control must be set, because its refresh call does not check for null.
 		/// </summary>
 		private void RefreshGrids()
 		{
 			this.VGridControlValidated.RefreshDataSource();
-			this.GridControlValidated.RefreshDataSource();
+			if (this.GridControlValidated != null)
+				this.GridControlValidated.RefreshDataSource();
 		}
 
 		private IBaseEntity FocusedRecordVerticalGrid
