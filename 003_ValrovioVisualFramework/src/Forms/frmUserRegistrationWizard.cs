@@ -346,7 +346,9 @@ namespace Valrovio.VisualFramework.Forms
                 {
                     try
                     {
-                        m_CustomerId = SubmitNewRegistrationToWeb();
+                        if (string.IsNullOrEmpty(m_NewCustomerId))
+                            m_NewCustomerId = SubmitNewRegistrationToWeb();
+                        m_CustomerId = m_NewCustomerId;
                     }
                     catch (Exception)
                     {
@@ -406,6 +408,7 @@ namespace Valrovio.VisualFramework.Forms
         }
 
         private string m_CustomerId;
+        private string m_NewCustomerId;
 
         /// <summary>
         /// The parameters are overwritten from the login text boxes, so the values passed in are
