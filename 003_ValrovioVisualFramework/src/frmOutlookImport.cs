@@ -252,9 +252,9 @@ namespace Valrovio.VisualFramework
             if (outlookargs.OutlookAppointment != null)
             {
                 // Only the start time is tested, so an entry that starts inside the range but ends
-                // after it is still imported. Because the end test is strictly greater than, an
-                // entry starting exactly at EndDate is kept.
-                if (outlookargs.OutlookAppointment.Start < popupDateRange1.StartDate || outlookargs.OutlookAppointment.Start > popupDateRange1.EndDate)
+                // after it is still imported. Because EndDate is not included, an
+                // entry starting exactly at EndDate is skipped.
+                if (outlookargs.OutlookAppointment.Start < popupDateRange1.StartDate || outlookargs.OutlookAppointment.Start >= popupDateRange1.EndDate)
                 {
                     e.Cancel = true;
                     return;
