@@ -326,10 +326,9 @@ namespace Valrovio.VisualFramework.Configuration
                         {
                             continue;
                         }
-                        // EditValue must be non-null, because ToString is called on it. The
-                        // RadioGroup, SpinEdit and DurationEdit cases below have the same
-                        // requirement.
-                        strValue = ((DevExpress.XtraEditors.ComboBoxEdit)cControl).EditValue.ToString();
+                        // A null EditValue is saved as an empty string. The same applies to the
+                        // RadioGroup, SpinEdit and DurationEdit cases below.
+                        strValue = Convert.ToString(((DevExpress.XtraEditors.ComboBoxEdit)cControl).EditValue);
                         m_appsettings.SaveSetting(strName, strValue);
                         break;
                     #endregion
@@ -339,7 +338,7 @@ namespace Valrovio.VisualFramework.Configuration
                         {
                             continue;
                         }
-                        strValue = ((DevExpress.XtraEditors.RadioGroup)cControl).EditValue.ToString();
+                        strValue = Convert.ToString(((DevExpress.XtraEditors.RadioGroup)cControl).EditValue);
                         m_appsettings.SaveSetting(strName, strValue);
                         break;
                     #endregion
@@ -349,7 +348,7 @@ namespace Valrovio.VisualFramework.Configuration
                         {
                             continue;
                         }
-                        strValue = ((DevExpress.XtraEditors.SpinEdit)cControl).EditValue.ToString();
+                        strValue = Convert.ToString(((DevExpress.XtraEditors.SpinEdit)cControl).EditValue);
                         m_appsettings.SaveSetting(strName, strValue);
                         break;
                     #endregion
@@ -370,7 +369,7 @@ namespace Valrovio.VisualFramework.Configuration
                         {
                             continue;
                         }
-                        strValue = ((DevExpress.XtraScheduler.UI.DurationEdit)cControl).EditValue.ToString();
+                        strValue = Convert.ToString(((DevExpress.XtraScheduler.UI.DurationEdit)cControl).EditValue);
                         m_appsettings.SaveSetting(strName, strValue);
                         break;
                     #endregion
