@@ -409,10 +409,9 @@ namespace Valrovio.VisualFramework.Configuration
                         {
                             continue;
                         }
-                        // EditValue must be non-null when saving, because ToString is called on it
-                        // directly. The same precondition applies to the RadioGroup, SpinEdit and
-                        // DurationEdit cases below.
-                        strValue = ((DevExpress.XtraEditors.ComboBoxEdit)cControl).EditValue.ToString();
+                        // A null EditValue is saved as an empty string by Convert.ToString. The
+                        // same applies to the RadioGroup, SpinEdit and DurationEdit cases below.
+                        strValue = Convert.ToString(((DevExpress.XtraEditors.ComboBoxEdit)cControl).EditValue);
                         m_appsettings.SaveSetting(strName, strValue);
                         break;
                     #endregion
@@ -422,7 +421,7 @@ namespace Valrovio.VisualFramework.Configuration
                         {
                             continue;
                         }
-                        strValue = ((DevExpress.XtraEditors.RadioGroup)cControl).EditValue.ToString();
+                        strValue = Convert.ToString(((DevExpress.XtraEditors.RadioGroup)cControl).EditValue);
                         m_appsettings.SaveSetting(strName, strValue);
                         break;
                     #endregion
@@ -432,7 +431,7 @@ namespace Valrovio.VisualFramework.Configuration
                         {
                             continue;
                         }
-                        strValue = ((DevExpress.XtraEditors.SpinEdit)cControl).EditValue.ToString();
+                        strValue = Convert.ToString(((DevExpress.XtraEditors.SpinEdit)cControl).EditValue);
                         m_appsettings.SaveSetting(strName, strValue);
                         break;
                     #endregion
@@ -453,7 +452,7 @@ namespace Valrovio.VisualFramework.Configuration
                         {
                             continue;
                         }
-                        strValue = ((DevExpress.XtraScheduler.UI.DurationEdit)cControl).EditValue.ToString();
+                        strValue = Convert.ToString(((DevExpress.XtraScheduler.UI.DurationEdit)cControl).EditValue);
                         m_appsettings.SaveSetting(strName, strValue);
                         break;
                     #endregion
