@@ -120,7 +120,13 @@ namespace Scheduler
             catch (System.Threading.ThreadAbortException)
             {
                 this.m_bAnimating = false;
-                this.m_form.Invoke(this.m_form.m_delegateSetNotifyIcon, this.iconDarkGray);
+                try
+                {
+                    this.m_form.Invoke(this.m_form.m_delegateSetNotifyIcon, this.iconDarkGray);
+                }
+                catch (Exception)
+                {
+                }
             }
             catch (Exception)
             {
