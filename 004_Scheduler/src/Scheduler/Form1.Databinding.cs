@@ -168,14 +168,14 @@ namespace Scheduler
                 {
                     // A non-connection SQL error still reports a connection failure to the
                     // connection manager.
-                    PostStatus("Failed to retrieve data. There was an error in the application.", Resources.bullet_ball_glass_red);
+                    InvokePostStatus("Failed to retrieve data. There was an error in the application.", Resources.bullet_ball_glass_red);
                     connectionManager1.NotifyConnectionFailure();
                 }
             }
             catch (Exception ex)
             {
                 Logger.PostToEventLog(EventLogEntryType.Error, ex);
-                PostStatus("Failed to retrieve data. There was an error in the application.", Resources.bullet_ball_glass_red);
+                InvokePostStatus("Failed to retrieve data. There was an error in the application.", Resources.bullet_ball_glass_red);
             }
             finally
             {
