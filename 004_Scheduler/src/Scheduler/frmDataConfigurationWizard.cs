@@ -133,7 +133,11 @@ namespace Scheduler
         {
     
             SavePreferences();
-            Save();
+            if (!Save())
+            {
+                e.Page = wizardPageFinish;
+                return;
+            }
             this.DialogResult = DialogResult.OK; 
         }
 
@@ -157,8 +161,8 @@ namespace Scheduler
             }
             catch (Exception err)
             {
-                logger.SetPrompt(false, "");
-                logger.Send(err.Source + "\n" + err.StackTrace + "\n" + err.Message, LogType.Console, EventType.UserAction);
+                logger.SetPrompt(true, "");
+                logger.Send(err.Source + "\n" + err.StackTrace + "\n" + err.Message, LogType.File | LogType.Console | LogType.MessageBox, EventType.UserAction);
                 bRet = false;
             }
 
@@ -301,8 +305,11 @@ namespace Scheduler
         {
             if (e.Button != dataNavigator1.Buttons.Remove)
             {
-                ValidateForm();
-                e.Handled = true;
+                if (!ValidateForm())
+                {
+                    e.Handled = true;
+                    return;
+                }
             }
 
             if (e.Button == dataNavigator1.Buttons.Append)
