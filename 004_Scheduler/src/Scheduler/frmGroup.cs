@@ -82,14 +82,15 @@ namespace Scheduler
                                    "Would you like to save the changes?", "Save Changes", MessageBoxButtons.YesNoCancel);
                         if (result == DialogResult.Yes)
                         {
-                            Save();
-                            return true;
+                            return Save();
                         }
                         else if (result == DialogResult.No)
                         {
-                            // Only the group table is rolled back on No. Pending permission
-                            // changes stay in the DataSet.
+                            // All three tables are rolled back on No, so no pending changes
+                            // stay in the DataSet.
                             schedulerDataSet.group.RejectChanges();
+                            schedulerDataSet.resourcepermission.RejectChanges();
+                            schedulerDataSet.systempermission.RejectChanges();
                             return true;
                         }
                         else
@@ -213,11 +214,11 @@ namespace Scheduler
         /// <param name="e"></param>
         private void gridViewGroup_MasterRowExpanding(object sender, MasterRowCanExpandEventArgs e)
         {
-            // group_builtin may be null or DBNull on a new row. The null check covers only null,
-            // and Convert.ToBoolean turns DBNull into false, so only a true value blocks the
+            // group_builtin may be null or DBNull on a new row. The null and DBNull checks skip
+            // both, so only a true value blocks the
             // expand. Because the permission levels are reached only by expanding, this is what
             // keeps built-in groups' permissions from being edited here.
-            if (this.gridViewGroup.GetRowCellValue(e.RowHandle, "group_builtin") != null && Convert.ToBoolean(this.gridViewGroup.GetRowCellValue(e.RowHandle, "group_builtin")))
+            if (this.gridViewGroup.GetRowCellValue(e.RowHandle, "group_builtin") != null && this.gridViewGroup.GetRowCellValue(e.RowHandle, "group_builtin") != DBNull.Value && Convert.ToBoolean(this.gridViewGroup.GetRowCellValue(e.RowHandle, "group_builtin")))
             {
                 barStatus.Caption = "Builtin groups cannot be modified. Only user defined groups can be modified.";
                 e.Allow = false;
@@ -241,9 +242,9 @@ namespace Scheduler
 
         private void barClose_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // The result of VerifySave is not used, so the form closes even after Cancel.
-            VerifySave();
-            Close();
+            // The form closes only when VerifySave allows it, so Cancel keeps it open.
+            if (VerifySave())
+                Close();
         }
 
         private void barHelp_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -370,7 +371,7 @@ namespace Scheduler
         }
         private void gridControlManageGroups_EmbeddedNavigator_ButtonClick(object sender, DevExpress.XtraEditors.NavigatorButtonClickEventArgs e)
         {
-            if (e.Button.ButtonType == DevExpress.XtraEditors.NavigatorButtonType.Append)
+            if (e.Button.ButtonType == DevExpress.XtraEditors.NavigatorButtonType.Append && gridControlManageGroups.FocusedView == gridViewGroup)
             {
                 groupBindingSource.AddNew();
                 e.Handled = true;

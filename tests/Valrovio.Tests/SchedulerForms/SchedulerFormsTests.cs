@@ -212,6 +212,7 @@ namespace Valrovio.Tests.SchedulerForms
             }
             Assert.Equal(1, Count("resourcepermission INNER JOIN [group] ON resourcepermission_group_id = group_group_id",
                 "group_name = 'Front Desk' AND resourcepermission_resource_id = " + resourceId + " AND resourcepermission_allowview = 1"));
+            Assert.Equal(1, Count("systempermission INNER JOIN [group] ON systempermission_group_id = group_group_id", "group_name = 'Front Desk'"));
             Assert.Equal(0, Count("resourcepermission", "resourcepermission_group_id = -1") + Count("systempermission", "systempermission_group_id = -1"));
         }
     
