@@ -269,8 +269,8 @@ namespace Scheduler
                         rangestart = apt.RecurrenceInfo.Start;
                         // For a pattern, the range runs from the series start to the end of its
                         // last occurrence. For example, an end at 09:00 with a 1-hour duration
-                        // gives 10:00. A series with no end uses DateTime.MaxValue instead.
-                        rangeend = apt.RecurrenceInfo.Range == RecurrenceRange.NoEndDate ? DateTime.MaxValue : apt.RecurrenceInfo.End.Add(apt.Duration);
+                        // gives 10:00. A series with no end uses the SQL datetime maximum instead.
+                        rangeend = apt.RecurrenceInfo.Range == RecurrenceRange.NoEndDate ? SqlDateTime.MaxValue.Value : apt.RecurrenceInfo.End.Add(apt.Duration);
                         recurrence_id = (Guid?)apt.RecurrenceInfo.Id ?? Guid.Empty;
                     }
 
@@ -388,9 +388,8 @@ namespace Scheduler
                 if (e.Appointment.ResourceId.GetType().FullName != "DevExpress.XtraScheduler.Resource" &&
                     e.Appointment.ResourceId.GetType().FullName != "DevExpress.XtraScheduler.Native.EmptyResource")
                 {
-                    // The permission is checked against the selected resource, not the
-                    // appointment's own resource.
-                    if (!CheckUserResourcePrivileges("resourcepermission_allowdelete", (int)schedulerControl.SelectedResource.Id))
+                    // The permission is checked against the appointment's own resource.
+                    if (!CheckUserResourcePrivileges("resourcepermission_allowdelete", (int)e.Appointment.ResourceId))
                     {
                         e.Allow = false;
                     }
@@ -483,9 +482,9 @@ namespace Scheduler
                 // do not carry the target resource.
                 Point point = control.PointToClient(Control.MousePosition);
                 SchedulerHitInfo info = control.ActiveView.ViewInfo.CalcHitInfo(point, true);
-                // The check runs only when the pointer is over a resource header. A drop anywhere
-                // else is left allowed.
-                if (info.HitTest == SchedulerHitTest.ResourceHeader)
+                // The check runs whenever the pointer is over an element that belongs to a
+                // resource, such as its header or its time cells.
+                if (info.ViewInfo != null && info.ViewInfo.Resource != null)
                 {
                     object hoverhitresourceid = info.ViewInfo.Resource.Id;
 
