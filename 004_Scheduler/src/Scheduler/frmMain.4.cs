@@ -60,6 +60,7 @@ namespace Scheduler
                 {
                     // Do not display reminders for unchecked resources 
                     int i = 0;
+                    bool anyChecked = false;
                     foreach (ReminderAlertNotification an in e.AlertNotifications)
                     {
                         // The lookup keys are resource ids as strings, matching how
@@ -67,6 +68,7 @@ namespace Scheduler
                         // box for every notification.
                         if (GetCheckedResourcesHash().ContainsKey((an.Reminder.Appointment.ResourceId).ToString()))
                         {
+                            anyChecked = true;
                             PlayReminderSound();
                         }
                         else
@@ -77,6 +79,11 @@ namespace Scheduler
                         // This must advance on every pass, including the ones that play a sound,
                         // or the index drifts away from an.
                         i++;
+                    }
+                    // The form stays visible when at least one reminder belongs to a checked resource.
+                    if (anyChecked)
+                    {
+                        ((ShowFormEventArgs)e).Handled = false;
                     }
                 }
             }
