@@ -268,6 +268,7 @@ namespace Scheduler
             DateTime Start = Convert.ToDateTime(layoutCard.GetFocusedRowCellValue("Start"));
             DateTime End = Convert.ToDateTime(layoutCard.GetFocusedRowCellValue("End"));
             string GUID = Convert.ToString(layoutCard.GetFocusedRowCellValue("UniqueIdentifierCarousel"));
+            GotoAppointment(GUID, new TimeInterval(Start, End), true);
 
             barCarouselView.Down = false;
         }
@@ -714,6 +715,7 @@ namespace Scheduler
                 {
                     XtraMessageBox.Show("The current user does not have the permission to view clients.", "System Permissions");
                     e.Cancel = true;
+                    EnableAutoRefresh();
 
                 }
             }
