@@ -256,7 +256,7 @@ namespace Scheduler
                         {
                             frmCustomAppointment frm = new frmCustomAppointment(schedulerControl, apt, true,
                                 CheckUserSystemPrivileges("systempermission_createclients"),
-                                CheckUserSystemPrivileges("systempermission_deleteclients"),
+                                CheckUserSystemPrivileges("systempermission_editclients"),
                                 CheckUserSystemPrivileges("systempermission_deleteclients"),
                                 CheckUserSystemPrivileges("systempermission_viewclients"),
                                 this);
