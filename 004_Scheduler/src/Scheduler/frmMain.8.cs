@@ -401,6 +401,8 @@ namespace Scheduler
                 // Client data is reloaded after the dialog closes so that records added or changed
                 // in it appear.
                 RefreshClientsData();
+
+                EnableAutoRefresh();
             }
             catch (Valrovio.VisualFramework.Components.FailedConnectionException FCEx)
             {
@@ -540,8 +542,9 @@ namespace Scheduler
             }
             catch (Exception ex)
             {
-                // On failure the permission tables keep their previous contents, so the previous
-                // user's rights can still apply.
+                // On failure the permission tables are emptied, so no rights are granted from them.
+                dtResourcePermissions = new DataTable();
+                dtSystemPermissions = new DataTable();
                 Logger.PostToWebAndEventLog(EventLogEntryType.Error, ex);
             }
         }
