@@ -406,9 +406,8 @@ namespace Scheduler
                     InvokeBeginUpdateSchedulerControl();
                 checkedListBoxLabels.BeginUpdate();
                 // Each label id is used directly as the list index, so this relies on label ids
-                // matching item positions. An id outside the list throws, which is caught below
-                // after the handlers were detached, leaving ItemCheck and FilterAppointment
-                // unhooked for the rest of the session.
+                // matching item positions. An id outside the list throws, which is caught below,
+                // where ItemCheck and FilterAppointment are hooked up again.
                 checkedListBoxLabels.ItemCheck -= new DevExpress.XtraEditors.Controls.ItemCheckEventHandler(this.checkedListBoxLabels_ItemCheck);
                 schedulerStorage.FilterAppointment -= schedulerStorage_FilterAppointment;
                 foreach (int l in labelids)
@@ -426,6 +425,10 @@ namespace Scheduler
             catch (Exception ex)
             {
                 Valrovio.Framework.Diagnostics.Logger.PostToEventLog(System.Diagnostics.EventLogEntryType.Error, "Check labels list:\n" + ex.Source + "\n" + ex.StackTrace + "\n" + ex.Message);
+                checkedListBoxLabels.ItemCheck -= new DevExpress.XtraEditors.Controls.ItemCheckEventHandler(this.checkedListBoxLabels_ItemCheck);
+                checkedListBoxLabels.ItemCheck += new DevExpress.XtraEditors.Controls.ItemCheckEventHandler(this.checkedListBoxLabels_ItemCheck);
+                schedulerStorage.FilterAppointment -= schedulerStorage_FilterAppointment;
+                schedulerStorage.FilterAppointment += schedulerStorage_FilterAppointment;
             }
             finally
             {
