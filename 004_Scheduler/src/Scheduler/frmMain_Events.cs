@@ -221,8 +221,8 @@ namespace Scheduler {
         }
         private void UpgradeCheck() {
             try {
-                decimal currentversion = Convert.ToDecimal(dbappsettings.GetSetting("DB.VERSION", "0.0"));
-                decimal updateversion = Convert.ToDecimal(Globals.Gl.Get("APP.VERSION"));
+                decimal currentversion = Convert.ToDecimal(dbappsettings.GetSetting("DB.VERSION", "0.0"), System.Globalization.CultureInfo.InvariantCulture);
+                decimal updateversion = Convert.ToDecimal(Globals.Gl.Get("APP.VERSION"), System.Globalization.CultureInfo.InvariantCulture);
                 int currentmajorversion = Convert.ToInt32(Math.Floor(currentversion));
                 int updatemajorversion = Convert.ToInt32(Math.Floor(updateversion));
                 if (currentversion > 0 && updatemajorversion < currentmajorversion) {
