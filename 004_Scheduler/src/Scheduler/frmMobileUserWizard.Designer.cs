@@ -756,7 +756,7 @@ namespace Scheduler
             this.radioNewOrExistingUser.Properties.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
             this.radioNewOrExistingUser.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(true, "I want to create a new mobile user"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(true, "I want to enable mobile access for an existing user")});
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(false, "I want to enable mobile access for an existing user")});
             this.radioNewOrExistingUser.Size = new System.Drawing.Size(600, 62);
             this.radioNewOrExistingUser.TabIndex = 52;
             // 
