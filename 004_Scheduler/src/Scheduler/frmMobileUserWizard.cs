@@ -193,8 +193,11 @@ namespace Scheduler
             // has a value.
             if (!this.dxValidationProvider1.Validate())
                 e.Page = this.wizardPageCreateOrModifyUser;
-            else
-                Save();
+            else if (!Save())
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, "The user could not be saved.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                e.Page = this.wizardPageCreateOrModifyUser;
+            }
         }
 
         private void wizardPageFinish_ShowFromNext(object sender, EventArgs e)
