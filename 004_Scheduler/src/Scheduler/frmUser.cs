@@ -133,12 +133,12 @@ namespace Scheduler
             this.resourceTableAdapter.Fill(this.schedulerDataSet.resource);
             try
             {
+                this.groupTableAdapter.Fill(this.schedulerDataSet.group);
+                PopulateTimeZone(this.repositoryItemLookUpEditTimeZone);
+                PopulateTimeZone(this.repositoryItemLookUpEditTimeZones);
                 if (!IsAddRecord)
                 {
                     this.userTableAdapter.Fill(this.schedulerDataSet.user);
-                    this.groupTableAdapter.Fill(this.schedulerDataSet.group);
-                    PopulateTimeZone(this.repositoryItemLookUpEditTimeZone);
-                    PopulateTimeZone(this.repositoryItemLookUpEditTimeZones);
                 }
             }
             catch (Exception)
@@ -430,6 +430,7 @@ namespace Scheduler
             this.coluser_password.Caption = "Password";
             this.coluser_password.FieldName = "user_password";
             this.coluser_password.Name = "coluser_password";
+            this.coluser_password.ColumnEdit = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit { PasswordChar = '*' };
             this.coluser_password.Visible = true;
             this.coluser_password.VisibleIndex = 1;
             this.coluser_password.Width = 99;
@@ -734,8 +735,8 @@ namespace Scheduler
             // 
             this.coluser_password1.FieldName = "user_password";
             this.coluser_password1.Name = "coluser_password1";
-            this.coluser_password1.Visible = true;
-            this.coluser_password1.VisibleIndex = 2;
+            this.coluser_password1.Visible = false;
+            this.coluser_password1.VisibleIndex = -1;
             // 
             // coluser_group_id1
             // 
