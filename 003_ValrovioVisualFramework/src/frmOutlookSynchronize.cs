@@ -126,11 +126,10 @@ namespace Valrovio.VisualFramework
                 // Check the date range
                 if (e.Appointment != null)
                 {
-                    // The window is inclusive at both ends, so an appointment starting exactly at
-                    // EndDate is still exported although the picker labels the end as not
-                    // included. Only the start time is tested; an appointment that begins inside
+                    // EndDate is not included, so an appointment starting exactly at EndDate is
+                    // skipped. Only the start time is tested; an appointment that begins inside
                     // the range and ends after it is kept.
-                    if (e.Appointment.Start < popupDateRange1.StartDate || e.Appointment.Start > popupDateRange1.EndDate)
+                    if (e.Appointment.Start < popupDateRange1.StartDate || e.Appointment.Start >= popupDateRange1.EndDate)
                     {
                         e.Cancel = true;
                         return;
