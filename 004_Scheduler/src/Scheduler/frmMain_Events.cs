@@ -410,7 +410,7 @@ namespace Scheduler {
                 Appointment a = GetAppointment(GUID, Timeinterval, DisableVisibleInterval);
                 if (a != null) {
                     DisableAutoRefresh();
-                    frmCustomAppointment frm = new frmCustomAppointment(schedulerControl, a, false, CheckUserSystemPrivileges("systempermission_createclients"), CheckUserSystemPrivileges("systempermission_deleteclients"), CheckUserSystemPrivileges("systempermission_deleteclients"), CheckUserSystemPrivileges("systempermission_viewclients"), this);
+                    frmCustomAppointment frm = new frmCustomAppointment(schedulerControl, a, false, CheckUserSystemPrivileges("systempermission_createclients"), CheckUserSystemPrivileges("systempermission_editclients"), CheckUserSystemPrivileges("systempermission_deleteclients"), CheckUserSystemPrivileges("systempermission_viewclients"), this);
                     frm.ShowDialog(this);
                     schedulerControl.ActiveView.SelectAppointment(a);
                     EnableAutoRefresh();
