@@ -215,9 +215,9 @@ namespace Scheduler
         private void gridViewGroup_MasterRowExpanding(object sender, MasterRowCanExpandEventArgs e)
         {
             // group_builtin may be null or DBNull on a new row. The null and DBNull checks skip
-            // both, so only a true value blocks the
-            // expand. Because the permission levels are reached only by expanding, this is what
-            // keeps built-in groups' permissions from being edited here.
+            // both, so only a true value blocks the expand. Because the permission levels are
+            // reached only by expanding, this is what keeps built-in groups' permissions from
+            // being edited here.
             if (this.gridViewGroup.GetRowCellValue(e.RowHandle, "group_builtin") != null && this.gridViewGroup.GetRowCellValue(e.RowHandle, "group_builtin") != DBNull.Value && Convert.ToBoolean(this.gridViewGroup.GetRowCellValue(e.RowHandle, "group_builtin")))
             {
                 barStatus.Caption = "Builtin groups cannot be modified. Only user defined groups can be modified.";
@@ -227,9 +227,10 @@ namespace Scheduler
 
         private void gridViewGroup_MasterRowExpanded(object sender, CustomMasterRowEventArgs e)
         {
-            // Picks the card view by its position in ViewCollection, which the designer fills as
-            // card view, group view, resource view. The name check stops a reordered collection
-            // from being treated as the card view. A group with no system permission row gets one
+            // Picks the card view by its position in Views. The main view comes first, because the
+            // designer sets MainView before it fills ViewCollection (card view, group view,
+            // resource view), so the card view is at index 1. The name check stops a reordered
+            // collection from being treated as the card view. A group with no system permission row gets one
             // added when it is expanded, so the card always has something to edit.
             DevExpress.XtraGrid.Views.Card.CardView systemPermissionView = gridControlManageGroups.Views[1] as DevExpress.XtraGrid.Views.Card.CardView;
             if (systemPermissionView != null && systemPermissionView.Name == "cardViewSystemPermission" && systemPermissionView.RowCount == 0)
