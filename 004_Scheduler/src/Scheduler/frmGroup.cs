@@ -230,8 +230,8 @@ namespace Scheduler
             // Picks the card view by its position in Views. The main view comes first, because the
             // designer sets MainView before it fills ViewCollection (card view, group view,
             // resource view), so the card view is at index 1. The name check stops a reordered
-            // collection from being treated as the card view. A group with no system permission row gets one
-            // added when it is expanded, so the card always has something to edit.
+            // collection from being treated as the card view. A group with no system permission
+            // row gets one added when it is expanded, so the card always has something to edit.
             DevExpress.XtraGrid.Views.Card.CardView systemPermissionView = gridControlManageGroups.Views[1] as DevExpress.XtraGrid.Views.Card.CardView;
             if (systemPermissionView != null && systemPermissionView.Name == "cardViewSystemPermission" && systemPermissionView.RowCount == 0)
             {

@@ -165,8 +165,10 @@ namespace Valrovio.Framework.Core.Text {
             string text = _unmergedtext;
 
             foreach (string field in fields) {
+                // GetFields trims the name, so the tag may hold spaces around it.
+                string tag = Regex.Escape(_startFieldCharacter) + @"\s*" + Regex.Escape(field) + @"\s*" + Regex.Escape(_endFieldCharacter);
                 if (datasource.ContainsKey(field))
-                    text = Regex.Replace(text, Regex.Escape(_startFieldCharacter) + @"\s*" + Regex.Escape(field) + @"\s*" + Regex.Escape(_endFieldCharacter), m => NullHelpers.NullToValue(datasource[field], string.Empty));
+                    text = Regex.Replace(text, tag, m => NullHelpers.NullToValue(datasource[field], string.Empty));
                 else {
                     if (throwExceptionIfTokenNotFoundInDataSource)
                         fieldsNotFound.Add(field);
@@ -174,7 +176,7 @@ namespace Valrovio.Framework.Core.Text {
                     // Unknown fields are always removed from the text; when the flag is set they
                     // are also collected so that one exception can list them all after every field
                     // has been processed.
-                    text = Regex.Replace(text, Regex.Escape(_startFieldCharacter) + @"\s*" + Regex.Escape(field) + @"\s*" + Regex.Escape(_endFieldCharacter), m => string.Empty);
+                    text = Regex.Replace(text, tag, string.Empty);
                 }
             }
 
