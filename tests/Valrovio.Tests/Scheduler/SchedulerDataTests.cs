@@ -173,6 +173,27 @@ namespace Valrovio.Tests.Scheduler
         }
 
         [Fact]
+        public void ARecurringAppointmentIsExpandedIntoItsOccurrencesAndItsPatternRowStaysAsItWas()
+        {
+            dsSchedule search = new dsSchedule();
+            dsSchedule.ScheduleRow pattern = (dsSchedule.ScheduleRow)search.Schedule.NewRow();
+            pattern.appointment_type = 1;
+            pattern.appointment_starttime = new DateTime(2027, 3, 1, 9, 0, 0);
+            pattern.appointment_endtime = new DateTime(2027, 3, 1, 10, 0, 0);
+            pattern.appointment_subject = "Physio";
+            pattern.appointment_recurrenceinfo = "<RecurrenceInfo Start=\"2027-03-01T09:00:00\" End=\"2027-03-03T00:00:00\" Type=\"Daily\" Range=\"EndByDate\" />";
+            search.Schedule.Rows.Add(pattern);
+            search.Schedule.AcceptChanges();
+
+            var expanded = global::Valrovio.DevExpressExtra.AppointmentExpansionHelper.ExpandRecurrence(search.Schedule, new DevExpress.XtraScheduler.TimeInterval(DateTime.MinValue, new DateTime(2027, 4, 1)));
+            Assert.Equal(new[] { 1, 2, 3 }, expanded.Select(r => r.appointment_starttime.Day).ToArray());
+            var exact = global::Valrovio.DevExpressExtra.AppointmentExpansionHelper.GetRecurrence(search.Schedule, new DevExpress.XtraScheduler.TimeInterval(new DateTime(2027, 3, 2, 9, 0, 0), new DateTime(2027, 3, 2, 10, 0, 0)));
+            Assert.Equal(new DateTime(2027, 3, 2, 9, 0, 0), exact.Single().appointment_starttime);
+            Assert.Equal(new DateTime(2027, 3, 1, 9, 0, 0), pattern.appointment_starttime);
+            Assert.Equal(DataRowState.Unchanged, pattern.RowState);
+        }
+
+        [Fact]
         public void AppointmentsAreCountedPerResourceAndFoundByClient()
         {
             int a = AddResource("Counted A"), b = AddResource("Counted B");

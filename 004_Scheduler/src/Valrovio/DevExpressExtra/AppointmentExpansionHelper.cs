@@ -102,18 +102,17 @@ namespace Valrovio.DevExpressExtra
 
                             for (int facount = 0; facount < appointmentcollection.Count; facount++)
                             {
-                                // This is the same row object, not a copy, so each occurrence
-                                // overwrites the source row's times in datatable.
-                                dsSchedule.ScheduleRow addrow = inputrow;
-                                addrow.appointment_starttime = appointmentcollection[facount].Start;
-                                addrow.appointment_endtime = appointmentcollection[facount].End;
-
-                                if (addrow.appointment_starttime == limitexpansion.Start && addrow.appointment_endtime == limitexpansion.End)
+                                // The occurrence's times go to the imported copy, so the source
+                                // row in datatable keeps the pattern's times.
+                                if (appointmentcollection[facount].Start == limitexpansion.Start && appointmentcollection[facount].End == limitexpansion.End)
                                 {
                                     //only exclude occurence  for master
                                     if (!Occurrencelookup.ContainsKey(recurrencekey + appointmentcollection[facount].RecurrenceIndex.ToString()))
                                     {
-                                        newTable.ImportRow(addrow);
+                                        newTable.ImportRow(inputrow);
+                                        dsSchedule.ScheduleRow addrow = (dsSchedule.ScheduleRow)newTable.Rows[newTable.Rows.Count - 1];
+                                        addrow.appointment_starttime = appointmentcollection[facount].Start;
+                                        addrow.appointment_endtime = appointmentcollection[facount].End;
                                     }
                                 }
                             }
@@ -230,17 +229,15 @@ namespace Valrovio.DevExpressExtra
 
                             for (int facount = 0; facount < appointmentcollection.Count; facount++)
                             {
-                                // Writes into the source row, so after the loop datatable holds
-                                // the last occurrence's times for this pattern.
-                                inputrow.appointment_starttime = appointmentcollection[facount].Start;
-                                inputrow.appointment_endtime = appointmentcollection[facount].End;
-
                                 //only exclude occurence  for master
                                 if (!Occurrencelookup.ContainsKey(recurrencekey + appointmentcollection[facount].RecurrenceIndex.ToString()))
                                 {
-                                    // ImportRow copies the row's current values, so each imported
-                                    // copy has the times set just above.
+                                    // ImportRow copies the pattern row; the occurrence's times go
+                                    // to the copy, so the source row in datatable is left as it was.
                                     newTable.ImportRow(inputrow);
+                                    dsSchedule.ScheduleRow addrow = (dsSchedule.ScheduleRow)newTable.Rows[newTable.Rows.Count - 1];
+                                    addrow.appointment_starttime = appointmentcollection[facount].Start;
+                                    addrow.appointment_endtime = appointmentcollection[facount].End;
                                 }
                             }
                         }
