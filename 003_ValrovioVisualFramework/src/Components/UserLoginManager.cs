@@ -140,9 +140,9 @@ namespace Valrovio.VisualFramework.Components
 		}
 		private void SetLoginParameters(string CurrentUser)
 		{
-			// m_bDirtyLogin only changes here, and the shown code calls this only from Logout. It
+			// m_bDirtyLogin only changes here: at a login through the dialog, and at Logout. It
 			// becomes true when the new user differs from the stored one, including when the
-			// stored one is still null.
+			// stored one is still null or was cleared by Logout.
 			m_bDirtyLogin = (CurrentUser!=m_strCurrentUser)?true:false;
 			m_strCurrentUser=CurrentUser;
 		}
@@ -454,7 +454,7 @@ namespace Valrovio.VisualFramework.Components
 							dr = login.ShowDialog();
 							if (dr == System.Windows.Forms.DialogResult.OK)
 							{
-								m_strCurrentUser = login.CurrentUser;
+								SetLoginParameters(login.CurrentUser);
 								ReadCurrentUser();
 								FireLoginSucceededEvent();
 								break;

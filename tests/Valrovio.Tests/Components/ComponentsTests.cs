@@ -125,8 +125,9 @@ namespace Valrovio.Tests.Components
             Execute("INSERT INTO [user] (user_username, user_password, user_group_id) VALUES (@u, @p, 1003)", new SqlParameter("@u", "ann"), new SqlParameter("@p", "pw1"));
             int annID = Execute("SELECT user_user_id FROM [user] WHERE user_username = @u", new SqlParameter("@u", "ann"));
             UserLoginManager userLoginManager = new UserLoginManager { LoginAttempts = 1, AllowSingleUserModeAsAdministrator = true };
-            bool failed = false;
+            bool failed = false, changed = false;
             userLoginManager.LoginFailed += (s, e) => failed = true;
+            userLoginManager.LoginSucceeded += (s, e) => changed = ((LoginEventArgs)e).HasLoginChanged;
             userLoginManager.Initialize(gl);
 
             foreach (string password in new[] { "wrong", "pw1" })
@@ -143,6 +144,7 @@ namespace Valrovio.Tests.Components
                 Assert.Equal(password != "pw1", failed);
                 failed = false;
             }
+            Assert.True(changed, "the first login changes the user");
             Assert.Equal(annID, userLoginManager.CurrentUserID);
             Assert.Equal(1003, userLoginManager.CurrentGroupID);
             Assert.False(userLoginManager.IsAdminLoggedIn);
