@@ -329,6 +329,28 @@ namespace Valrovio.Tests.SchedulerForms
         }
 
         [Fact]
+        public void ControlPersistenceKeepsAControlUnderTheAliasItIsRegisteredWith()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            using (Form form = new Form())
+            {
+                TextBox note = new TextBox { Name = "textNote", Text = "front desk" };
+                form.Controls.Add(note);
+                var database = new Valrovio.VisualFramework.Configuration.DBControlPersistence(form, Globals.Gl.ConnectionString);
+                database.addPersistControl("textNote", "wizard.textNote");
+                database.saveConfiguration();
+                Assert.Equal("front desk", new DBAppSettings(Globals.Gl.ConnectionString).GetSetting("wizard.textNote", null));
+                var file = new Valrovio.VisualFramework.Configuration.XMLControlPersistence(form, folder, "persistence.config");
+                file.addPersistControl("textNote", "preferences.textNote");
+                file.saveConfiguration();
+                note.Text = "";
+                file.getConfiguration();
+                Assert.Equal("front desk", note.Text);
+                Assert.Equal("front desk", file.getsetting("preferences.textNote", null));
+            }
+        }
+
+        [Fact]
         public void FrmStartupWizardConnectReachesTheServerAndUnlocksTheNextSteps()
         {
             var values = Globals.Gl.GetConfiguration().Value;

@@ -21,7 +21,8 @@ namespace Valrovio.VisualFramework.Configuration
         DBAppSettings m_appsettings;
 
         /// <summary>
-        /// Keyed by control name. Lookups test only the key, and settings use the control's Name.
+        /// Keyed by control name; the value holds the alias given at registration. Lookups test
+        /// only the key, and settings are stored under the alias.
         /// </summary>
         Hashtable m_hashPersistControls;
         
@@ -127,7 +128,7 @@ namespace Valrovio.VisualFramework.Configuration
                 string strType = cControl.GetType().ToString();
                 // Queries the store for every visited control, registered or not. Null means no
                 // stored value.
-                string strValue = m_appsettings.GetSetting(strName, null);
+                string strValue = m_appsettings.GetSetting((string)m_hashPersistControls[strName] ?? strName, null);
 
                 switch (strType)
                 {
@@ -262,6 +263,8 @@ namespace Valrovio.VisualFramework.Configuration
                 string strValue = null;
 
                 string strName = cControl.Name;
+                // A registered control's setting is kept under the alias it was registered with.
+                string strAlias = (string)m_hashPersistControls[strName];
                 string strType = cControl.GetType().ToString();
 
                 switch (strType)
@@ -275,7 +278,7 @@ namespace Valrovio.VisualFramework.Configuration
                             continue;
                         }
                         strValue = cControl.Text;
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region ComboBox
@@ -285,7 +288,7 @@ namespace Valrovio.VisualFramework.Configuration
                             continue;
                         }
                         strValue=cControl.Text;
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region System.Windows.Forms.NumericUpDown
@@ -296,7 +299,7 @@ namespace Valrovio.VisualFramework.Configuration
                         }
                         // Culture-dependent text, matching Decimal.Parse on load.
                         strValue = ((NumericUpDown)cControl).Value.ToString();
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region RadioButton
@@ -306,7 +309,7 @@ namespace Valrovio.VisualFramework.Configuration
                             continue;
                         }
                         strValue = ((RadioButton)cControl).Checked.ToString();
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
 
@@ -317,7 +320,7 @@ namespace Valrovio.VisualFramework.Configuration
                             continue;
                         }
                         strValue = ((DevExpress.XtraEditors.TextEdit)cControl).Text;
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region DevExpress.XtraEditors.ComboBoxEdit"
@@ -329,7 +332,7 @@ namespace Valrovio.VisualFramework.Configuration
                         // A null EditValue is saved as an empty string. The same applies to the
                         // RadioGroup, SpinEdit and DurationEdit cases below.
                         strValue = Convert.ToString(((DevExpress.XtraEditors.ComboBoxEdit)cControl).EditValue);
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region DevExpress.XtraEditors.RadioGroup"
@@ -339,7 +342,7 @@ namespace Valrovio.VisualFramework.Configuration
                             continue;
                         }
                         strValue = Convert.ToString(((DevExpress.XtraEditors.RadioGroup)cControl).EditValue);
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region DevExpress.XtraEditors.SpinEdit"
@@ -349,7 +352,7 @@ namespace Valrovio.VisualFramework.Configuration
                             continue;
                         }
                         strValue = Convert.ToString(((DevExpress.XtraEditors.SpinEdit)cControl).EditValue);
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
 
@@ -360,7 +363,7 @@ namespace Valrovio.VisualFramework.Configuration
                             continue;
                         }
                         strValue = ((DevExpress.XtraEditors.CheckEdit)cControl).Checked.ToString();
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region DevExpress.XtraScheduler.UI.DurationEdit
@@ -370,7 +373,7 @@ namespace Valrovio.VisualFramework.Configuration
                             continue;
                         }
                         strValue = Convert.ToString(((DevExpress.XtraScheduler.UI.DurationEdit)cControl).EditValue);
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region DevExpress.XtraEditors.TimeEdit
@@ -381,7 +384,7 @@ namespace Valrovio.VisualFramework.Configuration
                         }
                         // The date part is dropped; only the ticks since midnight are stored.
                         strValue = ((DevExpress.XtraEditors.TimeEdit)cControl).Time.TimeOfDay.Ticks.ToString();
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     default:

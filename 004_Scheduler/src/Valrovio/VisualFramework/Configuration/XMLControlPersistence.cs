@@ -24,7 +24,7 @@ namespace Valrovio.VisualFramework.Configuration
 
         /// <summary>
         /// Keyed by control name; the value holds the alias given at registration. Lookups during
-        /// load and save test only the key, and settings are stored under the control's Name.
+        /// load and save test only the key, and settings are stored under the alias.
         /// </summary>
         Hashtable m_hashPersistControls;
 
@@ -132,7 +132,7 @@ namespace Valrovio.VisualFramework.Configuration
         public void savesetting(string ControlName, string ControlValue)
         {
             // Writes straight to the store under the given key, bypassing the registration list. A
-            // key equal to a registered control's name shares the same setting.
+            // key equal to a registered control's alias shares the same setting.
             m_appsettings.SaveSetting(ControlName, ControlValue);
             return;
         }
@@ -169,7 +169,7 @@ namespace Valrovio.VisualFramework.Configuration
                 // visited.
                 string strType = cControl.GetType().ToString();
                 // Looked up for every control, registered or not, before the type is known.
-                string strValue = m_appsettings.GetSetting(strName, null) ?? (string)m_hashDefaults[strName];
+                string strValue = m_appsettings.GetSetting((string)m_hashPersistControls[strName] ?? strName, null) ?? (string)m_hashDefaults[strName];
 
                 switch (strType)
                 {
@@ -338,6 +338,8 @@ namespace Valrovio.VisualFramework.Configuration
                 string strValue = null;
 
                 string strName = cControl.Name;
+                // A registered control's setting is kept under the alias it was registered with.
+                string strAlias = (string)m_hashPersistControls[strName];
                 string strType = cControl.GetType().ToString();
 
                 // Writes every visited control's name to the console, including unregistered ones.
@@ -355,7 +357,7 @@ namespace Valrovio.VisualFramework.Configuration
                         // Text is saved even when empty, which overwrites any earlier non-empty
                         // value.
                         strValue = cControl.Text;
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region ComboBox
@@ -365,7 +367,7 @@ namespace Valrovio.VisualFramework.Configuration
                             continue;
                         }
                         strValue = cControl.Text;
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region System.Windows.Forms.NumericUpDown
@@ -377,7 +379,7 @@ namespace Valrovio.VisualFramework.Configuration
                         // Decimal.ToString uses the current culture; the load side parses with the
                         // same culture.
                         strValue = ((NumericUpDown)cControl).Value.ToString();
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region RadioButton
@@ -389,7 +391,7 @@ namespace Valrovio.VisualFramework.Configuration
                         // Saves "True" or "False" for each registered button independently, so
                         // every button of a group needs its own registration to restore the group.
                         strValue = ((RadioButton)cControl).Checked.ToString();
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
 
@@ -400,7 +402,7 @@ namespace Valrovio.VisualFramework.Configuration
                             continue;
                         }
                         strValue = ((DevExpress.XtraEditors.TextEdit)cControl).Text;
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region DevExpress.XtraEditors.ComboBoxEdit"
@@ -412,7 +414,7 @@ namespace Valrovio.VisualFramework.Configuration
                         // A null EditValue is saved as an empty string by Convert.ToString. The
                         // same applies to the RadioGroup, SpinEdit and DurationEdit cases below.
                         strValue = Convert.ToString(((DevExpress.XtraEditors.ComboBoxEdit)cControl).EditValue);
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region DevExpress.XtraEditors.RadioGroup"
@@ -422,7 +424,7 @@ namespace Valrovio.VisualFramework.Configuration
                             continue;
                         }
                         strValue = Convert.ToString(((DevExpress.XtraEditors.RadioGroup)cControl).EditValue);
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region DevExpress.XtraEditors.SpinEdit"
@@ -432,7 +434,7 @@ namespace Valrovio.VisualFramework.Configuration
                             continue;
                         }
                         strValue = Convert.ToString(((DevExpress.XtraEditors.SpinEdit)cControl).EditValue);
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
 
@@ -443,7 +445,7 @@ namespace Valrovio.VisualFramework.Configuration
                             continue;
                         }
                         strValue = ((DevExpress.XtraEditors.CheckEdit)cControl).Checked.ToString();
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region DevExpress.XtraScheduler.UI.DurationEdit
@@ -453,7 +455,7 @@ namespace Valrovio.VisualFramework.Configuration
                             continue;
                         }
                         strValue = Convert.ToString(((DevExpress.XtraScheduler.UI.DurationEdit)cControl).EditValue);
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region DevExpress.XtraEditors.TimeEdit
@@ -465,7 +467,7 @@ namespace Valrovio.VisualFramework.Configuration
                         // Only TimeOfDay is kept; the date part of Time is dropped. The value can
                         // never reach one day, so the maximum is 863,999,999,999 ticks.
                         strValue = ((DevExpress.XtraEditors.TimeEdit)cControl).Time.TimeOfDay.Ticks.ToString();
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     #region DevExpress.XtraEditors.CheckedListBoxControl
@@ -490,7 +492,7 @@ namespace Valrovio.VisualFramework.Configuration
                         // With nothing checked this saves an empty string rather than removing the
                         // setting.
                         strValue = string.Join(",", lstSelectedCategories.ToArray());
-                        m_appsettings.SaveSetting(strName, strValue);
+                        m_appsettings.SaveSetting(strAlias, strValue);
                         break;
                     #endregion
                     default:
