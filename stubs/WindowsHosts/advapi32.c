@@ -2,7 +2,8 @@
  * GetLastError), for runs and tests on Linux. Built as libadvapi32.so next to the assemblies, where Mono
  * finds it for [DllImport("advapi32.dll")]; Valrovio.Framework.dll.config sends GetLastError here.
  * It serves the calls 002's ServiceConfiguration makes: OpenSCManager, OpenService, CreateService,
- * ChangeServiceConfig, CloseServiceHandle, GetLastError (ANSI strings, handles as int). The services
+ * ChangeServiceConfig, CloseServiceHandle, GetLastError (ANSI strings; a handle is a pointer, as Windows'
+ * SC_HANDLE is: the address of the slot that names what it opens). The services
  * are kept in $WINDOWS_HOSTS_STATE/services.tsv (default ~/.windows-hosts), one a line: name, display
  * name, type, start type, error control, binary path, account. A failed call returns 0 and sets the
  * Win32 error code that GetLastError returns. */
@@ -10,6 +11,7 @@
 #include <stdlib.h>
 #include <string.h>
 #include <strings.h>
+#include <stdint.h>
 #include <sys/stat.h>
 
 #define ERROR_INVALID_HANDLE 6
@@ -21,6 +23,7 @@
 #define MAX_HANDLES 1024
 #define FIELDS 7
 
+typedef char *SC_HANDLE;
 typedef struct { char f[FIELDS][512]; } service; /* name, display, type, start, error, path, account */
 
 static __thread int last_error;
@@ -28,6 +31,7 @@ static service list[MAX_SERVICES]; /* the file's services, read again by each ca
 static char handles[MAX_HANDLES][256]; /* "" = free; "\1" = the manager; else a service name */
 
 static int fail(int error) { last_error = error; return 0; }
+static SC_HANDLE fail_handle(int error) { last_error = error; return NULL; }
 
 static const char *state_file(const char *name, char *buf, size_t size)
 {
@@ -77,15 +81,19 @@ static int find(int n, const char *name)
     return -1;
 }
 
-static int new_handle(const char *name)
+static SC_HANDLE new_handle(const char *name)
 {
     for (int i = 0; i < MAX_HANDLES; i++)
-        if (!handles[i][0]) { snprintf(handles[i], sizeof handles[i], "%s", name); return i + 1; }
-    return 0;
+        if (!handles[i][0]) { snprintf(handles[i], sizeof handles[i], "%s", name); return handles[i]; }
+    return NULL;
 }
 
-static const char *handle_name(int h) { return h > 0 && h <= MAX_HANDLES && handles[h - 1][0] ? handles[h - 1] : NULL; }
-static int is_manager(int h) { const char *s = handle_name(h); return s && !strcmp(s, "\1"); }
+static const char *handle_name(SC_HANDLE h)
+{
+    uintptr_t at = (uintptr_t)h - (uintptr_t)handles[0];
+    return at < sizeof handles && at % sizeof handles[0] == 0 && *h ? h : NULL;
+}
+static int is_manager(SC_HANDLE h) { const char *s = handle_name(h); return s && !strcmp(s, "\1"); }
 
 /* Boot and system start are for drivers only (service types 1 and 2); start types run 0..4, error 0..3. */
 static int valid(unsigned type, unsigned start, unsigned error)
@@ -99,28 +107,28 @@ static void set_number(char *field, unsigned value) { if (value != NO_CHANGE) sn
 
 int GetLastError(void) { return last_error; }
 
-int OpenSCManager(const char *machine, const char *database, int access)
+SC_HANDLE OpenSCManager(const char *machine, const char *database, int access)
 {
-    int h = new_handle("\1");
-    return h ? h : fail(ERROR_INVALID_HANDLE);
+    SC_HANDLE h = new_handle("\1");
+    return h ? h : fail_handle(ERROR_INVALID_HANDLE);
 }
 
-int OpenService(int manager, const char *name, int access)
+SC_HANDLE OpenService(SC_HANDLE manager, const char *name, int access)
 {
-    if (!is_manager(manager)) return fail(ERROR_INVALID_HANDLE);
-    if (!name || find(load(), name) < 0) return fail(ERROR_SERVICE_DOES_NOT_EXIST);
+    if (!is_manager(manager)) return fail_handle(ERROR_INVALID_HANDLE);
+    if (!name || find(load(), name) < 0) return fail_handle(ERROR_SERVICE_DOES_NOT_EXIST);
     return new_handle(name);
 }
 
-int CreateService(int manager, const char *name, const char *display, int access, int type, int start, int error,
+SC_HANDLE CreateService(SC_HANDLE manager, const char *name, const char *display, int access, int type, int start, int error,
                   const char *path, const char *group, const char *tag, const char *dependencies,
                   const char *account, const char *password)
 {
     int n = load();
-    if (!is_manager(manager)) return fail(ERROR_INVALID_HANDLE);
+    if (!is_manager(manager)) return fail_handle(ERROR_INVALID_HANDLE);
     if (!name || !*name || !path || !*path || !valid(type, start, error) || n == MAX_SERVICES)
-        return fail(ERROR_INVALID_PARAMETER);
-    if (find(n, name) >= 0) return fail(ERROR_SERVICE_EXISTS);
+        return fail_handle(ERROR_INVALID_PARAMETER);
+    if (find(n, name) >= 0) return fail_handle(ERROR_SERVICE_EXISTS);
     memset(&list[n], 0, sizeof list[n]);
     set(list[n].f[0], name);
     set(list[n].f[1], display ? display : name);
@@ -133,7 +141,7 @@ int CreateService(int manager, const char *name, const char *display, int access
     return new_handle(name);
 }
 
-int ChangeServiceConfig(int handle, unsigned type, unsigned start, unsigned error, const char *path,
+int ChangeServiceConfig(SC_HANDLE handle, unsigned type, unsigned start, unsigned error, const char *path,
                         const char *group, void *tag, const char *dependencies, const char *account,
                         const char *password, const char *display)
 {
@@ -154,9 +162,9 @@ int ChangeServiceConfig(int handle, unsigned type, unsigned start, unsigned erro
     return 1;
 }
 
-int CloseServiceHandle(int handle)
+int CloseServiceHandle(SC_HANDLE handle)
 {
     if (!handle_name(handle)) return fail(ERROR_INVALID_HANDLE);
-    handles[handle - 1][0] = 0;
+    handle[0] = 0;
     return 1;
 }

@@ -43,11 +43,11 @@ namespace Valrovio.Framework.Service
             // false.
             try
             {
-                int hSCManager = ServiceConfiguration.OpenSCManager(null, null, ServiceControlAccessRights.AllAccess);
-                if (hSCManager == 0)
+                IntPtr hSCManager = ServiceConfiguration.OpenSCManager(null, null, ServiceControlAccessRights.AllAccess);
+                if (hSCManager == IntPtr.Zero)
                     return false;
-                int hService = ServiceConfiguration.OpenService(hSCManager, strServiceName, ServiceControlAccessRights.AllAccess);
-                if (hService == 0)
+                IntPtr hService = ServiceConfiguration.OpenService(hSCManager, strServiceName, ServiceControlAccessRights.AllAccess);
+                if (hService == IntPtr.Zero)
                     return false;
                 // The null path, group, dependencies and display name, with a zero tag pointer,
                 // leave those settings unchanged. Only the type, start, error control, account and
@@ -75,16 +75,16 @@ namespace Valrovio.Framework.Service
         {
             try
             {
-                int hSCManager = ServiceConfiguration.OpenSCManager(null, null, ServiceControlAccessRights.AllAccess);
-                if (hSCManager == 0)
+                IntPtr hSCManager = ServiceConfiguration.OpenSCManager(null, null, ServiceControlAccessRights.AllAccess);
+                if (hSCManager == IntPtr.Zero)
                     return false;
                 // The new service runs in its own process, may interact with the desktop when it
                 // runs under the local system account (no start name), starts
                 // on demand and reports errors at the normal level. The requested access covers
                 // creating the service and changing the boot configuration.
                 ServiceControlType serviceType = strStartName == null ? ServiceControlType.OwnProcess | ServiceControlType.InteractiveProcess : ServiceControlType.OwnProcess;
-                int hService = ServiceConfiguration.CreateService(hSCManager, strServiceName, strDispName, ServiceControlAccessRights.CreateService | ServiceControlAccessRights.ModifyBootConfig | ServiceControlAccessRights.StandardRightsRequired, serviceType, ServiceStartType.DemandStart, ServiceErrorType.ErrorNormal, strPath, null, null, null, strStartName, strStartPass);
-                if (hService == 0)
+                IntPtr hService = ServiceConfiguration.CreateService(hSCManager, strServiceName, strDispName, ServiceControlAccessRights.CreateService | ServiceControlAccessRights.ModifyBootConfig | ServiceControlAccessRights.StandardRightsRequired, serviceType, ServiceStartType.DemandStart, ServiceErrorType.ErrorNormal, strPath, null, null, null, strStartName, strStartPass);
+                if (hService == IntPtr.Zero)
                 {
                     // GetLastError must be read straight after the failed call, before any other
                     // native call overwrites it.
@@ -115,17 +115,17 @@ namespace Valrovio.Framework.Service
         /// The CloseServiceHandle function
         /// closes a handle to a service control manager object.
         /// </summary>
-        /// <param name="hSCObject">DWORD - Specifies the service control manager object handle to be closed</param>
+        /// <param name="hSCObject">SC_HANDLE - Specifies the service control manager object handle to be closed</param>
         /// <returns>Non-zero if success; zero otherwise.</returns>
         [DllImport("advapi32.dll")]
-        public static extern bool CloseServiceHandle(int hSCObject);
+        public static extern bool CloseServiceHandle(IntPtr hSCObject);
 
         /// <summary>
         /// The ChangeServiceConfig function
         /// changes the configuration parameters
         /// of a service.
         /// </summary>
-        /// <param name="hService">DWORD - Specifies the service handle</param>
+        /// <param name="hService">SC_HANDLE - Specifies the service handle</param>
         /// <param name="dwServiceType">DWORD - Specifies the service type.</param>
         /// <param name="dwStartType">DWORD - Specifies when to start the service.</param>
         /// <param name="dwErrorControl">DWORD - Specifies the severity of the error if the service fails to start during boot.</param>
@@ -138,7 +138,7 @@ namespace Valrovio.Framework.Service
         /// <param name="lpDisplayName">LPCTSTR - Pointer to a null-terminated string that contains the display name.</param>
         /// <returns>Non-zero if success; zero otherwise.</returns>
         [DllImport("advapi32.dll")]
-        public static extern bool ChangeServiceConfig(int hService, ServiceControlType dwServiceType,
+        public static extern bool ChangeServiceConfig(IntPtr hService, ServiceControlType dwServiceType,
             ServiceStartType startType, ServiceErrorType errorControl, string lpBinaryPathName,
             string lpLoadOrderGroup, IntPtr lpdwTagId,
             string lpDependencies, string lpServiceStartName, string lpPassword,
@@ -149,7 +149,7 @@ namespace Valrovio.Framework.Service
         /// creates a service object
         /// and adds it to the specified service control manager database.
         /// </summary>
-        /// <param name="hSCManager">DWORD - Specifies the handle to the service control manager database</param>
+        /// <param name="hSCManager">SC_HANDLE - Specifies the handle to the service control manager database</param>
         /// <param name="serviceName">LPCTSTR - Pointer to null-terminated string containing the name of the service</param>
         /// <param name="displayName">LPCTSTR - Pointer to null-terminated string containing the display name</param>
         /// <param name="desiredAccess">DWORD - Specifies the access to the service. </param>
@@ -164,7 +164,7 @@ namespace Valrovio.Framework.Service
         /// <param name="password">LPCTSTR - Pointer to a null-terminated string that contains the password to the account name specified by the lpServiceStartName parameter.</param>
         /// <returns>Service Record (Handle or 0)</returns>
         [DllImport("advapi32.dll")]
-        public static extern int CreateService(int hSCManager, string serviceName, string displayName,
+        public static extern IntPtr CreateService(IntPtr hSCManager, string serviceName, string displayName,
             ServiceControlAccessRights desiredAccess, ServiceControlType serviceType, ServiceStartType startType,
             ServiceErrorType errorControl, string pathName, string loadOrderGroup, string tagId,
             string dependencies, string serviceStartName, string password);
@@ -180,10 +180,10 @@ namespace Valrovio.Framework.Service
         /// The LockServiceDatabase function
         /// locks the specified service control manager database.
         /// </summary>
-        /// <param name="handle">DWORD - Specifies a service control manager database handle</param>
+        /// <param name="handle">SC_HANDLE - Specifies a service control manager database handle</param>
         /// <returns>Returns a lock handle to the service</returns>
         [DllImport("advapi32.dll")]
-        public static extern int LockServiceDatabase(int handle);
+        public static extern IntPtr LockServiceDatabase(IntPtr handle);
 
         /// <summary>
         /// The OpenSCManager function
@@ -198,18 +198,18 @@ namespace Valrovio.Framework.Service
         /// <param name="desiredAccess">DWORD - Specifies the access to the service control manager.</param>
         /// <returns>Returns a service control manager database connection (handle) or zero for certain errors.</returns>
         [DllImport("advapi32.dll")]
-        public static extern int OpenSCManager(string machineName, string databaseName, ServiceControlAccessRights desiredAccess);
+        public static extern IntPtr OpenSCManager(string machineName, string databaseName, ServiceControlAccessRights desiredAccess);
 
         /// <summary>
         /// The OpenService function
         /// opens an existing service.
         /// </summary>
-        /// <param name="hSCManager">DWORD - Specifies a handle to open service control manager</param>
+        /// <param name="hSCManager">SC_HANDLE - Specifies a handle to open service control manager</param>
         /// <param name="serviceName">LPCTSTR - Pointer to a null-terminated string that specifies the name of the service object to open.\</param>
         /// <param name="desiredAccess">DWORD - Specifies the access to the service.</param>
         /// <returns>Service Connection (handle) or 0 for certain errors.</returns>
         [DllImport("advapi32.dll")]
-        public static extern int OpenService(int hSCManager, string serviceName, ServiceControlAccessRights desiredAccess);
+        public static extern IntPtr OpenService(IntPtr hSCManager, string serviceName, ServiceControlAccessRights desiredAccess);
 
         /// <summary>
         /// The UnlockServiceDatabase function
@@ -218,7 +218,7 @@ namespace Valrovio.Framework.Service
         /// <param name="handle">LPVOID - Specifies the lock obtained by calling the LockServiceDatabase function</param>
         /// <returns>Non-zero if success; zero otherwise.</returns>
         [DllImport("advapi32.dll")]
-        public static extern bool UnlockServiceDatabase(int handle);
+        public static extern bool UnlockServiceDatabase(IntPtr handle);
 
         #endregion
 
